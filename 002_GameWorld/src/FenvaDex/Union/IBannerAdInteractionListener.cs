@@ -1,0 +1,12 @@
+namespace FenvaDex.Union
+{
+    /// <summary>
+    /// The int passed in is an ad type value from the SDK.
+    /// </summary>
+    public interface IBannerAdInteractionListener
+    {
+        void OnAdClicked(int var2);
+
+        void OnAdShow(int var2);
+    }
+}

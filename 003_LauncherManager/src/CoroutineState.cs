@@ -1,0 +1,11 @@
+namespace LauncherManager
+{
+    /// <summary>
+    /// Yielded by coroutines as a status value instead of a plain return.
+    /// </summary>
+    public enum CoroutineState
+    {
+        Failed,
+        Skipped,
+    }
+}

@@ -1,0 +1,10 @@
+namespace LauncherManager
+{
+    public interface IScalableValue<T>
+    {
+        /// <summary>
+        /// Returns the value at the given time.
+        /// </summary>
+        T GetValue(float time);
+    }
+}

@@ -1,0 +1,15 @@
+namespace LauncherManager
+{
+    public interface IValue
+    {
+        /// <summary>
+        /// Untyped access to a value; the caller must cast it.
+        /// </summary>
+        object Value { get; set; }
+    }
+
+    public interface IValue<T>
+    {
+        T Value { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace LauncherManager
+{
+    /// <summary>
+    /// Ordered from most to least severe.
+    /// </summary>
+    public enum LogType
+    {
+        Exception,
+        Error,
+        Warnning,
+        Info
+    }
+}
