@@ -71,6 +71,7 @@ namespace CoreFoundation {
             behaviour.endReset = endReset;
             behaviour.endOff = endOff;
             behaviour.currentCurve = currentCurve;
+            behaviour.start = start;
             var playable = ScriptPlayable<PositionTweenBehaviour>.Create( graph, behaviour );
             // Queued values are written after the serialized fields, so they override them. They
             // are applied to the behaviour the playable returns.

@@ -52,7 +52,7 @@
                     lastSate[i] = true;
                     // The start point is read once, in the clip's own space, and every later frame
                     // of the clip moves from it.
-                    behaviour.starPos = behaviour.space.Value == Space.Self ? trackBinding.localPosition : trackBinding.position;
+                    behaviour.starPos = (Space)behaviour.space.Value == Space.Self ? trackBinding.localPosition : trackBinding.position;
                     if(behaviour.LookAt)
                     {   
                         if(behaviour.offXYAdd)
@@ -102,7 +102,7 @@
                         d -= behaviour.starPos;
                     }
                     
-                    if(behaviour.space.Value == Space.Self)
+                    if((Space)behaviour.space.Value == Space.Self)
                     {        
                         trackBinding.localPosition = behaviour.starPos + (d * dt);
                     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LuaInterface;
+using DelegateFactory = UnityDelegateFactory;
 public partial class UnityDelegateFactory
 {
 	/// <summary>

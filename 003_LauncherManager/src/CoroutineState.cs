@@ -5,7 +5,10 @@ namespace LauncherManager
     /// </summary>
     public enum CoroutineState
     {
+        Break,
+        Continue,
         Failed,
         Skipped,
+        Exception,
     }
 }

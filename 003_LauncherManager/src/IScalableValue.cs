@@ -1,6 +1,6 @@
 namespace LauncherManager
 {
-    public interface IScalableValue<T>
+    public interface IScalableValue<T> : IValue
     {
         /// <summary>
         /// Returns the value at the given time.

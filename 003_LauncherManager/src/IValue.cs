@@ -8,8 +8,8 @@ namespace LauncherManager
         object Value { get; set; }
     }
 
-    public interface IValue<T>
+    public interface IValue<T> : IValue
     {
-        T Value { get; set; }
+        new T Value { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace LauncherManager
     {
         Exception,
         Error,
-        Warnning,
+        Warning,
         Info
     }
 }

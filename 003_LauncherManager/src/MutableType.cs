@@ -7,6 +7,7 @@ namespace LauncherManager
     /// </summary>
     public enum MutableType
     {
+        Null = -1,
         Int,
         Float,
         Bool,

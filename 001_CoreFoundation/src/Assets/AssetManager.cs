@@ -50,6 +50,11 @@ namespace CoreFoundation.Assets
 	        return loader.Load(name, type);
 	    }
 
+	    public static T Load<T>(string name) where T : UnityEngine.Object
+	    {
+	        return loader.Load(name, typeof(T)) as T;
+	    }
+
 		public static LauncherManager.AssetHandle LoadAsync(string name)
 		{
 			return loader.LoadAsync(name, null);

@@ -259,7 +259,7 @@ namespace GameWorld
             // be turned into C# delegates.
             LuaInterface.Lua.CreateDelegateHandler = (type, function) =>
             {
-                return DelegateFactory.CreateDelegate(type, function);
+                return UnityDelegateFactory.CreateDelegate(type, function);
             };
             UnityDelegateFactory.Init();
             LuaInterface.Lua.Prepare();

@@ -178,7 +178,7 @@ namespace LauncherManager.Helpers
 
         #region typeof
 
-        public static bool Is<T>(object obj)
+        public static bool Is<T>(this object obj)
         {
             if (obj == null)
             {
@@ -188,7 +188,7 @@ namespace LauncherManager.Helpers
             return obj is T;
         }
 
-        public static bool Is<T>(object obj, T value)
+        public static bool Is<T>(this object obj, T value)
         {
             if (obj == null)
             {

@@ -81,7 +81,7 @@ namespace LauncherManager.Helpers
             }
             catch (Exception exception)
             {
-                LLog.Error(exception.Message);
+                LLog.Log.Error(exception.Message);
             }
 
             if (Application.platform == RuntimePlatform.Android)

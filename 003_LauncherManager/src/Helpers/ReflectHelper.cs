@@ -42,7 +42,8 @@ namespace LauncherManager.Helpers
         /// </summary>
         private static Dictionary<string, TypeData> typeMap = new Dictionary<string, TypeData>();
         /// <summary>
-        /// Keyed by simple assembly name. Add throws if two loaded assemblies share a simple name.
+        /// Keyed by simple assembly name. An assembly loaded twice (same simple name) keeps its
+        /// first entry, as typeMap keeps the first type.
         /// </summary>
         private static Dictionary<string, Assembly> assemblyMap = new Dictionary<string, Assembly>();
 
@@ -66,6 +67,7 @@ namespace LauncherManager.Helpers
             {
                 var asm = assemblys[asmIndex];
                 var name = asm.GetName();
+                if (assemblyMap.ContainsKey(name.Name)) continue;
                 assemblyMap.Add(name.Name, asm);
                 Type[] types = null;
                 // If GetTypes throws, every type in that assembly is skipped and only an error is
@@ -413,6 +415,7 @@ namespace LauncherManager.Helpers
                         return false;
                     }
                 }
+                return true;
             }
             else
             {
@@ -494,7 +497,7 @@ namespace LauncherManager.Helpers
         /// ScriptableObject types must go through ScriptableObject.CreateInstance. Constructing
         /// them directly does not give a usable Unity object.
         /// </summary>
-        public static object Create(Type type)
+        public static object Create(this Type type)
         {
             if (type.IsAssignableTo<ScriptableObject>())
             {

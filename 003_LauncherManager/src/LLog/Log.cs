@@ -56,14 +56,14 @@ namespace LauncherManager.LLog
 
         public static void Info(object message)
         {
-            if (CanPrintLog((int)LogLevels.Info))
-                logHandler.Info(message, (uint)LogLevels.Info);
+            if (CanPrintLog((int)LogType.Info))
+                logHandler.Info(message, (uint)LogType.Info);
         }
 
         public static void InfoFormat(string format, params object[] args)
         {
-            if (CanPrintLog((int)LogLevels.Info))
-                logHandler.Info(string.Format(format, args), (uint)LogLevels.Info);
+            if (CanPrintLog((int)LogType.Info))
+                logHandler.Info(string.Format(format, args), (uint)LogType.Info);
         }
 
         public static void InfoWithLevel(object message, uint level)
@@ -71,45 +71,45 @@ namespace LauncherManager.LLog
             // Caller levels are offsets above Info, so 0 equals Info and higher values are more
             // verbose; the uint sum wraps past uint.MaxValue, and the int cast can turn large
             // values negative, which then always pass the check.
-            level += (uint)LogLevels.Info;
+            level += (uint)LogType.Info;
             if (CanPrintLog((int)level))
                 logHandler.Info(message, level);
         }
 
         public static void InfoWithLevelFormat(uint level, string format, params object[] args)
         {
-            level += (uint)LogLevels.Info;
+            level += (uint)LogType.Info;
             if (CanPrintLog((int)level))
                 logHandler.Info(string.Format(format, args), level);
         }
 
         public static void Warning(object message)
         {
-            if (CanPrintLog((int)LogLevels.Warning))
+            if (CanPrintLog((int)LogType.Warning))
                 logHandler.Warning(message);
         }
 
         public static void WarningFormat(string format, params object[] args)
         {
-            if (CanPrintLog((int)LogLevels.Warning))
+            if (CanPrintLog((int)LogType.Warning))
                 logHandler.Warning(string.Format(format, args));
         }
 
         public static void Error(object message)
         {
-            if (CanPrintLog((int)LogLevels.Error))
+            if (CanPrintLog((int)LogType.Error))
                 logHandler.Error(message);
         }
 
         public static void ErrorFormat(string format, params object[] args)
         {
-            if (CanPrintLog((int)LogLevels.Error))
+            if (CanPrintLog((int)LogType.Error))
                 logHandler.Error(string.Format(format, args));
         }
 
         public static void Exception(Exception exception)
         {
-            if (CanPrintLog((int)LogLevels.Exception))
+            if (CanPrintLog((int)LogType.Exception))
                 logHandler.Exception(exception);
         }
 

@@ -55,10 +55,8 @@ namespace LauncherManager.Variables {
                     return false;
                 }
                 // int.MaxValue means the values are unequal but unordered, for example colours, so
-                // ordering operators cannot be answered. After negation the value arrives as
-                // -int.MaxValue, so this check only matches when CompareTo returns int.MinValue +
-                // 1.
-                if (res == int.MaxValue &&
+                // ordering operators cannot be answered. After negation it arrives as -int.MaxValue.
+                if (res == -int.MaxValue &&
                     (method == CompareMethod.Less || method == CompareMethod.LessEqual
                      || method == CompareMethod.Greater || method == CompareMethod.GreaterEqual)) {
                     LLog.Log.Warning("The current condition is not support!");

@@ -19,7 +19,11 @@ namespace CoreFoundation.Assets.Bundle
         cache = 1, //缓存
         download = 2, //下载
         write = 3, //写入
-        succeed = 4 //成功
+        succeed = 4, //成功
+        isNotLoading = 5,
+        saveBundle = 6,
+        loadError = 7,
+        headError = 8
     }
 
 

@@ -5,20 +5,6 @@ namespace CoreFoundation.Assets.Bundle
     using LauncherManager.LLog;
 
     /// <summary>
-    /// Result codes for a bundle download; succeed is the only success value.
-    /// </summary>
-    public enum BundleDownLoadError
-    {
-        def,
-        isNotLoading,
-        download,
-        saveBundle,
-        loadError,
-        headError,
-        succeed
-    }
-
-    /// <summary>
     /// 资源卸载策略
     /// </summary>
     public abstract class BundleUnloadStrategy

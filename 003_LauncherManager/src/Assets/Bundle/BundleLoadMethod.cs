@@ -13,5 +13,11 @@ namespace LauncherManager.Assets.Bundle
         FromFile,
         FromMemory,
         FromStream,
+        // The loader's names for the same methods, by the engine call each one makes.
+        LoadFromCacheOrDownload = Default,
+        LoadFromCacheOrDownloadAndSaveData = FromCache,
+        LoadFromFileAsync = FromFile,
+        LoadFromMemoryDirectory = FromMemory,
+        LoadFromMemoryDirectoryEncrypt = FromStream,
     }
 }

@@ -1,0 +1,9 @@
+public class DG_Tweening_SequenceWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginClass(typeof(DG.Tweening.Sequence), typeof(DG.Tweening.Tween), null);
+		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,9 @@
+public class FairyGUI_ControllerWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginClass(typeof(FairyGUI.Controller), typeof(FairyGUI.EventDispatcher), null);
+		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
+		L.EndClass();
+	}
+}

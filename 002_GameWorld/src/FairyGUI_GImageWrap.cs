@@ -1,0 +1,9 @@
+public class FairyGUI_GImageWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginClass(typeof(FairyGUI.GImage), typeof(FairyGUI.GObject), null);
+		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,9 @@
+public class FairyGUI_GRichTextFieldWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginClass(typeof(FairyGUI.GRichTextField), typeof(FairyGUI.GTextField), null);
+		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
+		L.EndClass();
+	}
+}

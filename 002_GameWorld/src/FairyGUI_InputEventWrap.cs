@@ -1,0 +1,9 @@
+public class FairyGUI_InputEventWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginClass(typeof(FairyGUI.InputEvent), typeof(System.Object), null);
+		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
+		L.EndClass();
+	}
+}

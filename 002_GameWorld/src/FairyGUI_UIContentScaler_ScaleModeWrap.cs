@@ -1,0 +1,57 @@
+using System;
+using LuaInterface;
+
+public class FairyGUI_UIContentScaler_ScaleModeWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginEnum(typeof(FairyGUI.UIContentScaler.ScaleMode));
+		L.RegVar("ConstantPixelSize", get_ConstantPixelSize, null);
+		L.RegVar("ScaleWithScreenSize", get_ScaleWithScreenSize, null);
+		L.RegVar("ConstantPhysicalSize", get_ConstantPhysicalSize, null);
+		L.RegFunction("IntToEnum", IntToEnum);
+		L.EndEnum();
+		TypeTraits<FairyGUI.UIContentScaler.ScaleMode>.Check = CheckType;
+		StackTraits<FairyGUI.UIContentScaler.ScaleMode>.Push = Push;
+	}
+
+	static void Push(IntPtr L, FairyGUI.UIContentScaler.ScaleMode arg)
+	{
+		ToLua.Push(L, arg);
+	}
+
+	static bool CheckType(IntPtr L, int pos)
+	{
+		return TypeChecker.CheckEnumType(typeof(FairyGUI.UIContentScaler.ScaleMode), L, pos);
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_ConstantPixelSize(IntPtr L)
+	{
+		ToLua.Push(L, FairyGUI.UIContentScaler.ScaleMode.ConstantPixelSize);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_ScaleWithScreenSize(IntPtr L)
+	{
+		ToLua.Push(L, FairyGUI.UIContentScaler.ScaleMode.ScaleWithScreenSize);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_ConstantPhysicalSize(IntPtr L)
+	{
+		ToLua.Push(L, FairyGUI.UIContentScaler.ScaleMode.ConstantPhysicalSize);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int IntToEnum(IntPtr L)
+	{
+		int arg0 = (int)LuaDLL.lua_tonumber(L, 1);
+		FairyGUI.UIContentScaler.ScaleMode o = (FairyGUI.UIContentScaler.ScaleMode)arg0;
+		ToLua.Push(L, o);
+		return 1;
+	}
+}

@@ -1,0 +1,8 @@
+public class UnityEngine_ScreenWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginStaticLibs("Screen");
+		L.EndStaticLibs();
+	}
+}

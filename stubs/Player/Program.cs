@@ -1,0 +1,96 @@
+// Stand-in for the engine player (the host): builds the first scene's Launcher object and runs the frame loop.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using LauncherManager;
+using LauncherManager.Helpers;
+using Debug = UnityEngine.Debug;
+
+namespace Player
+{
+    public static class Program
+    {
+        const string EntryClass = "GameWorld.GameApp";
+        const string DefaultLoader = "CoreFoundation.Assets.AssetDefaultLoader";
+        const string BundleLoader = "CoreFoundation.Assets.Bundle.BundleLoader";
+
+        public static int Main(string[] args)
+        {
+            string data = null;
+            string loader = DefaultLoader;
+            int frames = 0;
+            for (int i = 0; i < args.Length; i++)
+            {
+                string next = i + 1 < args.Length ? args[i + 1] : null;
+                switch (args[i])
+                {
+                    case "--data": data = next; i++; break;
+                    case "--frames": frames = int.Parse(next); i++; break;
+                    case "--loader": loader = next == "bundle" ? BundleLoader : next == "default" ? DefaultLoader : next; i++; break;
+                    default:
+                        Console.WriteLine("usage: Player [--data <Assets folder>] [--frames N] [--loader default|bundle|<class>]");
+                        return 2;
+                }
+            }
+
+            data = data ?? FindAssets();
+            if (data == null || !Directory.Exists(data))
+            {
+                Console.Error.WriteLine("Assets folder not found: " + data);
+                return 2;
+            }
+            Application.dataPath = data;
+            Debug.Log("Player: data " + Application.dataPath + ", loader " + loader);
+
+            // The first scene: an inactive "Launcher" object whose serialized fields the scene sets.
+            var go = new GameObject("Launcher");
+            go.SetActive(false);
+            var launcher = go.AddComponent<Launcher>();
+            var setting = new PlatformSetting();
+            SetField(setting, "loaderClass", loader);
+            SetField(launcher, "entryClass", EntryClass);
+            SetField(launcher, "defaultSetting", setting);
+            SetField(launcher, "failedEvent", new UnityEngine.Events.UnityEvent());
+            go.SetActive(true);
+
+            var clock = Stopwatch.StartNew();
+            int n = 0;
+            while (!PlayerLoop.Quitted && (frames <= 0 || n < frames))
+            {
+                PlayerLoop.Frame();
+                n++;
+                if (n == 1 && (ReflectHelper.GetType(EntryClass) == null || go.GetComponent(ReflectHelper.GetType(EntryClass)) == null))
+                {
+                    Debug.LogError("Player: entry class not found: " + EntryClass);
+                    return 1;
+                }
+                int wait = (int)(n * Time.FrameStep * 1000f - clock.ElapsedMilliseconds);
+                if (wait > 0) Thread.Sleep(wait);
+            }
+            Debug.Log("Player: stopped after " + n + " frames" + (PlayerLoop.Quitted ? " (Application.Quit)" : ""));
+            return 0;
+        }
+
+        // The repo's Assets folder: looked for upward from the working folder, then from the program's folder.
+        static string FindAssets()
+        {
+            foreach (var start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+            {
+                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+                {
+                    if (File.Exists(Path.Combine(dir.FullName, "Game.csproj")) && Directory.Exists(Path.Combine(dir.FullName, "Assets")))
+                        return Path.Combine(dir.FullName, "Assets");
+                }
+            }
+            return null;
+        }
+
+        static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+// Stand-in for the engine's small modules (UnityEngine.Profiling, .AI, .Video, .EventSystems, .UI): registered for scripts; memory figures from the runtime.
+using System;
+
+namespace UnityEngine.Profiling
+{
+    public static class Profiler
+    {
+        public static long GetTotalAllocatedMemoryLong() { return GC.GetTotalMemory(false); }
+        public static long GetTotalReservedMemoryLong() { return GC.GetGCMemoryInfo().HeapSizeBytes; }
+    }
+}
+
+namespace UnityEngine.AI
+{
+    public sealed class NavMeshAgent : Behaviour { }
+}
+
+namespace UnityEngine.Video
+{
+    public sealed class VideoPlayer : Behaviour
+    {
+        public delegate void EventHandler(VideoPlayer source);
+        public delegate void ErrorEventHandler(VideoPlayer source, string message);
+        public delegate void TimeEventHandler(VideoPlayer source, double seconds);
+        public delegate void FrameReadyEventHandler(VideoPlayer source, long frameIdx);
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public abstract class UIBehaviour : MonoBehaviour { }
+}
+
+namespace UnityEngine.UI
+{
+    public abstract class Graphic : EventSystems.UIBehaviour { }
+    public abstract class MaskableGraphic : Graphic { }
+    public class Text : MaskableGraphic { }
+}
