@@ -33,7 +33,8 @@ namespace UnityEngine
         static readonly List<AssetBundle> s_Loaded = new List<AssetBundle>();
         readonly Dictionary<string, byte[]> m_Entries = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
         readonly List<string> m_Assets = new List<string>(), m_Scenes = new List<string>();
-        readonly Dictionary<string, Object> m_Cache = new Dictionary<string, Object>();
+        // Loaded assets, held weakly: as in the engine, an asset's script object goes once nothing references it.
+        readonly Dictionary<string, WeakReference<Object>> m_Cache = new Dictionary<string, WeakReference<Object>>();
 
         AssetBundle() { }
 
@@ -180,9 +181,10 @@ namespace UnityEngine
             if (declared != null && !type.IsAssignableFrom(declared)) return null;
             var key = entry + "|" + (declared ?? (type.IsAssignableFrom(typeof(TextAsset)) ? typeof(TextAsset) : type)).FullName;
             Object o;
-            if (m_Cache.TryGetValue(key, out o) && o != null) return o;
+            WeakReference<Object> w;
+            if (m_Cache.TryGetValue(key, out w) && w.TryGetTarget(out o) && o != null) return o;
             o = AssetJson.Using(this, () => Resources.MakeAsset(Path.GetFileNameWithoutExtension(entry), m_Entries[entry], type, declared));
-            if (o != null) m_Cache[key] = o;
+            if (o != null) m_Cache[key] = new WeakReference<Object>(o);
             return o;
         }
 
@@ -244,7 +246,8 @@ namespace UnityEngine
         {
             if (m_Destroyed) return;
             s_Loaded.Remove(this);
-            if (unloadAllLoadedObjects) foreach (var o in m_Cache.Values) if (o != null) DestroyImmediate(o, true);
+            Object o;
+            if (unloadAllLoadedObjects) foreach (var w in m_Cache.Values) if (w.TryGetTarget(out o) && o != null) DestroyImmediate(o, true);
             m_Cache.Clear();
             MarkDestroyed();
         }

@@ -95,8 +95,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool m_Awoken, m_Started, m_OnEnableSent, m_StartQueued;
-        internal readonly int m_Order = ++s_Order;
-        static int s_Order;
 
         public bool useGUILayout { get; set; } = true;
 

@@ -22,6 +22,7 @@ namespace UnityEngine.Networking
             return System.Text.Encoding.UTF8.GetString(b, skip, b.Length - skip);
         }
         internal virtual void Received(byte[] bytes) { m_Data = bytes; m_Done = true; }
+        internal virtual void Succeeded(string url) { }
         public virtual void Dispose() { }
     }
 
@@ -47,11 +48,25 @@ namespace UnityEngine.Networking
     public sealed class DownloadHandlerAssetBundle : DownloadHandler
     {
         readonly uint m_Crc;
+        readonly Hash128 m_Hash;
         AssetBundle m_Bundle;
-        bool m_Loaded;
+        bool m_Loaded, m_FromCache;
         public DownloadHandlerAssetBundle(string url, uint crc) { m_Crc = crc; }
         public DownloadHandlerAssetBundle(string url, uint version, uint crc) { m_Crc = crc; }
-        public DownloadHandlerAssetBundle(string url, Hash128 hash, uint crc) { m_Crc = crc; }
+        public DownloadHandlerAssetBundle(string url, Hash128 hash, uint crc) { m_Crc = crc; m_Hash = hash; }
+        // A bundle asked for with a version hash comes from the cache when it is there, and goes into it once downloaded.
+        internal byte[] Cached(string url)
+        {
+            var d = m_Hash.isValid ? Caching.Load(url, m_Hash) : null;
+            m_FromCache = d != null;
+            return d;
+        }
+        internal override void Succeeded(string url)
+        {
+            if (m_Crc != 0 && AssetBundle.Crc32(m_Data) != m_Crc)
+                throw new InvalidOperationException("CRC Mismatch. Provided " + m_Crc + ", calculated " + AssetBundle.Crc32(m_Data) + " from data. Will not load AssetBundle");
+            if (m_Hash.isValid && !m_FromCache) Caching.Store(url, m_Hash, m_Data);
+        }
         public AssetBundle assetBundle
         {
             get
@@ -156,11 +171,16 @@ namespace UnityEngine.Networking
             if (m_Task != null) throw new InvalidOperationException("UnityWebRequest has already been sent; cannot begin sending the request again");
             m_Cancel = timeout > 0 ? new CancellationTokenSource(TimeSpan.FromSeconds(timeout)) : new CancellationTokenSource();
             var token = m_Cancel.Token;
-            m_Task = url != null && url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? Task.FromResult(ReadLocal()) : Task.Run(() => Download(token));
+            var ab = downloadHandler as DownloadHandlerAssetBundle;
+            var cached = ab != null && url != null ? ab.Cached(url) : null;
+            m_Task = cached != null ? Task.FromResult(new Result { code = 200, data = cached }) : IsLocal() ? Task.FromResult(ReadLocal()) : Task.Run(() => Download(token));
             m_Op = new UnityWebRequestAsyncOperation { webRequest = this };
             m_Op.Begin();
             return m_Op;
         }
+
+        // A file:// URL or a plain rooted path is a local file.
+        bool IsLocal() { return url != null && (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) || Path.IsPathRooted(url) && !url.Contains("://")); }
 
         // A local file is read at once (the result is still taken in on the next frame).
         Result ReadLocal()
@@ -168,7 +188,7 @@ namespace UnityEngine.Networking
             var r = new Result { headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) };
             try
             {
-                var path = Uri.UnescapeDataString(url.Substring(7));
+                var path = url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? Uri.UnescapeDataString(url.Substring(7)) : url;
                 if (!File.Exists(path)) { r.error = "Cannot connect to destination host"; return r; }
                 r.data = File.ReadAllBytes(path);
                 m_Received = r.data.Length;
@@ -228,7 +248,7 @@ namespace UnityEngine.Networking
             m_ResponseHeaders = r.headers;
             if (r.data != null && downloadHandler != null && !m_Aborted)
             {
-                try { downloadHandler.Received(r.data); }
+                try { downloadHandler.Received(r.data); if (error == null) downloadHandler.Succeeded(url); }
                 catch (Exception e) { error = e.Message; }
             }
             m_Done = true;

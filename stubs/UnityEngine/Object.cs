@@ -131,7 +131,8 @@ namespace UnityEngine
             GameObject go = target as GameObject;
             if (go == null && target is Component) go = ((Component)target).gameObject;
             if (go == null) return;
-            SceneManagement.SceneManager.MoveToDontDestroy(go.transform.root.gameObject);
+            if (go.m_Transform.m_Parent != null) { Debug.LogWarning("DontDestroyOnLoad only works for root GameObjects or components on root GameObjects."); return; }
+            SceneManagement.SceneManager.MoveToDontDestroy(go);
         }
 
         // ---- Find ----

@@ -11,21 +11,18 @@ namespace UnityEngine
         public PropertyName(string name) { m_Name = name ?? ""; }
 
         public int id { get { return string.IsNullOrEmpty(m_Name) ? 0 : m_Name.GetHashCode(); } }
-        public static bool IsNullOrEmpty(PropertyName prop) { return string.IsNullOrEmpty(prop.m_Name); }
         public bool Equals(PropertyName other) { return (m_Name ?? "") == (other.m_Name ?? ""); }
         public override bool Equals(object other) { return other is PropertyName && Equals((PropertyName)other); }
         public override int GetHashCode() { return id; }
         public override string ToString() { return m_Name ?? ""; }
         public static bool operator ==(PropertyName a, PropertyName b) { return a.Equals(b); }
         public static bool operator !=(PropertyName a, PropertyName b) { return !a.Equals(b); }
-        public static implicit operator PropertyName(string name) { return new PropertyName(name); }
     }
 
     public interface IExposedPropertyTable
     {
         void SetReferenceValue(PropertyName id, Object value);
         Object GetReferenceValue(PropertyName id, out bool idValid);
-        void ClearReferenceValue(PropertyName id);
     }
 
     [Serializable]
@@ -56,10 +53,8 @@ namespace UnityEngine.Playables
 
     public struct FrameData
     {
-        public ulong frameId;
         public float deltaTime;
         public float weight;
-        public float effectiveWeight;
     }
 
     public interface IPlayableBehaviour
@@ -118,7 +113,6 @@ namespace UnityEngine.Playables
         internal readonly List<PlayableNode> roots = new List<PlayableNode>();
         internal readonly List<GraphOutput> outputs = new List<GraphOutput>();
         internal bool playing, destroyed;
-        internal ulong frameId;
     }
 
     public interface IPlayable
@@ -147,7 +141,6 @@ namespace UnityEngine.Playables
         public override int GetHashCode() { return m_Node == null ? 0 : m_Node.GetHashCode(); }
         public static bool operator ==(Playable a, Playable b) { return a.m_Node == b.m_Node; }
         public static bool operator !=(Playable a, Playable b) { return a.m_Node != b.m_Node; }
-        public Type GetPlayableType() { return m_Node == null || m_Node.behaviour == null ? null : m_Node.behaviour.GetType(); }
 
         internal PlayableNode Node
         {
@@ -159,13 +152,11 @@ namespace UnityEngine.Playables
         }
     }
 
-    public struct ScriptPlayable<T> : IPlayable, IEquatable<ScriptPlayable<T>> where T : class, IPlayableBehaviour, new()
+    public struct ScriptPlayable<T> : IPlayable where T : class, IPlayableBehaviour, new()
     {
         Playable m_Handle;
 
         ScriptPlayable(Playable handle) { m_Handle = handle; }
-
-        public static ScriptPlayable<T> Null { get { return new ScriptPlayable<T>(Playable.Null); } }
 
         public static ScriptPlayable<T> Create(PlayableGraph graph, int inputCount = 0)
         {
@@ -185,7 +176,6 @@ namespace UnityEngine.Playables
 
         public Playable GetHandle() { return m_Handle; }
         public T GetBehaviour() { return (T)m_Handle.Node.behaviour; }
-        public bool Equals(ScriptPlayable<T> other) { return m_Handle == other.m_Handle; }
 
         public static implicit operator Playable(ScriptPlayable<T> playable) { return playable.m_Handle; }
         public static explicit operator ScriptPlayable<T>(Playable playable)
@@ -198,8 +188,6 @@ namespace UnityEngine.Playables
 
     public static class PlayableExtensions
     {
-        public static bool IsNull<U>(this U playable) where U : struct, IPlayable { return playable.GetHandle().IsNull(); }
-        public static bool IsValid<U>(this U playable) where U : struct, IPlayable { return playable.GetHandle().IsValid(); }
         public static PlayableGraph GetGraph<U>(this U playable) where U : struct, IPlayable { return new PlayableGraph(playable.GetHandle().Node.graph); }
         public static double GetTime<U>(this U playable) where U : struct, IPlayable { return playable.GetHandle().Node.time; }
         public static void SetTime<U>(this U playable, double value) where U : struct, IPlayable { playable.GetHandle().Node.time = value; }
@@ -253,9 +241,7 @@ namespace UnityEngine.Playables
             return index;
         }
 
-        public static void Play<U>(this U playable) where U : struct, IPlayable { PlayableGraph.SetState(playable.GetHandle().Node, PlayState.Playing, 0f); }
         public static void Pause<U>(this U playable) where U : struct, IPlayable { PlayableGraph.SetState(playable.GetHandle().Node, PlayState.Paused, 0f); }
-        public static void Destroy<U>(this U playable) where U : struct, IPlayable { PlayableGraph.DestroyNode(playable.GetHandle().Node); }
     }
 
     public struct PlayableGraph
@@ -268,12 +254,9 @@ namespace UnityEngine.Playables
         public static PlayableGraph Create(string name) { return new PlayableGraph(new GraphData { name = name }); }
 
         public bool IsValid() { return m_Data != null && !m_Data.destroyed; }
-        public bool IsPlaying() { return IsValid() && m_Data.playing; }
-        public string GetEditorName() { return Data.name; }
         public IExposedPropertyTable GetResolver() { return Data.resolver; }
         public void SetResolver(IExposedPropertyTable value) { Data.resolver = value; }
         public int GetRootPlayableCount() { return Data.roots.Count; }
-        public int GetPlayableCount() { return Data.nodes.Count; }
 
         public Playable GetRootPlayable(int index)
         {
@@ -348,18 +331,16 @@ namespace UnityEngine.Playables
         }
 
         // Runs one frame: PrepareFrame from the roots down, then ProcessFrame of each output, inputs first.
-        public void Evaluate() { Evaluate(0f); }
         public void Evaluate(float deltaTime)
         {
             FindRoots();
-            m_Data.frameId++;
             foreach (var root in m_Data.roots.ToArray()) Prepare(root, Frame(deltaTime, 1f));
             foreach (var o in m_Data.outputs.ToArray()) Process(o.node, Frame(deltaTime, 1f), o.target);
         }
 
         FrameData Frame(float deltaTime, float weight)
         {
-            return new FrameData { frameId = m_Data.frameId, deltaTime = deltaTime, weight = weight, effectiveWeight = weight };
+            return new FrameData { deltaTime = deltaTime, weight = weight };
         }
 
         void Prepare(PlayableNode node, FrameData info)
@@ -383,7 +364,7 @@ namespace UnityEngine.Playables
             if (node.state == state) return;
             node.state = state;
             if (node.behaviour == null || !node.graph.playing) return;
-            var info = new FrameData { frameId = node.graph.frameId, deltaTime = deltaTime, weight = 1f, effectiveWeight = 1f };
+            var info = new FrameData { deltaTime = deltaTime, weight = 1f };
             if (state == PlayState.Playing) node.behaviour.OnBehaviourPlay(new Playable(node), info);
             else node.behaviour.OnBehaviourPause(new Playable(node), info);
         }
@@ -404,7 +385,6 @@ namespace UnityEngine.Playables
         public string streamName { get; set; }
         public Object sourceObject { get; set; }
         public Type outputTargetType { get; set; }
-        public DataStreamType streamType { get; set; }
     }
 
     public interface IPlayableAsset
@@ -427,6 +407,7 @@ namespace UnityEngine.Playables
     {
         PlayableAsset m_PlayableAsset;
         PlayableGraph m_Graph;
+        Playable m_Root;
         PlayState m_State = PlayState.Paused;
         readonly Dictionary<Object, Object> m_Bindings = new Dictionary<Object, Object>();
         readonly Dictionary<PropertyName, Object> m_References = new Dictionary<PropertyName, Object>();
@@ -434,11 +415,6 @@ namespace UnityEngine.Playables
         public DirectorWrapMode extrapolationMode = DirectorWrapMode.None;
         public DirectorUpdateMode timeUpdateMode = DirectorUpdateMode.GameTime;
         public double time;
-        public double initialTime;
-
-        public event Action<PlayableDirector> played;
-        public event Action<PlayableDirector> paused;
-        public event Action<PlayableDirector> stopped;
 
         // Directors are not MonoBehaviours: the frame loop's update hook advances them all.
         static readonly List<PlayableDirector> s_Directors = new List<PlayableDirector>();
@@ -489,7 +465,7 @@ namespace UnityEngine.Playables
             if (m_PlayableAsset == null) return;
             m_Graph = PlayableGraph.Create(name);
             m_Graph.SetResolver(this);
-            var root = m_PlayableAsset.CreatePlayable(m_Graph, gameObject);
+            var root = m_Root = m_PlayableAsset.CreatePlayable(m_Graph, gameObject);
             root.SetDuration(m_PlayableAsset.duration);
             if (m_Graph.m_Data.outputs.Count == 0)
             {
@@ -504,16 +480,12 @@ namespace UnityEngine.Playables
             m_Graph = default(PlayableGraph);
         }
 
-        public void Play(PlayableAsset asset) { playableAsset = asset; Play(); }
-        public void Play(PlayableAsset asset, DirectorWrapMode mode) { extrapolationMode = mode; Play(asset); }
-
         public void Play()
         {
             if (m_PlayableAsset == null) return;
             if (!m_Graph.IsValid()) RebuildGraph();
             m_State = PlayState.Playing;
             m_Graph.Play();
-            if (played != null) played(this);
         }
 
         public void Pause()
@@ -521,17 +493,13 @@ namespace UnityEngine.Playables
             if (m_State != PlayState.Playing) return;
             m_State = PlayState.Paused;
             if (m_Graph.IsValid()) m_Graph.Stop();
-            if (paused != null) paused(this);
         }
-
-        public void Resume() { if (m_Graph.IsValid() && m_State == PlayState.Paused) { m_State = PlayState.Playing; m_Graph.Play(); } }
 
         public void Stop()
         {
             m_State = PlayState.Paused;
             DestroyGraph();
-            time = initialTime;
-            if (stopped != null) stopped(this);
+            time = 0;
         }
 
         public void Evaluate()
@@ -545,7 +513,7 @@ namespace UnityEngine.Playables
         {
             if (!m_Graph.IsValid()) return;
             m_Graph.SetOutputTargets(GetGenericBinding);
-            for (int i = 0; i < m_Graph.GetRootPlayableCount(); i++) m_Graph.GetRootPlayable(i).SetTime(time);
+            m_Root.SetTime(time);
             m_Graph.Evaluate(dt);
         }
 
@@ -561,10 +529,7 @@ namespace UnityEngine.Playables
             return !ReferenceEquals(key, null) && m_Bindings.TryGetValue(key, out value) ? value : null;
         }
 
-        public void ClearGenericBinding(Object key) { if (!ReferenceEquals(key, null)) m_Bindings.Remove(key); }
-
         public void SetReferenceValue(PropertyName id, Object value) { m_References[id] = value; }
-        public void ClearReferenceValue(PropertyName id) { m_References.Remove(id); }
         public Object GetReferenceValue(PropertyName id, out bool idValid)
         {
             Object value;

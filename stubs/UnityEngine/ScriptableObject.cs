@@ -43,5 +43,17 @@ namespace UnityEngine
         }
 
         public void SetDirty() { }
+
+        internal override void DestroyNow()
+        {
+            if (m_Dying) return;
+            m_Dying = true;
+            foreach (var message in new[] { "OnDisable", "OnDestroy" })
+            {
+                var m = Messages.Find(GetType(), message, 0);
+                if (m != null) Messages.Invoke(m, this, null);
+            }
+            MarkDestroyed();
+        }
     }
 }

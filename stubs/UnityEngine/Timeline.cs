@@ -174,19 +174,10 @@ namespace UnityEngine.Timeline
     public abstract class TrackAsset : PlayableAsset
     {
         readonly List<TimelineClip> m_Clips = new List<TimelineClip>();
-        readonly List<TrackAsset> m_Children = new List<TrackAsset>();
 
-        public bool muted;
         public TimelineAsset timelineAsset { get; internal set; }
-        public TrackAsset parent { get; internal set; }
 
         public IEnumerable<TimelineClip> GetClips() { return m_Clips.ToArray(); }
-        public IEnumerable<TrackAsset> GetChildTracks() { return m_Children.ToArray(); }
-        internal List<TrackAsset> children { get { return m_Children; } }
-        internal List<TimelineClip> clips { get { return m_Clips; } }
-
-        public bool hasClips { get { return m_Clips.Count > 0; } }
-        public bool isEmpty { get { return m_Clips.Count == 0; } }
         public double start { get { double s = double.MaxValue; foreach (var c in m_Clips) s = Math.Min(s, c.start); return m_Clips.Count > 0 ? s : 0; } }
         public double end { get { double e = 0; foreach (var c in m_Clips) e = Math.Max(e, c.end); return e; } }
         public override double duration { get { return end - start; } }
@@ -202,7 +193,7 @@ namespace UnityEngine.Timeline
 
         public override IEnumerable<PlayableBinding> outputs
         {
-            get { return new[] { new PlayableBinding { streamName = name, sourceObject = this, outputTargetType = bindingType, streamType = DataStreamType.None } }; }
+            get { return new[] { new PlayableBinding { streamName = name, sourceObject = this, outputTargetType = bindingType } }; }
         }
 
         public virtual Playable CreateTrackMixer(PlayableGraph graph, GameObject go, int inputCount)
@@ -223,12 +214,6 @@ namespace UnityEngine.Timeline
             return AddClip(asset, a.inspectedType.Name);
         }
 
-        public TimelineClip CreateClip<T>() where T : ScriptableObject, IPlayableAsset
-        {
-            var asset = ScriptableObject.CreateInstance<T>();
-            return AddClip(asset, typeof(T).Name);
-        }
-
         // A new clip goes after the last one, as long as its asset says (default 5 s).
         internal TimelineClip AddClip(Object asset, string displayName)
         {
@@ -239,13 +224,6 @@ namespace UnityEngine.Timeline
             clip.start = end;
             m_Clips.Add(clip);
             return clip;
-        }
-
-        public bool DeleteClip(TimelineClip clip)
-        {
-            if (clip == null || !m_Clips.Remove(clip)) return false;
-            clip.parentTrack = null;
-            return true;
         }
 
         // The track's part of the timeline graph: a mixer with one input per clip playable.
@@ -268,88 +246,44 @@ namespace UnityEngine.Timeline
     }
 
     [Serializable]
-    public class TimelineAsset : PlayableAsset, ITimelineClipAsset
+    public class TimelineAsset : PlayableAsset
     {
-        public enum DurationMode { BasedOnClips = 0, FixedLength = 1 }
-
         readonly List<TrackAsset> m_Tracks = new List<TrackAsset>();
-
-        public DurationMode durationMode = DurationMode.BasedOnClips;
-        public double fixedDuration;
-        public ClipCaps clipCaps { get { return ClipCaps.All; } }
 
         public override double duration
         {
             get
             {
-                if (durationMode == DurationMode.FixedLength) return fixedDuration;
                 double e = 0;
-                foreach (var t in GetOutputTracks()) e = Math.Max(e, t.end);
+                foreach (var t in m_Tracks) e = Math.Max(e, t.end);
                 return e;
             }
         }
 
-        public int rootTrackCount { get { return m_Tracks.Count; } }
-        public int outputTrackCount { get { int n = 0; foreach (var t in GetOutputTracks()) n++; return n; } }
         public IEnumerable<TrackAsset> GetRootTracks() { return m_Tracks.ToArray(); }
-        public TrackAsset GetRootTrack(int index) { return m_Tracks[index]; }
-
-        public IEnumerable<TrackAsset> GetOutputTracks()
-        {
-            var list = new List<TrackAsset>();
-            foreach (var t in m_Tracks) AddTrack(t, list);
-            return list;
-        }
-
-        static void AddTrack(TrackAsset track, List<TrackAsset> list)
-        {
-            list.Add(track);
-            foreach (var c in track.children) AddTrack(c, list);
-        }
-
-        public TrackAsset GetOutputTrack(int index)
-        {
-            int i = 0;
-            foreach (var t in GetOutputTracks()) if (i++ == index) return t;
-            return null;
-        }
+        public IEnumerable<TrackAsset> GetOutputTracks() { return m_Tracks.ToArray(); }
 
         public override IEnumerable<PlayableBinding> outputs
         {
             get
             {
                 var list = new List<PlayableBinding>();
-                foreach (var t in GetOutputTracks()) list.AddRange(t.outputs);
+                foreach (var t in m_Tracks) list.AddRange(t.outputs);
                 return list;
             }
         }
 
-        public T CreateTrack<T>(string name) where T : TrackAsset, new() { return CreateTrack<T>(null, name); }
-
+        // Tracks nest in no group here: the parent is not used.
         public T CreateTrack<T>(TrackAsset parent, string name) where T : TrackAsset, new()
         {
-            return (T)CreateTrack(typeof(T), parent, name);
-        }
-
-        public TrackAsset CreateTrack(Type type, TrackAsset parent, string name)
-        {
-            var track = (TrackAsset)ScriptableObject.CreateInstance(type);
-            track.name = string.IsNullOrEmpty(name) ? type.Name : name;
+            var track = ScriptableObject.CreateInstance<T>();
+            track.name = string.IsNullOrEmpty(name) ? typeof(T).Name : name;
             track.timelineAsset = this;
-            track.parent = parent;
-            if (parent != null) parent.children.Add(track); else m_Tracks.Add(track);
+            m_Tracks.Add(track);
             return track;
         }
 
-        public bool DeleteTrack(TrackAsset track)
-        {
-            if (track == null || track.timelineAsset != this) return false;
-            bool removed = track.parent != null ? track.parent.children.Remove(track) : m_Tracks.Remove(track);
-            if (removed) track.timelineAsset = null;
-            return removed;
-        }
-
-        // The root playable drives every unmuted track: each track's mixer is an input, and each mixer feeds one output.
+        // The root playable drives every track: each track's mixer is an input, and each mixer feeds one output.
         public override Playable CreatePlayable(PlayableGraph graph, GameObject go)
         {
             var template = new TimelinePlayable();
@@ -357,7 +291,6 @@ namespace UnityEngine.Timeline
             var timeline = root.GetBehaviour();
             foreach (var track in GetOutputTracks())
             {
-                if (track.muted) continue;
                 var clips = new List<TimelineClip>();
                 var mixer = track.CreateTrackGraph(graph, go, clips);
                 root.AddInput(mixer, 0, 1f);
@@ -422,21 +355,12 @@ namespace UnityEngine.Timeline
             asset.clip = clip;
             return AddClip(asset, clip.name);
         }
-
-        public override IEnumerable<PlayableBinding> outputs
-        {
-            get { return new[] { new PlayableBinding { streamName = name, sourceObject = this, outputTargetType = typeof(AudioSource), streamType = DataStreamType.Audio } }; }
-        }
     }
 
     [Serializable]
     [TrackBindingType(typeof(Animator))]
     public class AnimationTrack : TrackAsset
     {
-        public override IEnumerable<PlayableBinding> outputs
-        {
-            get { return new[] { new PlayableBinding { streamName = name, sourceObject = this, outputTargetType = typeof(Animator), streamType = DataStreamType.Animation } }; }
-        }
     }
 
     [Serializable]

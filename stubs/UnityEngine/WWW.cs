@@ -11,10 +11,10 @@ namespace UnityEngine
         AssetBundle m_Bundle;
         bool m_BundleLoaded;
 
-        public WWW(string url) : this(url, 0u) { }
-        WWW(string url, uint crc)
+        public WWW(string url) : this(url, default(Hash128), 0u) { }
+        WWW(string url, Hash128 hash, uint crc)
         {
-            m_Request = new UnityWebRequest(url, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(url, crc), null);
+            m_Request = new UnityWebRequest(url, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(url, hash, crc), null);
             m_Request.SendWebRequest();
         }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
@@ -24,10 +24,10 @@ namespace UnityEngine
             m_Request.SendWebRequest();
         }
 
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url, 0u); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url, crc); }
-        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash) { return new WWW(url, 0u); }
-        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash, uint crc) { return new WWW(url, crc); }
+        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url, default(Hash128), 0u); }
+        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url, default(Hash128), crc); }
+        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash) { return new WWW(url, hash, 0u); }
+        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash, uint crc) { return new WWW(url, hash, crc); }
 
         public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
         public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }

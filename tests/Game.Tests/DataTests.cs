@@ -244,6 +244,8 @@ namespace Game.Tests
         public void BundleDatabase_LookupsByIdNamePathAndDependencies()
         {
             var db = BuildDatabase(out var ui, out var icon);
+            var saved = BundleDatabase.DatabaseInstance;
+            var root = AssetInfo.RootPath;
             BundleDatabase.DatabaseInstance = db;
             using (var log = new LogCapture())
             {
@@ -272,6 +274,8 @@ namespace Game.Tests
                 Assert.Equal(new[] { icon }, deps);
                 Assert.True(log.Has("Asset assets/ui/atlas.png can not find dependency: 5"));
             }
+            BundleDatabase.DatabaseInstance = saved;
+            AssetInfo.RootPath = root;
 
             // Two bundles with one id stop Initialize.
             var dup = BuildDatabase(out ui, out icon);

@@ -202,6 +202,8 @@ namespace Game.Tests
             var seen = new List<string>();
             Application.LogCallback cb = (text, stack, type) => seen.Add(type + ":" + text);
             Application.logMessageReceived += cb;
+            int level = Log.LogLevel;
+            Log.LogLevel = (int)LogType.Info;
             try
             {
                 Log.Info("hello");
@@ -209,7 +211,7 @@ namespace Game.Tests
                 Log.Error("bad");
                 Log.Exception(new InvalidOperationException("boom"));
             }
-            finally { Application.logMessageReceived -= cb; }
+            finally { Application.logMessageReceived -= cb; Log.LogLevel = level; }
             Assert.Equal(new[] { "Log:hello", "Warning:w1", "Error:bad" }, seen.GetRange(0, 3));
             Assert.StartsWith("Exception:System.InvalidOperationException: boom", seen[3]);
         }

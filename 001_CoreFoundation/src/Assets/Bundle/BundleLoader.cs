@@ -1405,7 +1405,7 @@ namespace CoreFoundation.Assets.Bundle
 
                 if (asset != null)
                 {
-                    strategy.OnAssetLoaded(info.Id, assetInfo.Id, asset);
+                    strategy.OnAssetLoaded(info.Id, assetInfo.Id, new[] { asset });
                 }
                 return asset;
             }
@@ -1431,7 +1431,7 @@ namespace CoreFoundation.Assets.Bundle
 
                 if (request.asset != null)
                 {
-                    strategy.OnAssetLoaded(info.Id, assetInfo.Id, request.asset);
+                    strategy.OnAssetLoaded(info.Id, assetInfo.Id, new[] { request.asset });
                 }
 
                 // The final yielded value is the asset itself. LoadAsyncImpl stops iterating as

@@ -153,10 +153,10 @@ namespace GameWorld.GameController
             switch (type)
             {
                 case AdSlotType.Banner:
-                    bloaded = (mBannerAd != null);
+                    bloaded = (mExpressBannerAd != null);
                     break;
                 case AdSlotType.InteractionAd:
-                    bloaded = (mIntersititialAd != null);
+                    bloaded = (mExpressInterstitialAd != null);
                     break;
                 case AdSlotType.RewardVideo:
                     bloaded = (rewardAd != null);
