@@ -194,7 +194,9 @@ namespace LauncherManager
         public void Start()
         {
             // The entry type is resolved by name at Start, after Awake has chosen the platform
-            // setting; a null type makes AddComponent fail.
+            // setting; a null type makes AddComponent fail. The bundle loader first has the basics
+            // bundles prepared, and the wrapper adds the entry component afterwards.
+            if (platformSetting.LoaderClass == "CoreFoundation.Assets.Bundle.BundleLoader") { StartCoroutine(LauncherPreparingAsyncWrapper()); return; }
             Type type = ReflectHelper.GetType(entryClass);
             gameObject.AddComponent(type);
         }
@@ -225,8 +227,7 @@ namespace LauncherManager
                 yield return iter.Current;
             }
 
-            // Adds the entry component a second time if Start has already added it on the same
-            // object.
+            // Start leaves the entry component to this wrapper, so it is added once.
             Type appClassType = ReflectHelper.GetType(entryClass);
             gameObject.AddComponent(appClassType);
         }

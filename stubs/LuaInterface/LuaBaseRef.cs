@@ -22,7 +22,7 @@ namespace LuaInterface
             return state;
         }
 
-        public bool IsAlive
+        internal bool IsAlive
         {
             get { return count > 0 && !state.disposed; }
         }
@@ -66,6 +66,8 @@ namespace LuaInterface
         int errIndex;
         int argCount;
         int result;
+        // Outer calls of this same function still under way (a Lua callback may call it again).
+        readonly System.Collections.Generic.Stack<int[]> outer = new System.Collections.Generic.Stack<int[]>();
 
         internal LuaFunction(int reference, LuaState state) : base(reference, state)
         {
@@ -88,6 +90,10 @@ namespace LuaInterface
                 state.FlushDelayed();
             }
             l.CheckStack(20);
+            if (oldTop >= 0)
+            {
+                outer.Push(new int[] { oldTop, errIndex, argCount, result });
+            }
             oldTop = l.GetTop();
             state.PushHandler(l);
             errIndex = oldTop + 1;
@@ -118,8 +124,7 @@ namespace LuaInterface
             if (status != LuaStatus.OK)
             {
                 string msg = LuaDLL.lua_tostring(state.L, -1) ?? "error in error handling";
-                l.SetTop(oldTop);
-                oldTop = -1;
+                EndPCall();
                 throw new LuaException(msg);
             }
             result = errIndex + 1;
@@ -141,11 +146,23 @@ namespace LuaInterface
 
         public void EndPCall()
         {
-            if (oldTop >= 0 && !state.disposed)
+            if (oldTop < 0)
+            {
+                return;
+            }
+            if (!state.disposed)
             {
                 state.lua.SetTop(oldTop);
             }
             oldTop = -1;
+            if (outer.Count > 0)
+            {
+                int[] frame = outer.Pop();
+                oldTop = frame[0];
+                errIndex = frame[1];
+                argCount = frame[2];
+                result = frame[3];
+            }
         }
 
         public R Invoke<R>()

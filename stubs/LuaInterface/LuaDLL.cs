@@ -23,7 +23,7 @@ namespace LuaInterface
 
     public static class LuaDLL
     {
-        public const int LUA_REGISTRYINDEX = -1001000;
+        internal const int LUA_REGISTRYINDEX = -1001000;
         // The Lua 5.1 pseudo-index of the globals table, which the callers still pass.
         const int LUA_GLOBALSINDEX = -10002;
         const int MAGIC = 0x746F6C75;

@@ -149,7 +149,7 @@ namespace LuaInterface
         }
 
         /// <summary>A folder, or a pattern with '?' standing for the script name.</summary>
-        public void AddSearchPath(string path)
+        internal void AddSearchPath(string path)
         {
             path = path.Replace('\\', '/');
             if (!path.Contains("?"))
@@ -187,7 +187,7 @@ namespace LuaInterface
             return null;
         }
 
-        public byte[] ReadFile(string fileName)
+        internal byte[] ReadFile(string fileName)
         {
             string path = FindFile(fileName);
             return path != null ? File.ReadAllBytes(path) : null;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace LuaInterface
 {
-    public static class DelegateTraits
+    internal static class DelegateTraits
     {
         internal static readonly Dictionary<Type, Func<LuaFunction, LuaTable, bool, Delegate>> creators = new Dictionary<Type, Func<LuaFunction, LuaTable, bool, Delegate>>();
     }
@@ -121,11 +121,6 @@ namespace LuaInterface
         public static bool CheckTypes<T1, T2, T3, T4>(IntPtr L, int pos)
         {
             return CheckTypes<T1, T2, T3>(L, pos) && TypeTraits<T4>.Check(L, pos + 3);
-        }
-
-        public static bool CheckTypes<T1, T2, T3, T4, T5>(IntPtr L, int pos)
-        {
-            return CheckTypes<T1, T2, T3, T4>(L, pos) && TypeTraits<T5>.Check(L, pos + 4);
         }
 
         public static bool CheckDelegateType(Type type, IntPtr L, int pos)

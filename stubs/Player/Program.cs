@@ -16,12 +16,14 @@ namespace Player
         const string EntryClass = "GameWorld.GameApp";
         const string DefaultLoader = "CoreFoundation.Assets.AssetDefaultLoader";
         const string BundleLoader = "CoreFoundation.Assets.Bundle.BundleLoader";
+        // Nothing in the game quits by itself: the host closes it after this many frames (5 s), unless told otherwise.
+        const int DefaultFrames = 300;
 
         public static int Main(string[] args)
         {
             string data = null;
             string loader = DefaultLoader;
-            int frames = 0;
+            int frames = DefaultFrames;
             for (int i = 0; i < args.Length; i++)
             {
                 string next = i + 1 < args.Length ? args[i + 1] : null;
@@ -31,7 +33,7 @@ namespace Player
                     case "--frames": frames = int.Parse(next); i++; break;
                     case "--loader": loader = next == "bundle" ? BundleLoader : next == "default" ? DefaultLoader : next; i++; break;
                     default:
-                        Console.WriteLine("usage: Player [--data <Assets folder>] [--frames N] [--loader default|bundle|<class>]");
+                        Console.WriteLine("usage: Player [--data <Assets folder>] [--frames N (0: until the game quits)] [--loader default|bundle|<class>]");
                         return 2;
                 }
             }
@@ -70,7 +72,10 @@ namespace Player
                 int wait = (int)(n * Time.FrameStep * 1000f - clock.ElapsedMilliseconds);
                 if (wait > 0) Thread.Sleep(wait);
             }
-            Debug.Log("Player: stopped after " + n + " frames" + (PlayerLoop.Quitted ? " (Application.Quit)" : ""));
+            bool quitted = PlayerLoop.Quitted;
+            // Closing the player window: the engine quits the application (OnApplicationQuit).
+            if (!quitted) Application.Quit();
+            Debug.Log("Player: stopped after " + n + " frames" + (quitted ? " (the game quit)" : " (closed by the host)"));
             return 0;
         }
 

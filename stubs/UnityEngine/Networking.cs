@@ -1,5 +1,5 @@
 // Stand-in for the engine's UnityWebRequest and download handlers (UnityEngine.Networking): file:// and http(s):// through HttpClient,
-// completing over frames.
+// completing over frames; a plain rooted path is a local file; bundles asked for with a version hash go through Caching.
 using System;
 using System.Collections.Generic;
 using System.IO;

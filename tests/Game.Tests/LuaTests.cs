@@ -116,7 +116,12 @@ namespace Game.Tests
             Engine.Reset();
             try
             {
-                LuaKit.Start();
+                // The derived class registers before its base: the base link is filled in when the base comes.
+                LuaKit.Start(null, state =>
+                {
+                    UnityEngine_AnchoredJoint2DWrap.Register(state);
+                    UnityEngine_Joint2DWrap.Register(state);
+                });
                 var go = new GameObject("ball");
                 CircleCollider2D c = go.AddComponent<CircleCollider2D>();
                 c.radius = 1.5f;
@@ -126,6 +131,11 @@ namespace Game.Tests
                     function Grow() kept.radius = kept.radius * 2 return kept end
                     function Fresh() local n = CircleCollider2D.New() return tostring(n == kept) .. tostring(n == n) end
                     function Types() return Util.GetType(kept) .. Util.IsType(kept, 'Collider2D') .. Util.IsType(kept, 'CircleCollider2D') .. Util.IsType(kept, 'Camera') end
+                    function Joint(j)
+                        j.breakForce = 5 j.anchor = { x = 1, y = 2 }
+                        local ok, e = pcall(function() j.reactionForce = 1 end)
+                        return j.anchor.y .. '/' .. j.breakForce .. '/' .. type(j:GetReactionTorque(1)) .. '/' .. e
+                    end
                     function Check(c) return tostring(c == nil) .. tostring(Util.IsValideObject(kept)) .. Util.IsValideUObject(kept) .. Util.IsValideUObject(5) end");
                 Assert.Equal(1.5, Lua.GetFunction("Take").Invoke<CircleCollider2D, double>(c));
                 Assert.True(Lua.GetFunction("Same").Invoke<CircleCollider2D, bool>(c));
@@ -134,6 +144,13 @@ namespace Game.Tests
                 Assert.Equal("falsetrue", LuaKit.Call<string>("Fresh"));
                 Assert.Equal("CircleCollider2D10-1", LuaKit.Call<string>("Types"));
                 Assert.Equal("falsetrue1-1", Lua.GetFunction("Check").Invoke<CircleCollider2D, string>(c));
+
+                // A DistanceJoint2D (no wrap) gets its nearest registered base; members resolve up the chain.
+                DistanceJoint2D joint = go.AddComponent<DistanceJoint2D>();
+                string j = Lua.GetFunction("Joint").Invoke<DistanceJoint2D, string>(joint);
+                Assert.StartsWith("2.0/5.0/number/", j);
+                Assert.Contains("property 'reactionForce' is read-only", j);
+                Assert.Equal(5f, joint.breakForce);
 
                 // A destroyed engine object reaches Lua as nil, and the one Lua kept reads as invalid.
                 UnityEngine.Object.DestroyImmediate(go);

@@ -25,12 +25,15 @@ namespace GameWorld
 
         protected void Awake()
         {
+            base.Awake();
             Log.LogLevel = 3;
             Application.targetFrameRate = 30;
             InitAssetManager();
             // The default canvas texture stays null unless InitPlatformSetting supplies
             // UIDefaulteTexture.
             Canvas.GetDefaultCanvasMaterial().mainTexture = null;
+            InitPlatformSetting();
+            UpdatePlatformSetting();
         }
         private void Start()
         {

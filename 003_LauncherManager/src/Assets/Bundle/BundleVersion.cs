@@ -53,6 +53,7 @@ namespace LauncherManager.Assets.Bundle
             {
                 Log.ErrorFormat("Failed to load version file: {0}", builtInVerUrl);
                 yield return CoroutineState.Failed;
+                yield break;
             }
 
             int builtinPackage = 0;
@@ -61,6 +62,7 @@ namespace LauncherManager.Assets.Bundle
             {
                 Log.ErrorFormat("Failed to parse version file: {0}", builtInVerUrl);
                 yield return CoroutineState.Failed;
+                yield break;
             }
             // - - >
 

@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Text;
+using CoreFoundation;
+using CoreFoundation.Assets;
+using FairyGUI;
+using GameWorld.Luas.Configs;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class BindingsTests
+    {
+        static readonly string DataPath = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../Data/Bindings/Assets"));
+
+        const string Script = @"
+function Reach(cam, sprite, tf, body)
+    ELVANORDebug.LYBDEBUG = true
+    tf.text = 'Hi'
+    tf.x = 12
+    return getmetatable(cam) == Camera, getmetatable(sprite) == SpriteRenderer, getmetatable(tf) == TextField,
+        tf.text, tf.x, Ease.OutQuad, RigidbodyType2D.IntToEnum(1), getmetatable(body) == Rigidbody2D, type(Time), type(List_string)
+end
+function Open(data)
+    local shown, got
+    UIManager.LoadUI('Hud', function(ui, d) shown = ui got = d end, data)
+    return shown, got
+end";
+
+        // Runs the game's Lua start as GameApp does: fresh state, LuaBinder.Bind, then a script.
+        static void StartLua()
+        {
+            Lua.Prepare();
+            LuaBinder.Bind();
+            Lua.FileReader = name => name == "Bindings" ? Encoding.UTF8.GetBytes(Script) : null;
+            Lua.Initialize();
+            Lua.Load("Bindings");
+        }
+
+        static void End()
+        {
+            Lua.Shutdown();
+            Lua.FileReader = null;
+            ELVANORDebug.LYBDEBUG = false;
+            AssetManager.SetLoader(null);
+            UIPackage.RemoveAllPackages();
+            Engine.Reset();
+        }
+
+        [Fact]
+        public void Bindings_BindThenScriptReachesClasses()
+        {
+            try
+            {
+                Engine.Reset();
+                StartLua();
+                var go = new GameObject("Cam");
+                var cam = go.AddComponent<Camera>();
+                var sprite = go.AddComponent<SpriteRenderer>();
+                var body = go.AddComponent<Rigidbody2D>();
+                var tf = new TextField();
+
+                var reach = Lua.GetFunction("Reach");
+                reach.BeginPCall();
+                reach.Push(cam);
+                reach.Push(sprite);
+                reach.Push(tf);
+                reach.Push(body);
+                reach.PCall();
+                Assert.True(reach.CheckValue<bool>());
+                Assert.True(reach.CheckValue<bool>());
+                Assert.True(reach.CheckValue<bool>());
+                Assert.Equal("Hi", reach.CheckValue<string>());
+                Assert.Equal(12.0, reach.CheckValue<double>());
+                Assert.Equal(DG.Tweening.Ease.OutQuad, reach.CheckValue<DG.Tweening.Ease>());
+                Assert.Equal(RigidbodyType2D.Kinematic, reach.CheckValue<RigidbodyType2D>());
+                Assert.True(reach.CheckValue<bool>());
+                Assert.Equal("table", reach.CheckValue<string>());
+                Assert.Equal("table", reach.CheckValue<string>());
+                reach.EndPCall();
+                Assert.Equal("Hi", tf.text);
+                Assert.Equal(12f, tf.x);
+                Assert.True(ELVANORDebug.LYBDEBUG);
+            }
+            finally
+            {
+                End();
+            }
+        }
+
+        [Fact]
+        public void Bindings_UIManagerLoadUIHandsObjectToLua()
+        {
+            try
+            {
+                Engine.Reset(DataPath);
+                AssetManager.SetLoader(new AssetDefaultLoader());
+                StartLua();
+
+                var open = Lua.GetFunction("Open");
+                open.BeginPCall();
+                open.Push(7);
+                open.PCall();
+                var ui = Assert.IsType<GComponent>(open.CheckValue<object>());
+                Assert.Equal(7.0, open.CheckValue<double>());
+                open.EndPCall();
+                Assert.Equal("Hud", ui.name);
+                Assert.Equal(320f, ui.width);
+                Assert.Equal("0", ui.GetChild("score").text);
+                Assert.Same(GRoot.inst, ui.parent);
+                Assert.Same(AssetManager.Load("UI/Hud.bytes"), UI.UIManager.LoadResource2("UI/Hud", ".bytes", typeof(TextAsset), null, out DestroyMethod dm));
+                Assert.Equal(DestroyMethod.None, dm);
+            }
+            finally
+            {
+                End();
+            }
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using CoreFoundation.Assets.Bundle;
+using LauncherManager.Assets.Bundle;
+using LauncherManager.Helpers;
+using CoreFoundation;
+using CoreFoundation.Assets;
+using CoreFoundation.Inputs;
+using DG.Tweening;
+using ExtraFoundation.Components;
+using LauncherManager.LLog;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Starts the game as the Player does (Launcher -> GameApp) on a data folder whose Main.lua records each call.
+    static class StartKit
+    {
+        public static readonly string DataPath = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../Data/Start/Assets"));
+
+        public static App Boot(string loader, string data, Action write = null)
+        {
+            End();
+            Engine.Reset(data);
+            if (write != null) write();
+            var cam = new GameObject("Main Camera");
+            cam.tag = "MainCamera";
+            cam.transform.position = new Vector3(0f, 0f, -10f);
+            cam.AddComponent<Camera>().orthographic = true;
+            Kit.Launcher("GameWorld.GameApp", Kit.Setting("default", false, loader));
+            Engine.Frames(1);
+            return App.Instance;
+        }
+
+        // Bundle files load on other threads over frames: a short wait per frame.
+        public static void Frames(int max)
+        {
+            for (int i = 0; i < max && !App.IsInitialized; i++) { Engine.Frames(1); Thread.Sleep(1); }
+        }
+
+        public static string Calls { get { return PlayerPrefs.GetString("start"); } }
+
+        public static void Touch(TouchPhase phase, Vector2 pos)
+        {
+            Input.SetTouches(new Touch { fingerId = 0, phase = phase, position = pos });
+            Engine.Frames(1);
+        }
+
+        // Clears what the game leaves in statics: app, Lua VM, GameScene's touch cache, input, settings it applied.
+        public static void End()
+        {
+            foreach (var f in typeof(GameWorld.Scene.GameScene).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                if (f.FieldType == typeof(LuaInterface.LuaFunction)) f.SetValue(null, null);
+                else ((IDictionary)f.GetValue(null)).Clear();
+            AppKit.End();
+            LuaInterface.Lua.Shutdown();
+            GameWorld.IOManager.InputHandler.Shutdown();
+            DOTween.Clear(true);
+            Log.LogLevel = 3;
+            AssetManager.LoadConcurrency = -1;
+            Shader.globalMaximumLOD = int.MaxValue;
+        }
+    }
+
+    public class StartTests
+    {
+        [Fact]
+        public void Start_RunsMainUpdatesTouchPauseAndShutdown()
+        {
+            try
+            {
+                var app = StartKit.Boot(typeof(AssetDefaultLoader).FullName, StartKit.DataPath);
+                StartKit.Frames(30);
+                // GameApp wakes as App (App.Instance), applies the platform setting, runs Main then OnUpdate each frame.
+                Assert.True(App.IsInitialized);
+                Assert.Equal("GameWorld.GameApp", app.GetType().FullName);
+                Assert.Equal((int)LauncherManager.LogType.Error, Log.LogLevel);
+                Assert.Equal(25, AssetManager.LoadConcurrency);
+                Assert.Equal("Main", StartKit.Calls);
+                int updates = PlayerPrefs.GetInt("updates");
+                Engine.Frames(5);
+                Assert.Equal(updates + 5, PlayerPrefs.GetInt("updates"));
+
+                // A touch: InputManager -> InputHandler -> Lua, with the world position through the main camera.
+                StartKit.Touch(TouchPhase.Began, new Vector2(540f, 960f));
+                StartKit.Touch(TouchPhase.Ended, new Vector2(540f, 960f));
+                PlayerLoop.SendPause(true);
+                Application.Quit();
+                Assert.Equal("Main down:540,960>1.40625,2.5 up pause:true shutdown", StartKit.Calls);
+                Assert.Null(LuaInterface.Lua.lua);
+            }
+            finally { StartKit.End(); }
+        }
+
+        [Fact]
+        public void Start_ResetEnvTearsDown()
+        {
+            try
+            {
+                var app = StartKit.Boot(typeof(AssetDefaultLoader).FullName, StartKit.DataPath);
+                // Before initialization it does nothing.
+                app.ResetEnv();
+                StartKit.Frames(30);
+                Assert.True(App.IsInitialized);
+                Assert.Equal("Main", StartKit.Calls);
+
+                float x = 0f;
+                var tween = DOTween.To(() => x, v => x = v, 1f, 1f);
+                app.ResetEnv();
+                // Scene (Lua OnShutdown), tweens and Lua go down; the app is no longer initialized and stops updating.
+                Assert.Equal("Main shutdown", StartKit.Calls);
+                Assert.False(tween.IsActive());
+                Assert.Null(LuaInterface.Lua.lua);
+                Assert.False(App.IsInitialized);
+                int updates = PlayerPrefs.GetInt("updates");
+                Engine.Frames(3);
+                Assert.Equal(updates, PlayerPrefs.GetInt("updates"));
+                // Quitting afterwards does not shut it down twice.
+                Application.Quit();
+                Assert.Equal("Main shutdown", StartKit.Calls);
+            }
+            finally { StartKit.End(); }
+        }
+
+        [Fact]
+        public void Start_WithBundleLoader_ReadsLuaFromBundles()
+        {
+            try
+            {
+                // No Resources: the scripts are in a bundle the database lists under LuaScripts/.
+                var names = new[] { "LuaScripts/Main.lua", "LuaScripts/Record.lua" };
+                StartKit.Boot(typeof(BundleLoader).FullName, null, () =>
+                {
+                    BundleBuilder.Build(IOHelper.BuiltinPath("lua.bundle"), Array.ConvertAll(names,
+                        n => ("Assets/Game/" + n, (object)File.ReadAllText(Path.Combine(StartKit.DataPath, "Resources", n)))));
+                    BundleBuilder.Database(IOHelper.BuiltinPath("database.bundle"),
+                        new[] { BundleBuilder.Info("lua", BundleLoadMethod.LoadFromFileAsync, names) }, Array.ConvertAll(names, n => BundleBuilder.Asset(n)));
+                    File.WriteAllText(IOHelper.BuiltinPath("version.txt"), "1.0.0");
+                });
+                StartKit.Frames(200);
+                Assert.True(App.IsInitialized);
+                Assert.IsType<BundleLoader>(AssetManager.Loader);
+                Assert.Equal("Main", StartKit.Calls);
+                Application.Quit();
+                Assert.Equal("Main shutdown", StartKit.Calls);
+            }
+            finally { StartKit.End(); }
+        }
+
+        [Fact]
+        public void PerformanceStatistics_CountsOverFramesAndDraws()
+        {
+            StartKit.End();
+            try
+            {
+                var stats = new GameObject("Stats").AddComponent<PerformanceStatistics>();
+                // Refreshed every 0.5 s: 30 frames over a float 0.5 s are 59.99.. FPS, truncated; drawn by OnGUI.
+                Engine.Frames(29);
+                Assert.Empty(GUI.drawnTexts);
+                Engine.Frames(2);
+                Assert.Equal("FPS: 59 [16.67 MS]\nAVG: 59 [16.95 MS]", GUI.drawnTexts[0]);
+                Assert.Matches(@"^MONO: \d+\.\d\d MB\nALLOC: \d+\.\d\d MB\nTOTAL: \d+\.\d\d MB$", GUI.drawnTexts[1]);
+
+                // The interval waits on scaled time, the rate is taken over unscaled time: still 60 at half speed.
+                Time.timeScale = 0.5f;
+                Engine.Frames(120);
+                Assert.StartsWith("FPS: 60 [16.67 MS]", GUI.drawnTexts[0]);
+
+                // AVG: a window of averageSamples refreshes (ring buffer), or a running mean when it is 0.
+                var update = typeof(PerformanceStatistics).GetMethod("UpdateFPS", BindingFlags.NonPublic | BindingFlags.Instance);
+                string Avg(float fps)
+                {
+                    var sb = new StringBuilder();
+                    update.Invoke(stats, new object[] { sb, false, fps, true });
+                    return sb.ToString();
+                }
+                var other = new GameObject("Other");
+                other.SetActive(false);
+                stats = other.AddComponent<PerformanceStatistics>();
+                Kit.Set(stats, "averageSamples", 2);
+                Avg(30f); Avg(60f);
+                Assert.Equal("FPS: 90\nAVG: 75", Avg(90f));
+                Kit.Set(stats, "averageSamples", 0);
+                stats.ResetAverage();
+                Avg(30f); Avg(60f);
+                Assert.Equal("FPS: 90\nAVG: 60", Avg(90f));
+            }
+            finally { Engine.Reset(); }
+        }
+    }
+}
