@@ -46,6 +46,11 @@ namespace Player
             }
             Application.dataPath = data;
             Debug.Log("Player: data " + Application.dataPath + ", loader " + loader);
+            if (ReflectHelper.GetType(EntryClass) == null)
+            {
+                Debug.LogError("Player: entry class not found: " + EntryClass);
+                return 1;
+            }
 
             // The first scene: an inactive "Launcher" object whose serialized fields the scene sets.
             var go = new GameObject("Launcher");
@@ -64,11 +69,6 @@ namespace Player
             {
                 PlayerLoop.Frame();
                 n++;
-                if (n == 1 && (ReflectHelper.GetType(EntryClass) == null || go.GetComponent(ReflectHelper.GetType(EntryClass)) == null))
-                {
-                    Debug.LogError("Player: entry class not found: " + EntryClass);
-                    return 1;
-                }
                 int wait = (int)(n * Time.FrameStep * 1000f - clock.ElapsedMilliseconds);
                 if (wait > 0) Thread.Sleep(wait);
             }

@@ -242,5 +242,49 @@ namespace Game.Tests
             }
             finally { BundleKit.End(); }
         }
+
+        [Fact]
+        public void Launcher_WithBundleLoader_PreparesBasicsBeforeEntry()
+        {
+            int failed = 0, failedEvents = 0;
+            Action<Launcher> onFailed = l => failed++;
+            Launcher.Failed += onFailed;
+            try
+            {
+                AppKit.End();
+                Engine.Reset();
+                EntryProbe.Awakes = 0;
+                var basic = BundleKit.Builtin("basic", ("Assets/Game/base/hot.bytes", AssemblyImage("HotLaunch")), ("Assets/Game/base/note.txt", "not code"));
+                BundleKit.Builtin("later", ("Assets/Game/later/a.txt", "a"));
+                // The first listed bundle that loads is kept (a missing one is passed over, later ones are not loaded).
+                BundleKit.Version("1.0.0\nnone#" + BundleKit.Hash + "#0\nbasic#" + BundleKit.Hash + "#" + Crc(basic) + "\nlater#" + BundleKit.Hash + "#0");
+                var launcher = BundleKit.Start(typeof(EntryProbe).FullName);
+                Engine.Frames(1);
+                Assert.Null(launcher.GetComponent<EntryProbe>());
+                Assert.True(BundleKit.Until(() => launcher.GetComponent<EntryProbe>() != null, 30));
+                Assert.Single(launcher.BasicsAssetBundleList);
+                Assert.True(launcher.BasicsAssetBundleList[0].Contains("Assets/Game/base/hot.bytes"));
+                Assert.NotNull(ReflectHelper.GetType("HotLaunch.Marker"));
+                Assert.Equal(1, EntryProbe.Awakes);
+                Assert.Equal(0, failed);
+
+                // Without a version file the Failed events fire, and the entry component is still added.
+                Engine.Reset();
+                launcher = BundleKit.Start(typeof(EntryProbe).FullName);
+                var onFailedEvent = new UnityEngine.Events.UnityEvent();
+                onFailedEvent.AddListener(() => failedEvents++);
+                Kit.Set(launcher, "failedEvent", onFailedEvent);
+                Assert.True(BundleKit.Until(() => launcher.GetComponent<EntryProbe>() != null, 30));
+                Assert.Equal(1, failed);
+                Assert.Equal(1, failedEvents);
+                Assert.Empty(launcher.BasicsAssetBundleList);
+                Assert.Equal(2, EntryProbe.Awakes);
+            }
+            finally
+            {
+                Launcher.Failed -= onFailed;
+                BundleKit.End();
+            }
+        }
     }
 }

@@ -4,14 +4,13 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Threading;
-using CoreFoundation.Assets.Bundle;
-using LauncherManager.Assets.Bundle;
-using LauncherManager.Helpers;
 using CoreFoundation;
 using CoreFoundation.Assets;
-using CoreFoundation.Inputs;
+using CoreFoundation.Assets.Bundle;
 using DG.Tweening;
 using ExtraFoundation.Components;
+using LauncherManager.Assets.Bundle;
+using LauncherManager.Helpers;
 using LauncherManager.LLog;
 using UnityEngine;
 using Xunit;
@@ -104,6 +103,7 @@ namespace Game.Tests
             {
                 var app = StartKit.Boot(typeof(AssetDefaultLoader).FullName, StartKit.DataPath);
                 // Before initialization it does nothing.
+                Assert.False(App.IsInitialized);
                 app.ResetEnv();
                 StartKit.Frames(30);
                 Assert.True(App.IsInitialized);
