@@ -196,7 +196,11 @@ namespace LauncherManager
             // The entry type is resolved by name at Start, after Awake has chosen the platform
             // setting; a null type makes AddComponent fail. The bundle loader first has the basics
             // bundles prepared, and the wrapper adds the entry component afterwards.
-            if (platformSetting.LoaderClass == "CoreFoundation.Assets.Bundle.BundleLoader") { StartCoroutine(LauncherPreparingAsyncWrapper()); return; }
+            if (platformSetting.LoaderClass == "CoreFoundation.Assets.Bundle.BundleLoader")
+            {
+                StartCoroutine(LauncherPreparingAsyncWrapper());
+                return;
+            }
             Type type = ReflectHelper.GetType(entryClass);
             gameObject.AddComponent(type);
         }
