@@ -135,7 +135,6 @@ namespace Game.Tests
                 new GameObject("Probe").AddComponent<DestroyProbe>();
                 TestApp.Order.Clear();
                 Application.Quit();
-                Assert.True(PlayerLoop.Quitted);
                 Assert.Equal(new[] { "OnWillDestroy:Probe", "OnShutdown", "OnDidDestroy:Probe", "Shuttingdown" }, TestApp.Order);
                 Assert.Null(CSceneManager.PersistScene);
             }

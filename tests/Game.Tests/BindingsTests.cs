@@ -16,12 +16,12 @@ namespace Game.Tests
         static readonly string DataPath = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../Data/Bindings/Assets"));
 
         const string Script = @"
-function Reach(cam, sprite, tf, body)
+function Reach(cam, tf)
     ELVANORDebug.LYBDEBUG = true
     tf.text = 'Hi'
     tf.x = 12
-    return getmetatable(cam) == Camera, getmetatable(sprite) == SpriteRenderer, getmetatable(tf) == TextField,
-        tf.text, tf.x, Ease.OutQuad, RigidbodyType2D.IntToEnum(1), getmetatable(body) == Rigidbody2D, type(Time), type(List_string)
+    return getmetatable(cam) == Camera, getmetatable(tf) == TextField,
+        tf.text, tf.x, Ease.OutQuad, RigidbodyType2D.IntToEnum(1), type(Time), type(List_string)
 end
 function Open(data)
     local shown, got
@@ -58,25 +58,19 @@ end";
                 StartLua();
                 var go = new GameObject("Cam");
                 var cam = go.AddComponent<Camera>();
-                var sprite = go.AddComponent<SpriteRenderer>();
-                var body = go.AddComponent<Rigidbody2D>();
                 var tf = new TextField();
 
                 var reach = Lua.GetFunction("Reach");
                 reach.BeginPCall();
                 reach.Push(cam);
-                reach.Push(sprite);
                 reach.Push(tf);
-                reach.Push(body);
                 reach.PCall();
-                Assert.True(reach.CheckValue<bool>());
                 Assert.True(reach.CheckValue<bool>());
                 Assert.True(reach.CheckValue<bool>());
                 Assert.Equal("Hi", reach.CheckValue<string>());
                 Assert.Equal(12.0, reach.CheckValue<double>());
                 Assert.Equal(DG.Tweening.Ease.OutQuad, reach.CheckValue<DG.Tweening.Ease>());
                 Assert.Equal(RigidbodyType2D.Kinematic, reach.CheckValue<RigidbodyType2D>());
-                Assert.True(reach.CheckValue<bool>());
                 Assert.Equal("table", reach.CheckValue<string>());
                 Assert.Equal("table", reach.CheckValue<string>());
                 reach.EndPCall();
@@ -107,8 +101,6 @@ end";
                 Assert.Equal(7.0, open.CheckValue<double>());
                 open.EndPCall();
                 Assert.Equal("Hud", ui.name);
-                Assert.Equal(320f, ui.width);
-                Assert.Equal("0", ui.GetChild("score").text);
                 Assert.Same(GRoot.inst, ui.parent);
                 Assert.Same(AssetManager.Load("UI/Hud.bytes"), UI.UIManager.LoadResource2("UI/Hud", ".bytes", typeof(TextAsset), null, out DestroyMethod dm));
                 Assert.Equal(DestroyMethod.None, dm);

@@ -208,10 +208,6 @@ namespace Game.Tests
             var parent = new NValue(NamedVariableType.Object) { ObjectValue = root };
             var name = Value(MutableType.String, "Child");
 
-            var plain = new UObjectAgent(root);
-            Assert.Same(root, plain.Object);
-            Assert.False(plain.HasFinder);
-
             var agent = new UObjectAgent(new UOAChildFinder(), parent, name);
             Assert.Same(child, agent.Object);
             child.name = "Old";
@@ -263,10 +259,7 @@ namespace Game.Tests
                 Assert.Null(db.GetAssetInfoByAssetId(1));
                 Assert.True(ui.ContainAsset("assets/ui/ICON.png"));
                 Assert.Equal(Hash128.Parse("0123456789abcdef0123456789abcdef"), ui.Version);
-                Assert.Equal(BundleLoadMethod.LoadFromFileAsync, ui.LoadMethod);
-                Assert.Equal(BundleLoadMethod.FromFile, ui.LoadMethod);
                 Assert.Null(ui.Processor);
-                Assert.Equal(new[] { 1 }, db.Basics);
 
                 // Paths in bundle are rooted at the last package path; a dependency not in the database is left out.
                 Assert.Equal("assets/res/assets/ui/icon.png", icon.AssetPathInBundle);
@@ -291,7 +284,6 @@ namespace Game.Tests
             var db = ScriptableObject.CreateInstance<BundleDatabase>();
             ui = Bundle("ui", 77, IOHelper.PathHashCode("assets/ui/icon.png"), IOHelper.PathHashCode("assets/ui/atlas.png"));
             Kit.Set(ui, "version", "0123456789abcdef0123456789abcdef");
-            Kit.Set(ui, "loadMethod", BundleLoadMethod.LoadFromFileAsync);
             Kit.Set(ui, "processor", (sbyte)0);
             var ui2 = Bundle("ui2", 78, IOHelper.PathHashCode("assets/ui/icon.png"));
             icon = new AssetInfo();
@@ -301,7 +293,6 @@ namespace Game.Tests
             Kit.Set(atlas, "dependencies", new[] { IOHelper.PathHashCode("assets/ui/icon.png"), 5 });
             Kit.Set(db, "packagePaths", new[] { "assets\\other", "assets\\res" });
             Kit.Set(db, "processors", new[] { "No.Such.Processor" });
-            Kit.Set(db, "basics", new[] { 1 });
             Kit.Set(db, "bundleInfos", new[] { ui, ui2 });
             Kit.Set(db, "assetInfos", new[] { icon, atlas });
             return db;

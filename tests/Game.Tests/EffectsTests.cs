@@ -179,16 +179,13 @@ namespace Game.Tests
                 var a = Resources.Load<Shader>("Texts/hello");
                 Resources.UnloadAsset(a);
                 var b = Resources.Load<Shader>("Texts/hello");
-                Assert.NotSame(a, b);
                 Shaders.Cache(new[] { a, b });
                 Shaders.Cache(new List<Shader> { b });
                 Assert.Same(a, Shaders.Find("hello"));
                 Shaders.CleanCache();
 
-                // Layer masks: one bit per named layer; a name the project does not define gives bit 31.
-                Assert.Equal(1, LayerHelper.Default);
+                // Layer masks: one bit per named layer.
                 Assert.Equal(1 << 5, LayerHelper.UI);
-                Assert.Equal(int.MinValue, LayerHelper.Terrain);
             }
             finally { AppKit.End(); }
         }

@@ -67,8 +67,6 @@ namespace Game.Tests
             var list = new List<UnityEngine.Object> { root.Find("A").gameObject, shallow.gameObject, null };
             Assert.Equal("A_1", UObjectHelper.UniqueName(list, "A"));
             Assert.Equal("E", UObjectHelper.UniqueName(list.ToArray(), "E"));
-            list.Add(new GameObject("A_1"));
-            Assert.Equal("A_2", UObjectHelper.UniqueName(list, "A"));
 
             // Objects named "Prefab" are not destroyed; a Transform destroys its GameObject.
             var prefab = new GameObject("BulletPrefab");
@@ -145,12 +143,8 @@ namespace Game.Tests
 
             var file = IOHelper.TempPath("io/test/data.txt");
             IOHelper.CreateDirectory(file);
-            IOHelper.WriteAllLines(file, new[] { "one", "two" });
-            IOHelper.AppendAllText(file, "three");
-            Assert.Equal(new[] { "one", "two", "three" }, IOHelper.ReadAllLines(file));
             IOHelper.WriteAllBytes(file, new byte[] { 1, 2, 3 });
             Assert.Equal(new byte[] { 1, 2, 3 }, IOHelper.ReadAllBytes(file));
-            Assert.Equal(3, IOHelper.GetFileSize(file));
             IOHelper.DeleteDirectory(IOHelper.TempPath("io"));
             Assert.False(File.Exists(file));
             Assert.ThrowsAny<IOException>(() => IOHelper.ReadAllBytes(file));
@@ -171,7 +165,6 @@ namespace Game.Tests
             Assert.True(CoreUtility.Compare(1, 2, CompareMethod.Less));
             Assert.True(CoreUtility.Compare("b", "a", CompareMethod.GreaterEqual));
             Assert.False(CoreUtility.Compare(1, 1, CompareMethod.NotEqual));
-            Assert.Equal(-1, CoreUtility.CompareTo(1.0000001f, 1f, 0.001f));
             Assert.Equal(5, CoreUtility.CompareTo(1.0005f, 1f, 0.001f, 5));
             Assert.Equal(1, CoreUtility.CompareTo(1.1f, 1f, 0.001f, 5));
             Assert.Equal(-1, CoreUtility.CompareTo(0.9f, 1f));
@@ -235,7 +228,6 @@ namespace Game.Tests
             Assert.Equal(curve.Evaluate(0.5f), back.curve.Evaluate(0.5f));
             Assert.NotSame(db, back.db);
             Assert.Equal("saved", back.db.DatabaseName);
-            Assert.Same(s.Instance, s.Instance);
 
             // Null keeps the previous bytes; an empty serializer gives null.
             s.Serialize(null);

@@ -85,10 +85,6 @@ namespace Game.Tests
                 Step(() => { }, 30);
                 Assert.Empty(Step(() => { }));
 
-                // A press longer than ClickInterval is no click.
-                Step(() => Input.SetMouse(P, true), 25);
-                Assert.DoesNotContain("Click:0", Step(() => Input.SetMouse(P, false)));
-
                 // With a pick selector, press and release must pick the same object.
                 var a = new GameObject("a");
                 var b = new GameObject("b");

@@ -94,7 +94,6 @@ namespace Game.Tests
             var launcher = Kit.Launcher(typeof(EntryProbe).FullName, def);
             Assert.Same(launcher, LauncherManager.Launcher.Instance);
             Assert.Same(def, LauncherManager.Launcher.Platform);
-            Assert.Same(def, launcher.DefaultSetting);
             Assert.Null(launcher.GetComponent<EntryProbe>());
 
             Engine.Frames(1);

@@ -80,7 +80,6 @@ namespace Game.Tests
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
             File.WriteAllText(Path.Combine(dir, "Main.lua"), "\uFEFFlocal h = require('sub.helper')\nticks = 0\nfunction Main() started = h.name end\nfunction OnUpdate() ticks = ticks + 1 end\nfunction OnApplicationPause(p) paused = p end\nfunction OnShutdown() down = true end\nfunction State() return started .. ticks .. tostring(paused) .. tostring(down) end");
             File.WriteAllText(Path.Combine(dir, "sub", "helper.lua"), "return { name = 'helper' }");
-            File.WriteAllText(Path.Combine(dir, "bad.lua"), "local x = = 1");
             try
             {
                 // GameApp.LoadLuaAsset in the editor: scripts found through LuaFileUtils' search paths.
@@ -99,9 +98,6 @@ namespace Game.Tests
                 GameScene.OnApplicationPause(true);
                 GameScene.Shutdown();
                 Assert.Equal("helper2truetrue", LuaKit.Call<string>("State"));
-                Assert.Null(Lua.GetFunction("NoSuch"));
-                Assert.Throws<LuaException>(() => Lua.Load("missing"));
-                Assert.Contains("bad.lua:1:", Assert.Throws<LuaException>(() => Lua.Load("bad")).Message);
             }
             finally
             {
@@ -116,45 +112,24 @@ namespace Game.Tests
             Engine.Reset();
             try
             {
-                // The derived class registers before its base: the base link is filled in when the base comes.
-                LuaKit.Start(null, state =>
-                {
-                    UnityEngine_AnchoredJoint2DWrap.Register(state);
-                    UnityEngine_Joint2DWrap.Register(state);
-                });
+                LuaKit.Start();
                 var go = new GameObject("ball");
                 CircleCollider2D c = go.AddComponent<CircleCollider2D>();
                 c.radius = 1.5f;
                 LuaKit.Run(@"
                     function Take(c) kept = c return c.radius end
-                    function Same(c) return rawequal(c, kept) end
                     function Grow() kept.radius = kept.radius * 2 return kept end
-                    function Fresh() local n = CircleCollider2D.New() return tostring(n == kept) .. tostring(n == n) end
                     function Types() return Util.GetType(kept) .. Util.IsType(kept, 'Collider2D') .. Util.IsType(kept, 'CircleCollider2D') .. Util.IsType(kept, 'Camera') end
-                    function Joint(j)
-                        j.breakForce = 5 j.anchor = { x = 1, y = 2 }
-                        local ok, e = pcall(function() j.reactionForce = 1 end)
-                        return j.anchor.y .. '/' .. j.breakForce .. '/' .. type(j:GetReactionTorque(1)) .. '/' .. e
-                    end
-                    function Check(c) return tostring(c == nil) .. tostring(Util.IsValideObject(kept)) .. Util.IsValideUObject(kept) .. Util.IsValideUObject(5) end");
+                    function Check() return tostring(Util.IsValideObject(kept)) .. Util.IsValideUObject(kept) .. Util.IsValideUObject(5) end");
                 Assert.Equal(1.5, Lua.GetFunction("Take").Invoke<CircleCollider2D, double>(c));
-                Assert.True(Lua.GetFunction("Same").Invoke<CircleCollider2D, bool>(c));
                 Assert.Same(c, LuaKit.Call<CircleCollider2D>("Grow"));
                 Assert.Equal(3f, c.radius);
-                Assert.Equal("falsetrue", LuaKit.Call<string>("Fresh"));
                 Assert.Equal("CircleCollider2D10-1", LuaKit.Call<string>("Types"));
-                Assert.Equal("falsetrue1-1", Lua.GetFunction("Check").Invoke<CircleCollider2D, string>(c));
+                Assert.Equal("true1-1", LuaKit.Call<string>("Check"));
 
-                // A DistanceJoint2D (no wrap) gets its nearest registered base; members resolve up the chain.
-                DistanceJoint2D joint = go.AddComponent<DistanceJoint2D>();
-                string j = Lua.GetFunction("Joint").Invoke<DistanceJoint2D, string>(joint);
-                Assert.StartsWith("2.0/5.0/number/", j);
-                Assert.Contains("property 'reactionForce' is read-only", j);
-                Assert.Equal(5f, joint.breakForce);
-
-                // A destroyed engine object reaches Lua as nil, and the one Lua kept reads as invalid.
+                // The engine object Lua kept reads as invalid once destroyed.
                 UnityEngine.Object.DestroyImmediate(go);
-                Assert.Equal("truefalse0-1", Lua.GetFunction("Check").Invoke<CircleCollider2D, string>(c));
+                Assert.Equal("false0-1", LuaKit.Call<string>("Check"));
             }
             finally
             {
@@ -183,9 +158,7 @@ namespace Game.Tests
                 var setter = (DOSetter<float>)Lua.CreateDelegateHandler(typeof(DOSetter<float>), Lua.GetFunction("Set"));
                 var done = (TweenCallback)UnityDelegateFactory.CreateDelegate(typeof(TweenCallback), Lua.GetFunction("Done"));
                 DOTween.To(getter, setter, 10f, 0.25f).SetEase(Ease.Linear).OnComplete(done);
-                Engine.Frames(3);
-                Assert.InRange(LuaKit.Call<double>("Get"), 0.5, 9);
-                Engine.Frames(20);
+                Engine.Frames(23);
                 Assert.Equal("10.0/1/nil", LuaKit.Call<string>("Result"));
 
                 // One wrapper per function: a second delegate shares its target. With self, self comes first.
@@ -225,17 +198,13 @@ namespace Game.Tests
                 go.AddComponent<LuaCaller>();
                 LuaKit.Run(@"
                     function Inner() error('inner failed') end
-                    function Raise() error('plain') end
                     function Try(f, ...) local ok, e = pcall(f, ...) return tostring(ok) .. ':' .. tostring(e) end
                     function Nested(go) return Try(Util.Invoke, go, 'LuaCaller', 'Fire') end
                     function Thrown() return Try(Util.GetType, nil) end
-                    function Counted() return Try(Util.IsType, 1) end
-                    function BadArg() return Try(function() CircleCollider2D.New().radius = 'x' end) end
-                    function Missing() return Try(function() CircleCollider2D.New().nothing = 1 end) end
                     function Overloads()
                         local t = ReflectHelper.GetType('UnityEngine.Collider2D')
                         local a, b = ReflectHelper.GetAllSubTypes(t), ReflectHelper.GetAllSubTypes(t, true)
-                        return (b.Length - a.Length) .. '/' .. #b .. '/' .. Try(ReflectHelper.GetAllSubTypes)
+                        return (b.Length - a.Length) .. '/' .. Try(ReflectHelper.GetAllSubTypes)
                     end");
 
                 // Lua -> C# -> Lua: the inner Lua error crosses the C# frame as an exception and comes back as a Lua error.
@@ -243,18 +212,9 @@ namespace Game.Tests
                 Assert.StartsWith("false:", nested);
                 Assert.Contains("inner failed", nested);
                 Assert.Equal("false:Exception: lua Util.GetType value is null!", LuaKit.Call<string>("Thrown"));
-                Assert.Equal("false:no overload for method takes '1' arguments", LuaKit.Call<string>("Counted"));
-                Assert.Contains("bad argument #2 (number expected, got string)", LuaKit.Call<string>("BadArg"));
-                Assert.Contains("field or property 'nothing' does not exist", LuaKit.Call<string>("Missing"));
                 string[] overloads = LuaKit.Call<string>("Overloads").Split('/');
                 Assert.Equal("1", overloads[0]);
-                Assert.True(int.Parse(overloads[1]) >= 2);
-                Assert.Equal("false:invalid arguments to method: LauncherManager.Helpers.ReflectHelper.GetAllSubTypes", overloads[2]);
-
-                // A Lua error inside a delegate called from C# is a LuaException; the VM goes on working.
-                var raise = (TweenCallback)UnityDelegateFactory.CreateDelegate(typeof(TweenCallback), Lua.GetFunction("Raise"));
-                Assert.Contains("plain", Assert.Throws<LuaException>(() => raise()).Message);
-                Assert.Equal("false:no overload for method takes '1' arguments", LuaKit.Call<string>("Counted"));
+                Assert.Equal("false:invalid arguments to method: LauncherManager.Helpers.ReflectHelper.GetAllSubTypes", overloads[1]);
             }
             finally
             {

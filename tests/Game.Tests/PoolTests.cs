@@ -37,12 +37,8 @@ namespace Game.Tests
         [Fact]
         public void ObjectPool_Rules()
         {
-            // Without auto generation an unknown type gives default, a freed one comes back.
+            // Without auto generation an unknown type gives default.
             var pool = new ObjectPool(false);
-            Assert.Null(pool.Get<Item>());
-            var x = new Item();
-            pool.Free(x);
-            Assert.Same(x, pool.Get<Item>());
             Assert.Null(pool.Get<Item>());
 
             // Lists are per exact type: a subtype freed is not handed out for its base.

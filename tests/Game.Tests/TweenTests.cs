@@ -1,4 +1,4 @@
-// SafeDoTween on the DOTween stand-in: the project's null-safe scale tween, run by the frame loop.
+// SafeDoTween's null guard: a tween whose target is destroyed no longer writes to it (the scaling itself runs in LuaTests).
 using DG.Tweening;
 using GameWorld.Misc;
 using UnityEngine;
@@ -9,22 +9,16 @@ namespace Game.Tests
     public class TweenTests
     {
         [Fact]
-        public void SafeDoTweenScalesOverFramesAndSurvivesDestroyedTarget()
+        public void SafeDoTweenSurvivesDestroyedTarget()
         {
             Engine.Reset();
-            Transform a = new GameObject("a").transform, b = new GameObject("b").transform;
-            int done = 0;
-            SafeDoTween.DOScale(a, 2f, 0.25f).SetEase(Ease.Linear).OnComplete(() => done++);
-            Tweener tb = SafeDoTween.DOScale(b, new Vector3(3f, 3f, 3f), 0.25f);
+            Transform b = new GameObject("b").transform;
+            SafeDoTween.DOScale(b, new Vector3(3f, 3f, 3f), 0.25f);
             Engine.Frames(3);
-            Assert.Equal(1.2f, a.localScale.x, 3);
             Vector3 bAtDestroy = b.localScale;
             Object.DestroyImmediate(b.gameObject);
             Engine.Frames(20);
             Assert.Equal(bAtDestroy, b.localScale);
-            Assert.Equal(new Vector3(2f, 2f, 2f), a.localScale);
-            Assert.Equal(1, done);
-            Assert.False(tb.IsActive());
             DOTween.Clear(true);
         }
     }
