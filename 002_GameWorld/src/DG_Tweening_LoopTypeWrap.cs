@@ -6,9 +6,6 @@ public class DG_Tweening_LoopTypeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(DG.Tweening.LoopType));
-		L.RegVar("Restart", get_Restart, null);
-		L.RegVar("Yoyo", get_Yoyo, null);
-		L.RegVar("Incremental", get_Incremental, null);
 		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 		TypeTraits<DG.Tweening.LoopType>.Check = CheckType;
@@ -23,27 +20,6 @@ public class DG_Tweening_LoopTypeWrap
 	static bool CheckType(IntPtr L, int pos)
 	{
 		return TypeChecker.CheckEnumType(typeof(DG.Tweening.LoopType), L, pos);
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Restart(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.LoopType.Restart);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Yoyo(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.LoopType.Yoyo);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Incremental(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.LoopType.Incremental);
-		return 1;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

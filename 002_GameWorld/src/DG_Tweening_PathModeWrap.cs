@@ -6,10 +6,6 @@ public class DG_Tweening_PathModeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(DG.Tweening.PathMode));
-		L.RegVar("Ignore", get_Ignore, null);
-		L.RegVar("Full3D", get_Full3D, null);
-		L.RegVar("TopDown2D", get_TopDown2D, null);
-		L.RegVar("Sidescroller2D", get_Sidescroller2D, null);
 		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 		TypeTraits<DG.Tweening.PathMode>.Check = CheckType;
@@ -24,34 +20,6 @@ public class DG_Tweening_PathModeWrap
 	static bool CheckType(IntPtr L, int pos)
 	{
 		return TypeChecker.CheckEnumType(typeof(DG.Tweening.PathMode), L, pos);
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Ignore(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.PathMode.Ignore);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Full3D(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.PathMode.Full3D);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_TopDown2D(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.PathMode.TopDown2D);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Sidescroller2D(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.PathMode.Sidescroller2D);
-		return 1;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

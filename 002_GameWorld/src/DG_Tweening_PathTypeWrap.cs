@@ -6,8 +6,6 @@ public class DG_Tweening_PathTypeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(DG.Tweening.PathType));
-		L.RegVar("Linear", get_Linear, null);
-		L.RegVar("CatmullRom", get_CatmullRom, null);
 		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 		TypeTraits<DG.Tweening.PathType>.Check = CheckType;
@@ -22,20 +20,6 @@ public class DG_Tweening_PathTypeWrap
 	static bool CheckType(IntPtr L, int pos)
 	{
 		return TypeChecker.CheckEnumType(typeof(DG.Tweening.PathType), L, pos);
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Linear(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.PathType.Linear);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_CatmullRom(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.PathType.CatmullRom);
-		return 1;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

@@ -6,10 +6,6 @@ public class DG_Tweening_RotateModeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(DG.Tweening.RotateMode));
-		L.RegVar("Fast", get_Fast, null);
-		L.RegVar("FastBeyond360", get_FastBeyond360, null);
-		L.RegVar("WorldAxisAdd", get_WorldAxisAdd, null);
-		L.RegVar("LocalAxisAdd", get_LocalAxisAdd, null);
 		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 		TypeTraits<DG.Tweening.RotateMode>.Check = CheckType;
@@ -24,34 +20,6 @@ public class DG_Tweening_RotateModeWrap
 	static bool CheckType(IntPtr L, int pos)
 	{
 		return TypeChecker.CheckEnumType(typeof(DG.Tweening.RotateMode), L, pos);
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Fast(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.RotateMode.Fast);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_FastBeyond360(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.RotateMode.FastBeyond360);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_WorldAxisAdd(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.RotateMode.WorldAxisAdd);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_LocalAxisAdd(IntPtr L)
-	{
-		ToLua.Push(L, DG.Tweening.RotateMode.LocalAxisAdd);
-		return 1;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

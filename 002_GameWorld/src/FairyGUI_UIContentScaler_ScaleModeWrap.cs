@@ -6,9 +6,6 @@ public class FairyGUI_UIContentScaler_ScaleModeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(FairyGUI.UIContentScaler.ScaleMode));
-		L.RegVar("ConstantPixelSize", get_ConstantPixelSize, null);
-		L.RegVar("ScaleWithScreenSize", get_ScaleWithScreenSize, null);
-		L.RegVar("ConstantPhysicalSize", get_ConstantPhysicalSize, null);
 		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 		TypeTraits<FairyGUI.UIContentScaler.ScaleMode>.Check = CheckType;
@@ -23,27 +20,6 @@ public class FairyGUI_UIContentScaler_ScaleModeWrap
 	static bool CheckType(IntPtr L, int pos)
 	{
 		return TypeChecker.CheckEnumType(typeof(FairyGUI.UIContentScaler.ScaleMode), L, pos);
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_ConstantPixelSize(IntPtr L)
-	{
-		ToLua.Push(L, FairyGUI.UIContentScaler.ScaleMode.ConstantPixelSize);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_ScaleWithScreenSize(IntPtr L)
-	{
-		ToLua.Push(L, FairyGUI.UIContentScaler.ScaleMode.ScaleWithScreenSize);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_ConstantPhysicalSize(IntPtr L)
-	{
-		ToLua.Push(L, FairyGUI.UIContentScaler.ScaleMode.ConstantPhysicalSize);
-		return 1;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

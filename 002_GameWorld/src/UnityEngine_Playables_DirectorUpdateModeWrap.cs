@@ -6,7 +6,6 @@ public class UnityEngine_Playables_DirectorUpdateModeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(UnityEngine.Playables.DirectorUpdateMode));
-		L.RegVar("DSPClock", get_DSPClock, null);
 		L.RegVar("GameTime", get_GameTime, null);
 		L.RegVar("UnscaledGameTime", get_UnscaledGameTime, null);
 		L.RegVar("Manual", get_Manual, null);
@@ -24,13 +23,6 @@ public class UnityEngine_Playables_DirectorUpdateModeWrap
 	static bool CheckType(IntPtr L, int pos)
 	{
 		return TypeChecker.CheckEnumType(typeof(UnityEngine.Playables.DirectorUpdateMode), L, pos);
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_DSPClock(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.Playables.DirectorUpdateMode.DSPClock);
-		return 1;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

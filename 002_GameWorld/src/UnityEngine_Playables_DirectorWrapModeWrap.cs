@@ -6,7 +6,6 @@ public class UnityEngine_Playables_DirectorWrapModeWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginEnum(typeof(UnityEngine.Playables.DirectorWrapMode));
-		L.RegVar("Hold", get_Hold, null);
 		L.RegVar("Loop", get_Loop, null);
 		L.RegVar("None", get_None, null);
 		L.RegFunction("IntToEnum", IntToEnum);
@@ -23,13 +22,6 @@ public class UnityEngine_Playables_DirectorWrapModeWrap
 	static bool CheckType(IntPtr L, int pos)
 	{
 		return TypeChecker.CheckEnumType(typeof(UnityEngine.Playables.DirectorWrapMode), L, pos);
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Hold(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.Playables.DirectorWrapMode.Hold);
-		return 1;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

@@ -8,7 +8,6 @@ public class UnityEngine_Playables_PlayStateWrap
 		L.BeginEnum(typeof(UnityEngine.Playables.PlayState));
 		L.RegVar("Paused", get_Paused, null);
 		L.RegVar("Playing", get_Playing, null);
-		L.RegVar("Delayed", get_Delayed, null);
 		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 		TypeTraits<UnityEngine.Playables.PlayState>.Check = CheckType;
@@ -36,13 +35,6 @@ public class UnityEngine_Playables_PlayStateWrap
 	static int get_Playing(IntPtr L)
 	{
 		ToLua.Push(L, UnityEngine.Playables.PlayState.Playing);
-		return 1;
-	}
-
-	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int get_Delayed(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.Playables.PlayState.Delayed);
 		return 1;
 	}
 

@@ -1,21 +1,13 @@
 // Stand-in for DOTween's enums (DG.Tweening) that LuaBinder/LuaAutoBinder register.
 namespace DG.Tweening
 {
-    // Families in the order In, Out, InOut: DOTween.Evaluate relies on it.
-    public enum Ease
-    {
-        Unset, Linear,
-        InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad, InCubic, OutCubic, InOutCubic,
-        InQuart, OutQuart, InOutQuart, InQuint, OutQuint, InOutQuint, InExpo, OutExpo, InOutExpo,
-        InCirc, OutCirc, InOutCirc, InElastic, OutElastic, InOutElastic, InBack, OutBack, InOutBack,
-        InBounce, OutBounce, InOutBounce
-    }
+    public enum Ease { }
 
-    public enum LoopType { Restart, Yoyo, Incremental }
+    public enum LoopType { }
 
-    public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
+    public enum RotateMode { }
 
-    public enum PathType { Linear, CatmullRom }
+    public enum PathType { }
 
-    public enum PathMode { Ignore, Full3D, TopDown2D, Sidescroller2D }
+    public enum PathMode { }
 }

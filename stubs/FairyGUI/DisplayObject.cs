@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace FairyGUI
 {
-    public enum BlendMode { Normal, None, Add, Multiply, Screen }
+    public enum BlendMode { }
 
     public interface IFilter
     {
@@ -12,7 +12,6 @@ namespace FairyGUI
 
     public struct Margin
     {
-        public int left, right, top, bottom;
     }
 
     public class UpdateContext
@@ -234,8 +233,6 @@ namespace FairyGUI
     {
         readonly List<DisplayObject> children = new List<DisplayObject>();
 
-        public int numChildren { get { return children.Count; } }
-
         public DisplayObject AddChild(DisplayObject child)
         {
             return AddChildAt(child, children.Count);
@@ -248,7 +245,6 @@ namespace FairyGUI
             children.Insert(System.Math.Min(index, children.Count), child);
             child.parent = this;
             if (!child.isDisposed && !isDisposed) child.cachedTransform.SetParent(cachedTransform, false);
-            if (stage != null || this is Stage) child.onAddedToStage.Call();
             return child;
         }
 
@@ -266,23 +262,11 @@ namespace FairyGUI
         public DisplayObject RemoveChildAt(int index, bool dispose)
         {
             DisplayObject child = children[index];
-            bool onStage = stage != null || this is Stage;
             children.RemoveAt(index);
             child.parent = null;
             if (!child.isDisposed) child.cachedTransform.SetParent(null, false);
-            if (onStage) child.onRemovedFromStage.Call();
             if (dispose) child.Dispose();
             return child;
-        }
-
-        public DisplayObject GetChildAt(int index)
-        {
-            return children[index];
-        }
-
-        public int GetChildIndex(DisplayObject child)
-        {
-            return children.IndexOf(child);
         }
 
         public override void Dispose()

@@ -9,12 +9,7 @@ namespace FairyGUI
     public delegate void PlayCompleteCallback();
     public delegate void TransitionHook();
 
-    public enum RelationType
-    {
-        Left_Left, Left_Center, Left_Right, Center_Center, Right_Left, Right_Center, Right_Right,
-        Top_Top, Top_Middle, Top_Bottom, Middle_Middle, Bottom_Top, Bottom_Middle, Bottom_Bottom,
-        Width, Height, Size
-    }
+    public enum RelationType { }
 
     public class GObject : EventDispatcher
     {
@@ -22,7 +17,6 @@ namespace FairyGUI
 
         public string id;
         public string name = "";
-        public object data;
         public PackageItem packageItem;
 
         public GObject()
@@ -40,15 +34,9 @@ namespace FairyGUI
         public DisplayObject displayObject { get; protected set; }
         public GComponent parent { get; internal set; }
         public bool isDisposed { get { return displayObject.isDisposed; } }
-        public EventListener onClick { get { return displayObject.onClick; } }
-
-        public float x { get { return displayObject.x; } set { displayObject.x = value; } }
-        public float y { get { return displayObject.y; } set { displayObject.y = value; } }
         public float width { get { return displayObject.width; } set { SetSize(value, height); } }
         public float height { get { return displayObject.height; } set { SetSize(width, value); } }
         public bool visible { get { return displayObject.visible; } set { displayObject.visible = value; } }
-        public float alpha { get { return displayObject.alpha; } set { displayObject.alpha = value; } }
-        public bool touchable { get { return displayObject.touchable; } set { displayObject.touchable = value; } }
         public virtual string text { get { return null; } set { } }
 
         public void SetXY(float xv, float yv) { displayObject.SetXY(xv, yv); }
@@ -95,7 +83,6 @@ namespace FairyGUI
         }
 
         public Container container { get { return (Container)displayObject; } }
-        public int numChildren { get { return children.Count; } }
 
         public GObject AddChild(GObject child)
         {
@@ -134,24 +121,9 @@ namespace FairyGUI
             return child;
         }
 
-        public void RemoveChildren()
-        {
-            while (children.Count > 0) RemoveChildAt(children.Count - 1, false);
-        }
-
-        public GObject GetChildAt(int index)
-        {
-            return children[index];
-        }
-
         public GObject GetChild(string name)
         {
             return children.Find(c => c.name == name);
-        }
-
-        public int GetChildIndex(GObject child)
-        {
-            return children.IndexOf(child);
         }
 
         public override void Dispose()
@@ -176,8 +148,6 @@ namespace FairyGUI
     public class GButton : GComponent
     {
         string title;
-
-        public bool selected { get; set; }
 
         public override string text
         {
@@ -218,8 +188,6 @@ namespace FairyGUI
 
     public class Controller : EventDispatcher
     {
-        public string name;
-        public int selectedIndex { get; set; }
     }
 
     public class GObjectPool

@@ -5,20 +5,17 @@ using UnityEngine;
 
 namespace FairyGUI
 {
-    public enum AlignType { Left, Center, Right }
+    public enum AlignType { }
 
-    public enum VertAlignType { Top, Middle, Bottom }
+    public enum VertAlignType { }
 
-    public enum AutoSizeType { None, Both, Height, Shrink }
+    public enum AutoSizeType { Both, Height }
 
     public class TextFormat
     {
         public int size = 12;
-        public string font;
-        public Color color = Color.black;
         public int lineSpacing = 3;
         public int letterSpacing;
-        public bool bold, italic, underline;
     }
 
     public class VertexBuffer
@@ -182,13 +179,10 @@ namespace FairyGUI.Utils
     public class ByteBuffer
     {
         public byte[] buffer;
-        public int position;
 
         public ByteBuffer(byte[] data)
         {
             buffer = data;
         }
-
-        public int length { get { return buffer.Length; } }
     }
 }

@@ -15,11 +15,7 @@ namespace FairyGUI
         Custom
     }
 
-    public enum TweenPropType
-    {
-        None, X, Y, Z, XY, Position, Width, Height, Size, ScaleX, ScaleY, Scale,
-        Rotation, RotationX, RotationY, Alpha, Progress
-    }
+    public enum TweenPropType { }
 
     public static class GTween
     {
@@ -31,8 +27,6 @@ namespace FairyGUI
 
     public class TweenValue
     {
-        public float x, y, z, w;
-        public double d;
     }
 
     public class Timers

@@ -12,11 +12,11 @@ using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public enum PackageItemType { Image, MovieClip, Sound, Component, Atlas, Font, Misc, Unknown }
+    public enum PackageItemType { Image, MovieClip, Sound, Component, Atlas, Misc }
 
     public enum ObjectType { Image, MovieClip, Graph, Loader, Group, Text, RichText, InputText, Component, List, Label, Button, ComboBox, ProgressBar, Slider }
 
-    public enum DestroyMethod { Destroy, Unload, None }
+    public enum DestroyMethod { None }
 
     public class NTexture
     {
@@ -64,11 +64,6 @@ namespace FairyGUI
             return pkg;
         }
 
-        public static UIPackage AddPackage(string assetPath)
-        {
-            return AddPackage(assetPath, null);
-        }
-
         public static UIPackage AddPackage(byte[] descData, string assetNamePrefix, LoadResource loadFunc)
         {
             JsonElement root = JsonDocument.Parse(descData).RootElement;
@@ -99,11 +94,6 @@ namespace FairyGUI
             return pkg;
         }
 
-        public static void RemovePackage(string packageIdOrName)
-        {
-            packages.RemoveAll(p => p.id == packageIdOrName || p.name == packageIdOrName);
-        }
-
         public static void RemoveAllPackages()
         {
             packages.Clear();
@@ -119,23 +109,6 @@ namespace FairyGUI
             return packages.Find(p => p.name == name);
         }
 
-        public static List<UIPackage> GetPackages()
-        {
-            return new List<UIPackage>(packages);
-        }
-
-        public static GObject CreateObject(string pkgName, string resName)
-        {
-            UIPackage pkg = GetByName(pkgName);
-            return pkg != null ? pkg.CreateObject(resName) : null;
-        }
-
-        public static void CreateObjectAsync(string pkgName, string resName, CreateObjectCallback callback)
-        {
-            GObject obj = CreateObject(pkgName, resName);
-            if (callback != null) callback(obj);
-        }
-
         public GObject CreateObject(string resName)
         {
             PackageItem pi = GetItemByName(resName);
@@ -145,11 +118,6 @@ namespace FairyGUI
         public PackageItem GetItemByName(string itemName)
         {
             return items.Find(i => i.name == itemName);
-        }
-
-        public PackageItem GetItem(string itemId)
-        {
-            return items.Find(i => i.id == itemId);
         }
 
         GObject Create(PackageItem pi)
@@ -293,11 +261,8 @@ namespace FairyGUI
 
     public class UIContentScaler : MonoBehaviour
     {
-        public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
-        public enum ScreenMatchMode { MatchWidthOrHeight, MatchWidth, MatchHeight }
-
-        public ScaleMode scaleMode;
-        public ScreenMatchMode screenMatchMode;
+        public enum ScaleMode { }
+        public enum ScreenMatchMode { }
     }
 
     public class StageCamera : MonoBehaviour

@@ -27,12 +27,8 @@ namespace LuaInterface
 
     public enum LuaGCOptions
     {
-        LUA_GCSTOP = 0,
-        LUA_GCRESTART = 1,
         LUA_GCCOLLECT = 2,
         LUA_GCCOUNT = 3,
-        LUA_GCCOUNTB = 4,
-        LUA_GCSTEP = 5,
     }
 
     public static class LuaMisc

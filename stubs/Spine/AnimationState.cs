@@ -5,9 +5,6 @@ namespace Spine
     {
         public delegate void TrackEntryDelegate(TrackEntry trackEntry);
         public delegate void TrackEntryEventDelegate(TrackEntry trackEntry, Event e);
-
-        public event TrackEntryDelegate Start, End, Complete;
-        public event TrackEntryEventDelegate Event;
     }
 
     public class TrackEntry

@@ -26,15 +26,5 @@ namespace Spine.Unity
 
     public class SkeletonAnimation : SkeletonRenderer, ISkeletonAnimation
     {
-        AnimationState state;
-
-        public AnimationState AnimationState
-        {
-            get
-            {
-                if (state == null) state = new AnimationState();
-                return state;
-            }
-        }
     }
 }

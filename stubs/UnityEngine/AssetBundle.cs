@@ -39,12 +39,9 @@ namespace UnityEngine
         AssetBundle() { }
 
         internal static IEnumerable<AssetBundle> LoadedBundles() { return s_Loaded.ToArray(); }
-        public static IEnumerable<AssetBundle> GetAllLoadedAssetBundles() { return LoadedBundles(); }
-        public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (var b in s_Loaded.ToArray()) b.Unload(unloadAllObjects); }
         internal static void ResetAll() { s_Loaded.Clear(); }
 
         public bool isStreamedSceneAssetBundle { get { return m_Scenes.Count > 0; } }
-        public Object mainAsset { get { return null; } }
 
         internal static uint Crc32(byte[] data)
         {
@@ -116,18 +113,12 @@ namespace UnityEngine
             Array.Copy(all, (int)offset, part, 0, part.Length);
             return part;
         }
-
-        public static AssetBundle LoadFromFile(string path) { return LoadFromFile(path, 0, 0); }
         public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path, crc, 0); }
         public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) { return Open(ReadFile(path, offset), crc, Path.GetFileName(path)); }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return LoadFromFileAsync(path, 0, 0); }
         public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc) { return LoadFromFileAsync(path, crc, 0); }
         public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc, ulong offset) { return Async(() => LoadFromFile(path, crc, offset)); }
         public static AssetBundle LoadFromMemory(byte[] binary) { return LoadFromMemory(binary, 0); }
         public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return Open(binary, crc, ""); }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return LoadFromMemoryAsync(binary, 0); }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc) { return Async(() => LoadFromMemory(binary, crc)); }
-        public static AssetBundle LoadFromStream(Stream stream) { return LoadFromStream(stream, 0, 0); }
         public static AssetBundle LoadFromStream(Stream stream, uint crc) { return LoadFromStream(stream, crc, 0); }
         public static AssetBundle LoadFromStream(Stream stream, uint crc, uint managedReadBufferSize)
         {
@@ -136,9 +127,6 @@ namespace UnityEngine
             stream.CopyTo(ms);
             return Open(ms.ToArray(), crc, "");
         }
-        public static AssetBundleCreateRequest LoadFromStreamAsync(Stream stream) { return LoadFromStreamAsync(stream, 0, 0); }
-        public static AssetBundleCreateRequest LoadFromStreamAsync(Stream stream, uint crc) { return LoadFromStreamAsync(stream, crc, 0); }
-        public static AssetBundleCreateRequest LoadFromStreamAsync(Stream stream, uint crc, uint managedReadBufferSize) { return Async(() => LoadFromStream(stream, crc, managedReadBufferSize)); }
 
         static AssetBundleCreateRequest Async(Func<AssetBundle> load)
         {
@@ -187,12 +175,7 @@ namespace UnityEngine
             if (o != null) m_Cache[key] = new WeakReference<Object>(o);
             return o;
         }
-
-        public bool Contains(string name) { return Resolve(name) != null; }
-        public string[] GetAllAssetNames() { return m_Assets.ConvertAll(a => a.ToLowerInvariant()).ToArray(); }
         public string[] GetAllScenePaths() { return m_Scenes.ToArray(); }
-
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
         public Object LoadAsset(string name, Type type)
         {
@@ -202,17 +185,13 @@ namespace UnityEngine
             var e = Resolve(name);
             return e == null ? null : Make(e, type);
         }
-        public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
         public AssetBundleRequest LoadAssetAsync<T>(string name) { return LoadAssetAsync(name, typeof(T)); }
         public AssetBundleRequest LoadAssetAsync(string name, Type type)
         {
             return Request(() => { var o = LoadAsset(name, type); return o == null ? new Object[0] : new[] { o }; });
         }
-        public Object[] LoadAssetWithSubAssets(string name) { return LoadAssetWithSubAssets(name, typeof(Object)); }
-        public T[] LoadAssetWithSubAssets<T>(string name) where T : Object { return Array.ConvertAll(LoadAssetWithSubAssets(name, typeof(T)), x => (T)x); }
         public Object[] LoadAssetWithSubAssets(string name, Type type) { var o = LoadAsset(name, type); return o == null ? new Object[0] : new[] { o }; }
         public AssetBundleRequest LoadAssetWithSubAssetsAsync(string name) { return LoadAssetWithSubAssetsAsync(name, typeof(Object)); }
-        public AssetBundleRequest LoadAssetWithSubAssetsAsync<T>(string name) { return LoadAssetWithSubAssetsAsync(name, typeof(T)); }
         public AssetBundleRequest LoadAssetWithSubAssetsAsync(string name, Type type) { return Request(() => LoadAssetWithSubAssets(name, type)); }
 
         public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
@@ -230,9 +209,6 @@ namespace UnityEngine
             }
             return l.ToArray();
         }
-        public AssetBundleRequest LoadAllAssetsAsync() { return LoadAllAssetsAsync(typeof(Object)); }
-        public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(typeof(T)); }
-        public AssetBundleRequest LoadAllAssetsAsync(Type type) { return Request(() => LoadAllAssets(type)); }
 
         AssetBundleRequest Request(Func<Object[]> load)
         {

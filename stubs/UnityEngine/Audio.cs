@@ -25,9 +25,7 @@ namespace UnityEngine
 
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
-        public bool mute { get; set; }
         public float volume { get; set; } = 1f;
-        public int oneShotCount { get; private set; }
 
         // A clip that is not looped stops at its end.
         public float time
@@ -53,7 +51,5 @@ namespace UnityEngine
         public void Stop() { m_Playing = false; m_Paused = false; m_Time = 0f; }
         public void Pause() { Advance(); if (m_Playing) m_Paused = true; }
         public void UnPause() { if (m_Paused) { m_Paused = false; m_Clock = Time.time; } }
-        public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { if (clip != null) oneShotCount++; }
     }
 }

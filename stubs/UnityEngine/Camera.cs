@@ -3,32 +3,18 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-    public enum TransparencySortMode { Default = 0, Perspective = 1, Orthographic = 2, CustomAxis = 3 }
-
-    public struct Ray
-    {
-        Vector3 m_Origin;
-        Vector3 m_Direction;
-        public Ray(Vector3 origin, Vector3 direction) { m_Origin = origin; m_Direction = direction.normalized; }
-        public Vector3 origin { get { return m_Origin; } set { m_Origin = value; } }
-        public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
-        public override string ToString() { return string.Format("Origin: {0}, Dir: {1}", m_Origin, m_Direction); }
-    }
+    public enum CameraClearFlags { Skybox = 1, SolidColor = 2 }
+    public enum TransparencySortMode { }
 
     public class Camera : Behaviour
     {
         public delegate void CameraCallback(Camera cam);
-        public static CameraCallback onPreCull;
-        public static CameraCallback onPreRender;
-        public static CameraCallback onPostRender;
 
         float m_Aspect = -1f;
 
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
-        public float nearClipPlane { get; set; } = 0.3f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
@@ -87,32 +73,12 @@ namespace UnityEngine
             Vector3 local = new Vector3((position.x * 2f - 1f) * hh * aspect, (position.y * 2f - 1f) * hh, position.z);
             return transform.position + transform.rotation * local;
         }
-        public Vector3 WorldToViewportPoint(Vector3 position)
-        {
-            Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-            float hh = orthographic ? orthographicSize : local.z * Mathf.Tan(fieldOfView * Mathf.Deg2Rad * 0.5f);
-            if (hh == 0f) return new Vector3(0.5f, 0.5f, local.z);
-            return new Vector3(local.x / (hh * aspect) * 0.5f + 0.5f, local.y / hh * 0.5f + 0.5f, local.z);
-        }
         public Vector3 ScreenToViewportPoint(Vector3 position)
         {
             Rect p = pixelRect;
             return new Vector3((position.x - p.x) / p.width, (position.y - p.y) / p.height, position.z);
         }
-        public Vector3 ViewportToScreenPoint(Vector3 position)
-        {
-            Rect p = pixelRect;
-            return new Vector3(position.x * p.width + p.x, position.y * p.height + p.y, position.z);
-        }
         public Vector3 ScreenToWorldPoint(Vector3 position) { return ViewportToWorldPoint(ScreenToViewportPoint(position)); }
-        public Vector3 WorldToScreenPoint(Vector3 position) { return ViewportToScreenPoint(WorldToViewportPoint(position)); }
-        public Ray ViewportPointToRay(Vector3 position)
-        {
-            Vector3 near = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
-            Vector3 far = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane + 1f));
-            return new Ray(near, far - near);
-        }
-        public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(ScreenToViewportPoint(position)); }
 
         public void Render() { CameraRender.Render(this); }
     }

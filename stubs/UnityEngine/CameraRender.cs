@@ -11,13 +11,10 @@ namespace UnityEngine
             Camera.current = cam;
             try
             {
-                if (Camera.onPreCull != null) Camera.onPreCull(cam);
                 Send(cam.gameObject, "OnPreCull");
                 foreach (Renderer r in Object.FindObjectsOfType(typeof(Renderer)))
                     if (r.isVisible && (cam.cullingMask & (1 << r.gameObject.layer)) != 0) Send(r.gameObject, "OnWillRenderObject");
-                if (Camera.onPreRender != null) Camera.onPreRender(cam);
                 Send(cam.gameObject, "OnPreRender");
-                if (Camera.onPostRender != null) Camera.onPostRender(cam);
                 Send(cam.gameObject, "OnPostRender");
                 RenderImage(cam);
             }

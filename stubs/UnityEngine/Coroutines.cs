@@ -16,8 +16,8 @@ namespace UnityEngine
         internal readonly List<Coroutine> m_Waiters = new List<Coroutine>();
         internal Coroutines.Wait m_Kind;
         internal float m_Until;
-        internal int m_YieldFrame, m_YieldFixed;
-        internal bool m_YieldAtEnd, m_Done;
+        internal int m_YieldFrame;
+        internal bool m_Done;
         internal AsyncOperation m_Op;
 
         internal Coroutine() { }
@@ -44,13 +44,9 @@ namespace UnityEngine
         void SetWait(object y)
         {
             m_YieldFrame = Time.frameCount;
-            m_YieldFixed = Time.s_FixedSteps;
-            m_YieldAtEnd = Coroutines.s_InEndOfFrame;
             m_Kind = Coroutines.Wait.NextFrame;
             m_Op = null;
             if (y is WaitForSeconds) { m_Kind = Coroutines.Wait.Seconds; m_Until = Time.time + ((WaitForSeconds)y).m_Seconds; }
-            else if (y is WaitForFixedUpdate) m_Kind = Coroutines.Wait.Fixed;
-            else if (y is WaitForEndOfFrame) m_Kind = Coroutines.Wait.EndOfFrame;
             else if (y is Coroutine)
             {
                 var c = (Coroutine)y;
@@ -63,15 +59,13 @@ namespace UnityEngine
             }
         }
 
-        internal bool Ready(Coroutines.Phase phase)
+        internal bool Ready()
         {
             switch (m_Kind)
             {
-                case Coroutines.Wait.NextFrame: return phase == Coroutines.Phase.Update && Time.frameCount > m_YieldFrame;
-                case Coroutines.Wait.Seconds: return phase == Coroutines.Phase.Update && Time.frameCount > m_YieldFrame && Time.time >= m_Until;
-                case Coroutines.Wait.Async: return phase == Coroutines.Phase.Update && m_Op.isDone;
-                case Coroutines.Wait.Fixed: return phase == Coroutines.Phase.Fixed && Time.s_FixedSteps > m_YieldFixed;
-                case Coroutines.Wait.EndOfFrame: return phase == Coroutines.Phase.EndOfFrame && (Time.frameCount > m_YieldFrame || !m_YieldAtEnd);
+                case Coroutines.Wait.NextFrame: return Time.frameCount > m_YieldFrame;
+                case Coroutines.Wait.Seconds: return Time.frameCount > m_YieldFrame && Time.time >= m_Until;
+                case Coroutines.Wait.Async: return m_Op.isDone;
             }
             return false;
         }
@@ -89,10 +83,8 @@ namespace UnityEngine
 
     internal static class Coroutines
     {
-        internal enum Wait { NextFrame, Seconds, Fixed, EndOfFrame, Coroutine, Async }
-        internal enum Phase { Update, Fixed, EndOfFrame }
+        internal enum Wait { NextFrame, Seconds, Coroutine, Async }
         internal static readonly List<Coroutine> s_Running = new List<Coroutine>();
-        internal static bool s_InEndOfFrame;
 
         internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string methodName)
         {
@@ -115,19 +107,14 @@ namespace UnityEngine
             }
         }
 
-        internal static void Resume(Phase phase)
+        internal static void Resume()
         {
-            s_InEndOfFrame = phase == Phase.EndOfFrame;
-            try
+            foreach (var c in s_Running.ToArray())
             {
-                foreach (var c in s_Running.ToArray())
-                {
-                    if (c.m_Done) continue;
-                    if (c.m_Owner.m_Destroyed || !c.m_Owner.m_GameObject.activeInHierarchy) { Stop(c.m_Owner, x => x == c); continue; }
-                    if (c.Ready(phase)) c.Step();
-                }
+                if (c.m_Done) continue;
+                if (c.m_Owner.m_Destroyed || !c.m_Owner.m_GameObject.activeInHierarchy) { Stop(c.m_Owner, x => x == c); continue; }
+                if (c.Ready()) c.Step();
             }
-            finally { s_InEndOfFrame = false; }
         }
 
         internal static void Clear() { s_Running.Clear(); }
@@ -139,10 +126,6 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { m_Seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         protected CustomYieldInstruction() { }
@@ -150,38 +133,6 @@ namespace UnityEngine
         public object Current { get { return null; } }
         public bool MoveNext() { return keepWaiting; }
         public virtual void Reset() { }
-    }
-
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        float m_Until = -1f;
-        public float waitTime { get; set; }
-        public WaitForSecondsRealtime(float time) { waitTime = time; }
-        public override bool keepWaiting
-        {
-            get
-            {
-                if (m_Until < 0f) m_Until = Time.realtimeSinceStartup + waitTime;
-                if (Time.realtimeSinceStartup < m_Until) return true;
-                m_Until = -1f;
-                return false;
-            }
-        }
-        public override void Reset() { m_Until = -1f; }
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-        public WaitUntil(Func<bool> predicate) { m_Predicate = predicate; }
-        public override bool keepWaiting { get { return !m_Predicate(); } }
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-        public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
-        public override bool keepWaiting { get { return m_Predicate(); } }
     }
 
     public class AsyncOperation : YieldInstruction
@@ -195,13 +146,7 @@ namespace UnityEngine
 
         public bool isDone { get { return m_Done; } }
         public float progress { get { return m_Done ? 1f : m_Progress; } }
-        public int priority { get; set; }
         public bool allowSceneActivation { get; set; } = true;
-        public event Action<AsyncOperation> completed
-        {
-            add { if (m_Done) value(this); else m_Completed += value; }
-            remove { m_Completed -= value; }
-        }
 
         // Starts the operation: it is ticked at the start of every frame until Tick says it is done.
         internal void Begin() { s_Pending.Add(this); }

@@ -7,8 +7,6 @@ namespace UnityEngine
 {
     public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
 
-    public enum PrimitiveType { Sphere = 0, Capsule = 1, Cylinder = 2, Cube = 3, Plane = 4, Quad = 5 }
-
     public sealed class GameObject : Object
     {
         internal readonly List<Component> m_Components = new List<Component>();
@@ -18,7 +16,6 @@ namespace UnityEngine
         int m_Layer;
         string m_Tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, null) { }
 
         public GameObject(string name, params Type[] components)
@@ -41,7 +38,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { ThrowIfDestroyed(); return m_Transform; } }
-        public GameObject gameObject { get { return this; } }
         public int layer
         {
             get { return m_Layer; }
@@ -62,7 +58,6 @@ namespace UnityEngine
                 return true;
             }
         }
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
         public void SetActive(bool value)
         {
@@ -93,9 +88,6 @@ namespace UnityEngine
                 Debug.LogWarning("Can't add component '" + componentType.Name + "' to " + name + " because such a component is already added to the game object!");
                 return null;
             }
-            foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var t in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (t != null && GetComponent(t) == null) AddComponent(t);
             var c = Component.Create(componentType, this);
             m_Components.Add(c);
             Lifecycle.ComponentAdded(c);
@@ -114,10 +106,6 @@ namespace UnityEngine
             foreach (var c in m_Components) if (!c.m_Destroyed && (c.GetType().Name == type || c.GetType().FullName == type)) return c;
             return null;
         }
-        public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null; }
-        public bool TryGetComponent(Type type, out Component component) { component = GetComponent(type); return component != null; }
-
-        public Component[] GetComponents(Type type) { var l = new List<Component>(); GetComponents(type, l); return l.ToArray(); }
         public void GetComponents(Type type, List<Component> results)
         {
             results.Clear();
@@ -130,33 +118,6 @@ namespace UnityEngine
             foreach (var c in m_Components) if (!c.m_Destroyed && c is T) results.Add((T)(object)c);
         }
 
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
-        public Component GetComponentInChildren(Type type, bool includeInactive)
-        {
-            var l = new List<Component>();
-            Collect(type, includeInactive, true, l, true);
-            return l.Count > 0 ? l[0] : null;
-        }
-        public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T), false); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
-        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive)
-        {
-            var l = new List<Component>();
-            Collect(type, includeInactive, true, l, false);
-            return l.ToArray();
-        }
-        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { var l = new List<T>(); GetComponentsInChildren(includeInactive, l); return l.ToArray(); }
-        public void GetComponentsInChildren<T>(List<T> results) { GetComponentsInChildren(false, results); }
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> results)
-        {
-            var l = new List<Component>();
-            Collect(typeof(T), includeInactive, true, l, false);
-            results.Clear();
-            foreach (var c in l) results.Add((T)(object)c);
-        }
-
         public Component GetComponentInParent(Type type) { return GetComponentInParent(type, false); }
         public Component GetComponentInParent(Type type, bool includeInactive)
         {
@@ -165,14 +126,12 @@ namespace UnityEngine
             return l.Count > 0 ? l[0] : null;
         }
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T), false); }
-        public Component[] GetComponentsInParent(Type type) { return GetComponentsInParent(type, false); }
         public Component[] GetComponentsInParent(Type type, bool includeInactive)
         {
             var l = new List<Component>();
             Collect(type, includeInactive, false, l, false);
             return l.ToArray();
         }
-        public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
         public T[] GetComponentsInParent<T>(bool includeInactive) { var l = new List<T>(); GetComponentsInParent(includeInactive, l); return l.ToArray(); }
         public void GetComponentsInParent<T>(bool includeInactive, List<T> results)
         {
@@ -208,14 +167,11 @@ namespace UnityEngine
         // ---- messages ----
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool got = Messages.SendTo(this, methodName, value);
             if (!got && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
         public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
         {
@@ -227,15 +183,6 @@ namespace UnityEngine
             bool got = Messages.SendTo(go, methodName, parameter);
             foreach (var ch in go.m_Transform.m_Children.ToArray()) got |= Broadcast(ch.m_GameObject, methodName, parameter);
             return got;
-        }
-        public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
-        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
-        {
-            bool got = false;
-            for (var t = m_Transform; t != null; t = t.m_Parent) got |= Messages.SendTo(t.m_GameObject, methodName, value);
-            if (!got && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
         // ---- find ----
@@ -268,16 +215,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag) { var a = FindGameObjectsWithTag(tag); return a.Length > 0 ? a[0] : null; }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            var l = new List<GameObject>();
-            foreach (GameObject go in FindObjects(typeof(GameObject), false)) if (go.m_Tag == tag) l.Add(go);
-            return l.ToArray();
-        }
-
-        public static GameObject CreatePrimitive(PrimitiveType type) { return new GameObject(type.ToString()); }
 
         internal override void DestroyNow() { Lifecycle.DestroyGameObject(this); }
     }

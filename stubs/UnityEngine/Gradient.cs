@@ -28,8 +28,6 @@ namespace UnityEngine
         GradientAlphaKey[] m_AlphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
         GradientMode m_Mode = GradientMode.Blend;
 
-        public GradientMode mode { get { return m_Mode; } set { m_Mode = value; } }
-
         public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
         {
             m_ColorKeys = Sorted(colorKeys);

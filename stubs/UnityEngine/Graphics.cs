@@ -1,15 +1,9 @@
-// Stand-in for the engine's Graphics, SystemInfo, RenderSettings, LightmapSettings, Light, Canvas and UnityEngine.Rendering types: values only, no GPU.
+// Stand-in for the engine's SystemInfo, RenderSettings, LightmapSettings, Light, Canvas and UnityEngine.Rendering types: values only, no GPU.
 using System;
 using System.Runtime.InteropServices;
 
 namespace UnityEngine
 {
-    public static class Graphics
-    {
-        // There are no pixels to copy.
-        public static void Blit(Texture source, RenderTexture dest) { }
-    }
-
     // Describes the machine the player runs on; the host may set other values.
     public static class SystemInfo
     {
@@ -56,8 +50,8 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-    public enum AmbientMode { Skybox = 0, Trilight = 1, Flat = 3, Custom = 4 }
-    public enum DefaultReflectionMode { Skybox = 0, Custom = 1 }
+    public enum AmbientMode { Flat = 3 }
+    public enum DefaultReflectionMode { Custom = 1 }
 
     public sealed class SortingGroup : Behaviour
     {

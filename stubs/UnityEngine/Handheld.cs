@@ -2,8 +2,8 @@
 // Handheld records its calls, Java calls do nothing and return defaults.
 namespace UnityEngine
 {
-    public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
-    public enum FullScreenMovieScalingMode { None = 0, AspectFit = 1, AspectFill = 2, Fill = 3 }
+    public enum FullScreenMovieControlMode { Full = 0 }
+    public enum FullScreenMovieScalingMode { AspectFit = 1 }
 
     public class Handheld
     {

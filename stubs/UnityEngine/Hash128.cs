@@ -11,7 +11,6 @@ namespace UnityEngine
         ulong u64_1;
 
         public Hash128(ulong u64_0, ulong u64_1) { this.u64_0 = u64_0; this.u64_1 = u64_1; }
-        public Hash128(uint u32_0, uint u32_1, uint u32_2, uint u32_3) { u64_0 = (ulong)u32_1 << 32 | u32_0; u64_1 = (ulong)u32_3 << 32 | u32_2; }
 
         public bool isValid { get { return u64_0 != 0 || u64_1 != 0; } }
 

@@ -17,8 +17,6 @@ namespace UnityEngine
         static readonly bool[] s_Held = new bool[3], s_Down = new bool[3], s_Up = new bool[3];
         static readonly List<Touch> s_Touches = new List<Touch>();
 
-        public static bool multiTouchEnabled { get; set; } = true;
-
         public static Vector3 mousePosition { get { return s_MousePosition; } }
         public static bool GetMouseButton(int button) { return button >= 0 && button < 3 && s_Held[button]; }
         public static bool GetMouseButtonDown(int button) { return button >= 0 && button < 3 && s_Down[button]; }
@@ -26,7 +24,6 @@ namespace UnityEngine
 
         public static int touchCount { get { return s_Touches.Count; } }
         public static Touch GetTouch(int index) { return s_Touches[index]; }
-        public static Touch[] touches { get { return s_Touches.ToArray(); } }
 
         // ---- host and test side ----
         public static void SetMousePosition(Vector3 position) { s_MousePosition = position; }

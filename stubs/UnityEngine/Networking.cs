@@ -13,9 +13,7 @@ namespace UnityEngine.Networking
     {
         internal byte[] m_Data;
         internal bool m_Done;
-        public bool isDone { get { return m_Done; } }
         public byte[] data { get { return m_Data; } }
-        public string text { get { return m_Data == null ? null : Decode(m_Data); } }
         internal static string Decode(byte[] b)
         {
             int skip = b.Length >= 3 && b[0] == 0xEF && b[1] == 0xBB && b[2] == 0xBF ? 3 : 0;
@@ -28,21 +26,6 @@ namespace UnityEngine.Networking
 
     public sealed class DownloadHandlerBuffer : DownloadHandler
     {
-        public static string GetContent(UnityWebRequest www) { return www.downloadHandler.text; }
-    }
-
-    public sealed class DownloadHandlerFile : DownloadHandler
-    {
-        readonly string m_Path;
-        public bool removeFileOnAbort { get; set; }
-        public DownloadHandlerFile(string path) { m_Path = path; }
-        internal override void Received(byte[] bytes)
-        {
-            var dir = Path.GetDirectoryName(m_Path);
-            if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
-            File.WriteAllBytes(m_Path, bytes);
-            m_Done = true;
-        }
     }
 
     public sealed class DownloadHandlerAssetBundle : DownloadHandler
@@ -52,7 +35,6 @@ namespace UnityEngine.Networking
         AssetBundle m_Bundle;
         bool m_Loaded, m_FromCache;
         public DownloadHandlerAssetBundle(string url, uint crc) { m_Crc = crc; }
-        public DownloadHandlerAssetBundle(string url, uint version, uint crc) { m_Crc = crc; }
         public DownloadHandlerAssetBundle(string url, Hash128 hash, uint crc) { m_Crc = crc; m_Hash = hash; }
         // A bundle asked for with a version hash comes from the cache when it is there, and goes into it once downloaded.
         internal byte[] Cached(string url)
@@ -82,19 +64,6 @@ namespace UnityEngine.Networking
         }
     }
 
-    public class UploadHandler : IDisposable
-    {
-        internal byte[] m_Data;
-        public byte[] data { get { return m_Data; } }
-        public string contentType { get; set; }
-        public void Dispose() { }
-    }
-
-    public sealed class UploadHandlerRaw : UploadHandler
-    {
-        public UploadHandlerRaw(byte[] data) { m_Data = data; }
-    }
-
     public sealed class UnityWebRequestAsyncOperation : AsyncOperation
     {
         public UnityWebRequest webRequest { get; internal set; }
@@ -103,7 +72,7 @@ namespace UnityEngine.Networking
 
     public class UnityWebRequest : IDisposable
     {
-        public const string kHttpVerbGET = "GET", kHttpVerbHEAD = "HEAD", kHttpVerbPOST = "POST", kHttpVerbPUT = "PUT", kHttpVerbDELETE = "DELETE";
+        public const string kHttpVerbGET = "GET";
         static readonly HttpClient s_Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = true }) { Timeout = Timeout.InfiniteTimeSpan };
 
         class Result { public long code; public string error; public byte[] data; public Dictionary<string, string> headers; }
@@ -119,51 +88,27 @@ namespace UnityEngine.Networking
         public string url { get; set; }
         public string method { get; set; }
         public int timeout { get; set; }
-        public int redirectLimit { get; set; } = 32;
-        public bool chunkedTransfer { get; set; }
-        public bool useHttpContinue { get; set; }
         public bool disposeDownloadHandlerOnDispose { get; set; } = true;
-        public bool disposeUploadHandlerOnDispose { get; set; } = true;
         public DownloadHandler downloadHandler { get; set; }
-        public UploadHandler uploadHandler { get; set; }
         public long responseCode { get; private set; }
         public string error { get; private set; }
         public bool isDone { get { return m_Done; } }
-        public bool isModifiable { get { return m_Task == null; } }
-        public bool isNetworkError { get { return m_Done && error != null && responseCode == 0; } }
-        public bool isHttpError { get { return m_Done && responseCode >= 400; } }
         public float downloadProgress { get { return m_Done ? 1f : m_Total > 0 ? (float)Interlocked.Read(ref m_Received) / m_Total : m_Task == null ? -1f : 0f; } }
-        public ulong downloadedBytes { get { return (ulong)Interlocked.Read(ref m_Received); } }
-        public float uploadProgress { get { return m_Done ? 1f : 0f; } }
-        public ulong uploadedBytes { get { return 0; } }
 
-        public UnityWebRequest() : this(null, kHttpVerbGET) { }
-        public UnityWebRequest(string url) : this(url, kHttpVerbGET) { }
-        public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
-        public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
-        { this.url = url; this.method = method; this.downloadHandler = downloadHandler; this.uploadHandler = uploadHandler; }
+        public UnityWebRequest(string url, string method, DownloadHandler downloadHandler)
+        { this.url = url; this.method = method; this.downloadHandler = downloadHandler; }
 
-        public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null); }
-        public static UnityWebRequest Head(string uri) { return new UnityWebRequest(uri, kHttpVerbHEAD); }
+        public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer()); }
         public static UnityWebRequest GetAssetBundle(string uri) { return GetAssetBundle(uri, 0u); }
-        public static UnityWebRequest GetAssetBundle(string uri, uint crc) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerAssetBundle(uri, crc), null); }
-        public static UnityWebRequest GetAssetBundle(string uri, uint version, uint crc) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerAssetBundle(uri, version, crc), null); }
-        public static UnityWebRequest GetAssetBundle(string uri, Hash128 hash, uint crc) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerAssetBundle(uri, hash, crc), null); }
-        public static UnityWebRequest Post(string uri, string postData)
-        {
-            var r = new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(System.Text.Encoding.UTF8.GetBytes(postData ?? "")));
-            r.uploadHandler.contentType = "application/x-www-form-urlencoded";
-            return r;
-        }
+        public static UnityWebRequest GetAssetBundle(string uri, uint crc) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerAssetBundle(uri, crc)); }
+        public static UnityWebRequest GetAssetBundle(string uri, Hash128 hash, uint crc) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerAssetBundle(uri, hash, crc)); }
 
         public void SetRequestHeader(string name, string value)
         {
             if (m_Task != null) throw new InvalidOperationException("UnityWebRequest has already been sent and its request headers cannot be altered");
             m_RequestHeaders[name] = value;
         }
-        public string GetRequestHeader(string name) { string v; return m_RequestHeaders.TryGetValue(name, out v) ? v : null; }
         public string GetResponseHeader(string name) { string v; return m_ResponseHeaders != null && m_ResponseHeaders.TryGetValue(name, out v) ? v : null; }
-        public Dictionary<string, string> GetResponseHeaders() { return m_ResponseHeaders; }
 
         public AsyncOperation Send() { return SendWebRequest(); }
         public UnityWebRequestAsyncOperation SendWebRequest()
@@ -207,12 +152,7 @@ namespace UnityEngine.Networking
                 using (var req = new HttpRequestMessage(new HttpMethod(method ?? kHttpVerbGET), url))
                 {
                     foreach (var kv in m_RequestHeaders)
-                        if (!req.Headers.TryAddWithoutValidation(kv.Key, kv.Value) && req.Content != null) req.Content.Headers.TryAddWithoutValidation(kv.Key, kv.Value);
-                    if (uploadHandler != null && uploadHandler.data != null)
-                    {
-                        req.Content = new ByteArrayContent(uploadHandler.data);
-                        if (uploadHandler.contentType != null) req.Content.Headers.TryAddWithoutValidation("Content-Type", uploadHandler.contentType);
-                    }
+                        req.Headers.TryAddWithoutValidation(kv.Key, kv.Value);
                     using (var resp = await s_Client.SendAsync(req, HttpCompletionOption.ResponseHeadersRead, token))
                     {
                         r.code = (long)resp.StatusCode;
@@ -280,7 +220,6 @@ namespace UnityEngine.Networking
         {
             if (m_Task != null && !m_Task.IsCompleted) { m_Aborted = true; m_Cancel.Cancel(); }
             if (disposeDownloadHandlerOnDispose && downloadHandler != null) downloadHandler.Dispose();
-            if (disposeUploadHandlerOnDispose && uploadHandler != null) uploadHandler.Dispose();
         }
     }
 }

@@ -7,7 +7,7 @@ using System.Reflection;
 namespace UnityEngine
 {
     [Flags]
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
+    public enum HideFlags { }
 
     public class Object
     {
@@ -86,14 +86,8 @@ namespace UnityEngine
         // ---- Instantiate ----
         public static Object Instantiate(Object original) { return Clone(original, null, null, null, false); }
         public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent, null, null, false); }
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) { return Clone(original, parent, null, null, instantiateInWorldSpace); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, null, position, rotation, true); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Clone(original, parent, position, rotation, true); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null, null, false); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Clone(original, parent, null, null, false); }
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Clone(original, parent, null, null, worldPositionStays); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Clone(original, null, position, rotation, true); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Clone(original, parent, position, rotation, true); }
 
         static Object Clone(Object original, Transform parent, Vector3? position, Quaternion? rotation, bool worldSpace)
         {
@@ -114,8 +108,6 @@ namespace UnityEngine
             if (IsNull(obj)) return;
             obj.DestroyNow();
         }
-        public static void DestroyObject(Object obj) { Destroy(obj); }
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
 
         internal virtual void DestroyNow() { MarkDestroyed(); }
 
@@ -136,16 +128,7 @@ namespace UnityEngine
         }
 
         // ---- Find ----
-        public static Object FindObjectOfType(Type type)
-        {
-            var all = FindObjectsOfType(type);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static Object[] FindObjectsOfType(Type type) { return FindObjects(type, false); }
-        public static Object[] FindObjectsOfType(Type type, bool includeInactive) { return FindObjects(type, includeInactive); }
-        public static T[] FindObjectsOfType<T>() where T : Object { return (T[])FindObjects(typeof(T), false); }
-        public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object { return (T[])FindObjects(typeof(T), includeInactive); }
 
         internal static Object[] FindObjects(Type type, bool includeInactive, bool all = false)
         {
@@ -328,20 +311,11 @@ namespace UnityEngine
 
     public class UnityException : Exception
     {
-        public UnityException() { }
         public UnityException(string message) : base(message) { }
-        public UnityException(string message, Exception inner) : base(message, inner) { }
     }
 
     public class MissingReferenceException : Exception
     {
-        public MissingReferenceException() { }
         public MissingReferenceException(string message) : base(message) { }
-    }
-
-    public class MissingComponentException : Exception
-    {
-        public MissingComponentException() { }
-        public MissingComponentException(string message) : base(message) { }
     }
 }

@@ -15,7 +15,6 @@ namespace UnityEngine
         public bool simulated { get; set; } = true;
         public Vector2 velocity { get; set; }
         public float mass { get; set; } = 1f;
-        public float gravityScale { get; set; } = 1f;
 
         // A force acts over one fixed step, an impulse at once; only a simulated dynamic body moves.
         public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
@@ -28,7 +27,6 @@ namespace UnityEngine
 
     public class Collider2D : Behaviour
     {
-        public bool isTrigger { get; set; }
         public Vector2 offset { get; set; }
 
         internal Vector2 ToWorld(Vector2 local)
@@ -104,7 +102,6 @@ namespace UnityEngine
     // What a collision message carries; built by code or tests that send the 2D collision messages.
     public class Collision2D
     {
-        public Collision2D() { }
         public Collision2D(Collider2D collider, Collider2D otherCollider) { this.collider = collider; this.otherCollider = otherCollider; }
 
         public Collider2D collider { get; set; }

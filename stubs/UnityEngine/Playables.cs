@@ -15,13 +15,10 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is PropertyName && Equals((PropertyName)other); }
         public override int GetHashCode() { return id; }
         public override string ToString() { return m_Name ?? ""; }
-        public static bool operator ==(PropertyName a, PropertyName b) { return a.Equals(b); }
-        public static bool operator !=(PropertyName a, PropertyName b) { return !a.Equals(b); }
     }
 
     public interface IExposedPropertyTable
     {
-        void SetReferenceValue(PropertyName id, Object value);
         Object GetReferenceValue(PropertyName id, out bool idValid);
     }
 
@@ -46,10 +43,10 @@ namespace UnityEngine
 
 namespace UnityEngine.Playables
 {
-    public enum PlayState { Paused = 0, Playing = 1, Delayed = 2 }
-    public enum DirectorWrapMode { Hold = 0, Loop = 1, None = 2 }
-    public enum DirectorUpdateMode { DSPClock = 0, GameTime = 1, UnscaledGameTime = 2, Manual = 3 }
-    public enum DataStreamType { Animation = 0, Audio = 1, Texture = 2, None = 3 }
+    public enum PlayState { Paused = 0, Playing = 1 }
+    public enum DirectorWrapMode { Loop = 1, None = 2 }
+    public enum DirectorUpdateMode { GameTime = 1, UnscaledGameTime = 2, Manual = 3 }
+    public enum DataStreamType { }
 
     public struct FrameData
     {
@@ -126,8 +123,6 @@ namespace UnityEngine.Playables
 
         internal Playable(PlayableNode node) { m_Node = node; }
 
-        public static Playable Null { get { return new Playable(null); } }
-
         public static Playable Create(PlayableGraph graph, int inputCount = 0)
         {
             return new Playable(graph.AddNode(null, inputCount));
@@ -135,12 +130,9 @@ namespace UnityEngine.Playables
 
         public Playable GetHandle() { return this; }
         public bool IsNull() { return m_Node == null || m_Node.destroyed; }
-        public bool IsValid() { return !IsNull(); }
         public bool Equals(Playable other) { return m_Node == other.m_Node; }
         public override bool Equals(object other) { return other is Playable && Equals((Playable)other); }
         public override int GetHashCode() { return m_Node == null ? 0 : m_Node.GetHashCode(); }
-        public static bool operator ==(Playable a, Playable b) { return a.m_Node == b.m_Node; }
-        public static bool operator !=(Playable a, Playable b) { return a.m_Node != b.m_Node; }
 
         internal PlayableNode Node
         {
@@ -249,14 +241,11 @@ namespace UnityEngine.Playables
         internal GraphData m_Data;
 
         internal PlayableGraph(GraphData data) { m_Data = data; }
-
-        public static PlayableGraph Create() { return Create(null); }
         public static PlayableGraph Create(string name) { return new PlayableGraph(new GraphData { name = name }); }
 
         public bool IsValid() { return m_Data != null && !m_Data.destroyed; }
         public IExposedPropertyTable GetResolver() { return Data.resolver; }
         public void SetResolver(IExposedPropertyTable value) { Data.resolver = value; }
-        public int GetRootPlayableCount() { return Data.roots.Count; }
 
         public Playable GetRootPlayable(int index)
         {
@@ -390,7 +379,6 @@ namespace UnityEngine.Playables
     public interface IPlayableAsset
     {
         double duration { get; }
-        IEnumerable<PlayableBinding> outputs { get; }
         Playable CreatePlayable(PlayableGraph graph, GameObject owner);
     }
 
@@ -429,7 +417,6 @@ namespace UnityEngine.Playables
 
         public PlayState state { get { return m_State; } }
         public double duration { get { return m_PlayableAsset != null ? m_PlayableAsset.duration : 0; } }
-        public PlayableGraph playableGraph { get { return m_Graph; } }
 
         static void UpdateAll()
         {
@@ -488,25 +475,11 @@ namespace UnityEngine.Playables
             m_Graph.Play();
         }
 
-        public void Pause()
-        {
-            if (m_State != PlayState.Playing) return;
-            m_State = PlayState.Paused;
-            if (m_Graph.IsValid()) m_Graph.Stop();
-        }
-
         public void Stop()
         {
             m_State = PlayState.Paused;
             DestroyGraph();
             time = 0;
-        }
-
-        public void Evaluate()
-        {
-            if (m_PlayableAsset == null) return;
-            if (!m_Graph.IsValid()) RebuildGraph();
-            EvaluateAt(0f);
         }
 
         void EvaluateAt(float dt)

@@ -31,14 +31,12 @@ namespace UnityEngine
                 {
                     Time.BeginFixed();
                     Lifecycle.CallAll("FixedUpdate");
-                    Coroutines.Resume(Coroutines.Phase.Fixed);
                     Time.EndFixed();
                 }
                 Lifecycle.FlushStarts();
                 Lifecycle.CallAll("Update");
                 if (OnUpdate != null) OnUpdate();
-                Invokes.Run();
-                Coroutines.Resume(Coroutines.Phase.Update);
+                Coroutines.Resume();
                 Lifecycle.FlushStarts();
                 Lifecycle.CallAll("LateUpdate");
                 if (OnLateUpdate != null) OnLateUpdate();
@@ -46,20 +44,12 @@ namespace UnityEngine
                     if (cam.isActiveAndEnabled) CameraRender.Render(cam);
                 GUI.drawnTexts.Clear();
                 Lifecycle.CallAll("OnGUI");
-                Coroutines.Resume(Coroutines.Phase.EndOfFrame);
                 if (OnEndOfFrame != null) OnEndOfFrame();
                 ProcessDestroys();
                 Input.EndFrame();
             }
             finally { s_InFrame = false; }
             if (s_QuitRequested) DoQuit();
-        }
-
-        public static int Run(int maxFrames)
-        {
-            int n = 0;
-            while (!s_Quitted && (maxFrames <= 0 || n < maxFrames)) { Frame(); n++; }
-            return n;
         }
 
         public static void SendPause(bool paused)
@@ -97,7 +87,6 @@ namespace UnityEngine
             foreach (var o in Object.LiveObjects()) o.MarkDestroyed();
             Lifecycle.Clear();
             Coroutines.Clear();
-            Invokes.Clear();
             s_Destroys.Clear();
             AsyncOperation.ClearAll();
             SceneManagement.SceneManager.ResetAll();
@@ -229,7 +218,6 @@ namespace UnityEngine
             {
                 Deactivate(mb);
                 Coroutines.Stop(mb, x => true);
-                Invokes.Cancel(mb, null);
                 if (mb.m_Awoken) Call(mb, "OnDestroy");
                 s_Behaviours.Remove(mb);
             }
@@ -306,33 +294,6 @@ namespace UnityEngine
                 if (m0 != null) { Invoke(m0, mb, null); got = true; }
             }
             return got;
-        }
-    }
-
-    internal static class Invokes
-    {
-        class Entry { public MonoBehaviour mb; public string name; public float at, repeat; }
-        static readonly List<Entry> s_List = new List<Entry>();
-
-        internal static void Clear() { s_List.Clear(); }
-        internal static void Add(MonoBehaviour mb, string name, float time, float repeat)
-        {
-            s_List.Add(new Entry { mb = mb, name = name, at = Time.time + Math.Max(0f, time), repeat = repeat });
-        }
-        internal static void Cancel(MonoBehaviour mb, string name) { s_List.RemoveAll(e => e.mb == (object)mb && (name == null || e.name == name)); }
-        internal static bool Has(MonoBehaviour mb, string name) { return s_List.Exists(e => e.mb == (object)mb && (name == null || e.name == name)); }
-
-        internal static void Run()
-        {
-            foreach (var e in s_List.ToArray())
-            {
-                if (e.mb.m_Destroyed) { s_List.Remove(e); continue; }
-                if (e.at > Time.time || !e.mb.m_GameObject.activeInHierarchy || !s_List.Contains(e)) continue;
-                if (e.repeat > 0f) e.at += e.repeat; else s_List.Remove(e);
-                var m = Messages.Find(e.mb.GetType(), e.name, 0);
-                if (m == null) { Debug.LogError("Trying to Invoke method: " + e.mb.GetType().Name + "." + e.name + " couldn't be called."); continue; }
-                Messages.Invoke(m, e.mb, null);
-            }
         }
     }
 }

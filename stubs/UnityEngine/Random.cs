@@ -1,4 +1,4 @@
-// Stand-in for the engine's Random (UnityEngine): a seedable xorshift128 generator.
+// Stand-in for the engine's Random (UnityEngine): an xorshift128 generator seeded at start.
 using System;
 
 namespace UnityEngine
@@ -28,26 +28,7 @@ namespace UnityEngine
             return s_State.s3;
         }
 
-        public static void InitState(int seed) { s_State = Seeded(seed); }
-        public static State state { get { return s_State; } set { s_State = value; } }
-
         public static float value { get { return (Next() & 0x7FFFFF) / 8388607f; } }
         public static float Range(float min, float max) { return min + (max - min) * value; }
-        public static int Range(int min, int max)
-        {
-            if (min == max) return min;
-            if (max < min) return max + (int)(Next() % (uint)(min - max));
-            return min + (int)(Next() % (uint)(max - min));
-        }
-        public static Vector2 insideUnitCircle
-        {
-            get { float a = value * 2f * Mathf.PI, r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); }
-        }
-        public static Vector3 onUnitSphere
-        {
-            get { float z = Range(-1f, 1f), a = value * 2f * Mathf.PI, r = Mathf.Sqrt(1f - z * z); return new Vector3(Mathf.Cos(a) * r, Mathf.Sin(a) * r, z); }
-        }
-        public static Vector3 insideUnitSphere { get { return onUnitSphere * Mathf.Pow(value, 1f / 3f); } }
-        public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
     }
 }

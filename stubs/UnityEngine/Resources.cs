@@ -5,15 +5,6 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public sealed class ResourceRequest : AsyncOperation
-    {
-        internal Func<Object> m_Load;
-        Object m_Asset;
-        bool m_Loaded;
-        public Object asset { get { if (!m_Loaded) { m_Asset = m_Load(); m_Loaded = true; } return m_Asset; } }
-        internal override void OnComplete() { var _ = asset; }
-    }
-
     public static class Resources
     {
         static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
@@ -66,8 +57,6 @@ namespace UnityEngine
             o.name = name;
             return o;
         }
-
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type systemTypeInstance)
         {
@@ -80,36 +69,6 @@ namespace UnityEngine
             o = MakeAsset(Path.GetFileNameWithoutExtension(file), File.ReadAllBytes(file), systemTypeInstance);
             if (o != null) s_Cache[key] = o;
             return o;
-        }
-
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-        public static T[] LoadAll<T>(string path) where T : Object { return Array.ConvertAll(LoadAll(path, typeof(T)), x => (T)x); }
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            var l = new List<Object>();
-            var dir = Path.Combine(Root, path ?? "");
-            if (Directory.Exists(dir))
-            {
-                var files = Directory.GetFiles(dir, "*", SearchOption.AllDirectories);
-                Array.Sort(files, StringComparer.Ordinal);
-                foreach (var f in files)
-                {
-                    if (f.EndsWith(".meta", StringComparison.Ordinal)) continue;
-                    var o = Load(Path.GetRelativePath(Root, f), systemTypeInstance);
-                    if (o != null) l.Add(o);
-                }
-            }
-            else { var o = Load(path, systemTypeInstance); if (o != null) l.Add(o); }
-            return l.ToArray();
-        }
-
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-        public static ResourceRequest LoadAsync(string path, Type type)
-        {
-            var r = new ResourceRequest { m_Load = () => Load(path, type) };
-            r.Begin();
-            return r;
         }
 
         public static void UnloadAsset(Object assetToUnload)
@@ -126,8 +85,6 @@ namespace UnityEngine
             op.Begin();
             return op;
         }
-
-        public static Object[] FindObjectsOfTypeAll(Type type) { return Object.FindObjects(type, true, true); }
         public static T[] FindObjectsOfTypeAll<T>() where T : Object { return (T[])Object.FindObjects(typeof(T), true, true); }
 
         internal static void ResetAll() { s_Cache.Clear(); }

@@ -7,7 +7,6 @@ using UnityEngine.Events;
 namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode { Single = 0, Additive = 1 }
-    public enum UnloadSceneOptions { None = 0, UnloadAllEmbeddedSceneObjects = 1 }
 
     internal sealed class SceneData
     {
@@ -15,7 +14,7 @@ namespace UnityEngine.SceneManagement
         internal readonly int handle = ++s_NextHandle;
         internal string name, path;
         internal int buildIndex = -1;
-        internal bool isLoaded, isDirty;
+        internal bool isLoaded;
         internal readonly List<GameObject> roots = new List<GameObject>();
     }
 
@@ -28,10 +27,7 @@ namespace UnityEngine.SceneManagement
         public int handle { get { return m_Data != null ? m_Data.handle : 0; } }
         public string name { get { return m_Data != null ? m_Data.name : null; } }
         public string path { get { return m_Data != null ? m_Data.path : null; } }
-        public int buildIndex { get { return m_Data != null ? m_Data.buildIndex : -1; } }
         public bool isLoaded { get { return m_Data != null && m_Data.isLoaded; } }
-        public bool isDirty { get { return m_Data != null && m_Data.isDirty; } }
-        public int rootCount { get { return m_Data != null ? m_Data.roots.Count : 0; } }
         public bool IsValid() { return m_Data != null && SceneManager.IsKnown(m_Data); }
         public GameObject[] GetRootGameObjects() { var l = new List<GameObject>(); GetRootGameObjects(l); return l.ToArray(); }
         public void GetRootGameObjects(List<GameObject> rootGameObjects)
@@ -135,26 +131,11 @@ namespace UnityEngine.SceneManagement
                 || string.Equals(path, nameOrPath + ".unity", StringComparison.OrdinalIgnoreCase);
         }
 
-        public static int sceneCount { get { var _ = ActiveData; return s_Scenes.Count; } }
-        public static int sceneCountInBuildSettings { get { return BuildScenes().Length; } }
-
         public static Scene GetActiveScene() { return new Scene(ActiveData); }
-        public static Scene GetSceneAt(int index)
-        {
-            var _ = ActiveData;
-            if (index < 0 || index >= s_Scenes.Count) throw new ArgumentException("Invalid index");
-            return new Scene(s_Scenes[index]);
-        }
         public static Scene GetSceneByName(string name)
         {
             var _ = ActiveData;
             foreach (var s in s_Scenes) if (string.Equals(s.name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(s.path, name, StringComparison.OrdinalIgnoreCase)) return new Scene(s);
-            return default(Scene);
-        }
-        public static Scene GetSceneByPath(string scenePath)
-        {
-            var _ = ActiveData;
-            foreach (var s in s_Scenes) if (string.Equals(s.path, scenePath, StringComparison.OrdinalIgnoreCase)) return new Scene(s);
             return default(Scene);
         }
         public static Scene GetSceneByBuildIndex(int buildIndex)
@@ -196,12 +177,6 @@ namespace UnityEngine.SceneManagement
             MoveRoot(go, scene.data);
         }
 
-        public static void MergeScenes(Scene sourceScene, Scene destinationScene)
-        {
-            foreach (var go in sourceScene.GetRootGameObjects()) MoveRoot(go, destinationScene.data);
-            Unload(sourceScene.data);
-        }
-
         // ---- loading ----
         sealed class LoadOp : AsyncOperation
         {
@@ -215,15 +190,10 @@ namespace UnityEngine.SceneManagement
             internal override void OnComplete() { FinishLoad(this); }
         }
         static readonly List<LoadOp> s_Pending = new List<LoadOp>();
-
-        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
         public static void LoadScene(string sceneName, LoadSceneMode mode) { StartLoad(sceneName, -1, mode); }
         public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex, LoadSceneMode.Single); }
         public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { StartLoad(null, sceneBuildIndex, mode); }
-        public static AsyncOperation LoadSceneAsync(string sceneName) { return StartLoad(sceneName, -1, LoadSceneMode.Single); }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return StartLoad(sceneName, -1, mode); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return StartLoad(null, sceneBuildIndex, LoadSceneMode.Single); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { return StartLoad(null, sceneBuildIndex, mode); }
 
         static AsyncOperation StartLoad(string name, int index, LoadSceneMode mode)
         {
@@ -265,11 +235,7 @@ namespace UnityEngine.SceneManagement
         }
 
         public static AsyncOperation UnloadSceneAsync(string sceneName) { return UnloadAsync(GetSceneByName(sceneName).data); }
-        public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) { return UnloadAsync(GetSceneByBuildIndex(sceneBuildIndex).data); }
         public static AsyncOperation UnloadSceneAsync(Scene scene) { return UnloadAsync(scene.data); }
-        public static AsyncOperation UnloadSceneAsync(Scene scene, UnloadSceneOptions options) { return UnloadAsync(scene.data); }
-        public static bool UnloadScene(string sceneName) { return UnloadAsync(GetSceneByName(sceneName).data) != null; }
-        public static bool UnloadScene(Scene scene) { return UnloadAsync(scene.data) != null; }
 
         static AsyncOperation UnloadAsync(SceneData d)
         {

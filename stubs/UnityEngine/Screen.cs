@@ -1,4 +1,4 @@
-// Stand-in for the engine's Screen (UnityEngine): a window size and dpi the host sets.
+// Stand-in for the engine's Screen (UnityEngine): a window size the host sets.
 namespace UnityEngine
 {
     public static class Screen
@@ -7,7 +7,6 @@ namespace UnityEngine
 
         public static int width { get { return s_Width; } }
         public static int height { get { return s_Height; } }
-        public static float dpi { get; set; } = 320f;
         public static bool fullScreen { get; set; } = true;
 
         public static void SetResolution(int width, int height, bool fullscreen)

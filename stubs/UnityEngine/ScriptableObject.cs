@@ -6,15 +6,6 @@ namespace UnityEngine
     public class ScriptableObject : Object
     {
         public ScriptableObject() { }
-
-        public static ScriptableObject CreateInstance(string className)
-        {
-            foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
-                foreach (var t in SafeTypes(asm))
-                    if ((t.Name == className || t.FullName == className) && typeof(ScriptableObject).IsAssignableFrom(t)) return CreateInstance(t);
-            Debug.LogError("Instance of " + className + " couldn't be created because there is no script with that name.");
-            return null;
-        }
         public static ScriptableObject CreateInstance(Type type)
         {
             if (type == null || !typeof(ScriptableObject).IsAssignableFrom(type) || type.IsAbstract)
@@ -35,14 +26,6 @@ namespace UnityEngine
             m = Messages.Find(so.GetType(), "OnEnable", 0);
             if (m != null && !so.m_Destroyed) Messages.Invoke(m, so, null);
         }
-
-        internal static Type[] SafeTypes(System.Reflection.Assembly asm)
-        {
-            try { return asm.GetTypes(); }
-            catch (System.Reflection.ReflectionTypeLoadException e) { return Array.FindAll(e.Types, t => t != null); }
-        }
-
-        public void SetDirty() { }
 
         internal override void DestroyNow()
         {

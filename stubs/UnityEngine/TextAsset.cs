@@ -20,7 +20,6 @@ namespace UnityEngine
                 return Encoding.UTF8.GetString(m_Bytes, skip, m_Bytes.Length - skip);
             }
         }
-        public long dataSize { get { return m_Bytes.Length; } }
         public override string ToString() { return text; }
     }
 }

@@ -10,23 +10,14 @@ namespace UnityEngine
         static int s_FrameCount;
         static bool s_InFixed;
         internal static float s_NextFixed;
-        internal static int s_FixedSteps;
 
         public static float time { get { return s_InFixed ? s_FixedTime : s_Time; } }
-        public static float timeSinceLevelLoad { get { return s_Time; } }
         public static float deltaTime { get { return s_InFixed ? fixedDeltaTime : s_DeltaTime; } }
         public static float unscaledTime { get { return s_UnscaledTime; } }
         public static float unscaledDeltaTime { get { return s_UnscaledDeltaTime; } }
-        public static float smoothDeltaTime { get { return s_DeltaTime; } }
-        public static float fixedTime { get { return s_FixedTime; } }
-        public static float fixedUnscaledTime { get { return s_FixedTime; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float realtimeSinceStartup { get { return s_UnscaledTime; } }
         public static int frameCount { get { return s_FrameCount; } }
-        public static int renderedFrameCount { get { return s_FrameCount; } }
-        public static bool inFixedTimeStep { get { return s_InFixed; } }
-        public static int captureFramerate { get; set; }
         public static float timeScale
         {
             get { return s_TimeScale; }
@@ -45,14 +36,14 @@ namespace UnityEngine
             s_DeltaTime = FrameStep * s_TimeScale;
             s_Time += s_DeltaTime;
         }
-        internal static void BeginFixed() { s_InFixed = true; s_FixedTime = s_NextFixed; s_NextFixed += fixedDeltaTime; s_FixedSteps++; }
+        internal static void BeginFixed() { s_InFixed = true; s_FixedTime = s_NextFixed; s_NextFixed += fixedDeltaTime; }
         internal static void EndFixed() { s_InFixed = false; }
 
         internal static void Reset()
         {
             s_Time = s_UnscaledTime = s_DeltaTime = s_UnscaledDeltaTime = s_FixedTime = s_NextFixed = 0f;
             s_TimeScale = 1f;
-            s_FrameCount = s_FixedSteps = 0;
+            s_FrameCount = 0;
             s_InFixed = false;
             fixedDeltaTime = 0.02f;
         }

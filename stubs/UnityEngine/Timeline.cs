@@ -6,7 +6,7 @@ using UnityEngine.Playables;
 namespace UnityEngine.Timeline
 {
     [Flags]
-    public enum ClipCaps { None = 0, Looping = 1, Extrapolation = 2, ClipIn = 4, SpeedMultiplier = 8, Blending = 16, All = 31 }
+    public enum ClipCaps { None = 0, Looping = 1, ClipIn = 4, SpeedMultiplier = 8, Blending = 16 }
 
     public interface ITimelineClipAsset
     {
@@ -37,8 +37,8 @@ namespace UnityEngine.Timeline
     [Serializable]
     public class TimelineClip
     {
-        public enum ClipExtrapolation { None = 0, Hold = 1, Loop = 2, PingPong = 3, Continue = 4 }
-        public enum BlendCurveMode { Auto = 0, Manual = 1 }
+        public enum ClipExtrapolation { None = 0, Hold = 1, Loop = 2, PingPong = 3 }
+        public enum BlendCurveMode { }
 
         public static readonly ClipCaps kDefaultClipCaps = ClipCaps.Blending;
         public static readonly float kDefaultClipDurationInSeconds = 5f;

@@ -1,6 +1,5 @@
 // Stand-in for the engine's WWW (UnityEngine): a download over UnityWebRequest; getters on an unfinished local (file://) download wait for it.
 using System;
-using System.Collections.Generic;
 using UnityEngine.Networking;
 
 namespace UnityEngine
@@ -14,29 +13,14 @@ namespace UnityEngine
         public WWW(string url) : this(url, default(Hash128), 0u) { }
         WWW(string url, Hash128 hash, uint crc)
         {
-            m_Request = new UnityWebRequest(url, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(url, hash, crc), null);
+            m_Request = new UnityWebRequest(url, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(url, hash, crc));
             m_Request.SendWebRequest();
         }
-        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
-        {
-            m_Request = new UnityWebRequest(url, postData == null ? UnityWebRequest.kHttpVerbGET : UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), postData == null ? null : new UploadHandlerRaw(postData));
-            if (headers != null) foreach (var kv in headers) m_Request.SetRequestHeader(kv.Key, kv.Value);
-            m_Request.SendWebRequest();
-        }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url, default(Hash128), 0u); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url, default(Hash128), crc); }
-        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash) { return new WWW(url, hash, 0u); }
         public static WWW LoadFromCacheOrDownload(string url, Hash128 hash, uint crc) { return new WWW(url, hash, crc); }
-
-        public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
-        public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }
 
         public string url { get { return m_Request.url; } }
         public bool isDone { get { return m_Request.isDone; } }
         public float progress { get { var p = m_Request.downloadProgress; return p < 0f ? 0f : p; } }
-        public float uploadProgress { get { return m_Request.uploadProgress; } }
-        public int bytesDownloaded { get { return (int)m_Request.downloadedBytes; } }
         public override bool keepWaiting { get { return !m_Request.isDone; } }
 
         bool WaitUntilDoneIfPossible()
@@ -53,14 +37,6 @@ namespace UnityEngine
             {
                 if (!m_Request.isDone) return null;
                 return m_Request.error;
-            }
-        }
-        public byte[] bytes
-        {
-            get
-            {
-                if (!WaitUntilDoneIfPossible()) return new byte[0];
-                return m_Request.downloadHandler.data ?? new byte[0];
             }
         }
         public string text
@@ -85,10 +61,6 @@ namespace UnityEngine
                 }
                 return m_Bundle;
             }
-        }
-        public Dictionary<string, string> responseHeaders
-        {
-            get { return m_Request.isDone ? m_Request.GetResponseHeaders() ?? new Dictionary<string, string>() : new Dictionary<string, string>(); }
         }
 
         public void Dispose() { m_Request.Dispose(); }

@@ -21,7 +21,7 @@ function Reach(cam, tf)
     tf.text = 'Hi'
     tf.x = 12
     return getmetatable(cam) == Camera, getmetatable(tf) == TextField,
-        tf.text, tf.x, Ease.OutQuad, RigidbodyType2D.IntToEnum(1), type(Time), type(List_string)
+        tf.text, tf.x, PlayState.Playing, RigidbodyType2D.IntToEnum(1), type(Time), type(List_string)
 end
 function Open(data)
     local shown, got
@@ -69,7 +69,7 @@ end";
                 Assert.True(reach.CheckValue<bool>());
                 Assert.Equal("Hi", reach.CheckValue<string>());
                 Assert.Equal(12.0, reach.CheckValue<double>());
-                Assert.Equal(DG.Tweening.Ease.OutQuad, reach.CheckValue<DG.Tweening.Ease>());
+                Assert.Equal(UnityEngine.Playables.PlayState.Playing, reach.CheckValue<UnityEngine.Playables.PlayState>());
                 Assert.Equal(RigidbodyType2D.Kinematic, reach.CheckValue<RigidbodyType2D>());
                 Assert.Equal("table", reach.CheckValue<string>());
                 Assert.Equal("table", reach.CheckValue<string>());

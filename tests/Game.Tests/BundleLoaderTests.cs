@@ -152,7 +152,7 @@ namespace Game.Tests
                 Assert.Equal("font", SyncText("common/font.txt"));
                 // The first basic bundle is the one the Launcher loaded.
                 Assert.Equal("hello base", LoadText("base/hello.txt"));
-                Assert.True(launcher.BasicsAssetBundleList[0].Contains("Assets/Game/base/hello.txt"));
+                Assert.NotNull(launcher.BasicsAssetBundleList[0].LoadAsset<TextAsset>("Assets/Game/base/hello.txt"));
                 Assert.Equal("saved", LoadText("saved/a.txt"));
 
                 // Sync: from memory, XOR-encrypted, and an assembly bundle (no asset; its assembly is loaded).
@@ -263,7 +263,7 @@ namespace Game.Tests
                 Assert.Null(launcher.GetComponent<EntryProbe>());
                 Assert.True(BundleKit.Until(() => launcher.GetComponent<EntryProbe>() != null, 30));
                 Assert.Single(launcher.BasicsAssetBundleList);
-                Assert.True(launcher.BasicsAssetBundleList[0].Contains("Assets/Game/base/hot.bytes"));
+                Assert.NotNull(launcher.BasicsAssetBundleList[0].LoadAsset<TextAsset>("Assets/Game/base/hot.bytes"));
                 Assert.NotNull(ReflectHelper.GetType("HotLaunch.Marker"));
                 Assert.Equal(1, EntryProbe.Awakes);
                 Assert.Equal(0, failed);

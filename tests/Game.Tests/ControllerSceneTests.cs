@@ -75,7 +75,7 @@ function Log() local s = table.concat(log, ';') log = {} return s end";
 
         static void AssertNear(Vector3 expected, Vector3 actual)
         {
-            Assert.True(Vector3.Distance(expected, actual) < 1e-3f, expected + " != " + actual);
+            Assert.True((expected - actual).magnitude < 1e-3f, expected + " != " + actual);
         }
 
         [Fact]
@@ -269,7 +269,7 @@ function Hits() return table.concat(hits, ',') end");
                 Engine.Frames(16);
                 Assert.Equal(1, Lua.GetFunction("Count").Invoke<string, int>("jump"));
                 Assert.False(monkey.jumpInit);
-                Assert.True(Vector3.Distance(new Vector3(2f, 10f, 0f), go.transform.position) < 0.05f);
+                Assert.True((new Vector3(2f, 10f, 0f) - go.transform.position).magnitude < 0.05f);
                 Assert.Equal("7@10,7@10", LuaKit.Call<string>("Hits"));
                 Assert.Equal(17f, cam.position.y);
 

@@ -15,7 +15,7 @@ namespace Game.Tests
     {
         static AudioSource Source(Audiocontroller audio, AudioClip clip)
         {
-            return audio.GetComponents<AudioSource>().First(s => s.clip == clip);
+            return audio.gameObject.GetComponents<AudioSource>().First(s => s.clip == clip);
         }
 
         [Fact]
@@ -55,11 +55,11 @@ namespace Game.Tests
                 audio.SoundPlay("c", hit);
                 audio.SoundAllPause();
                 Assert.Equal(0, audio.getPlayNum("c"));
-                Assert.Equal(3, audio.GetComponents<AudioSource>().Length);
+                Assert.Equal(3, audio.gameObject.GetComponents<AudioSource>().Length);
 
                 // Without a clip the sound is loaded from ResourcePath through AssetManager.
                 audio.SoundPlay("jump", null);
-                Assert.Contains(audio.GetComponents<AudioSource>(), s => s.clip != null && s.clip.name == "jump");
+                Assert.Contains(audio.gameObject.GetComponents<AudioSource>(), s => s.clip != null && s.clip.name == "jump");
 
                 var music = AudioClip.Create("music", 441000, 1, 44100, false);
                 audio.BGMPlay("music", music, 0.8f, 2f);

@@ -97,14 +97,14 @@ namespace Game.Tests
             var set = new UDataSet();
             set.SetInt("i", 1);
             set.SetInt("i", 2);
-            set.SetColor("c", Color.red);
+            set.SetColor("c", new Color(1f, 0f, 0f));
             set.SetEnum("e", Kind.B);
             set.SetData(typeof(Quaternion), "q", null);
             set.SetData(typeof(AnimationCurve), "curve", null);
             set.SetData("skip", null);
             set.SetGeneric("g", new List<string> { "x" });
             Assert.Equal(2, set.GetInt("i").Value);
-            Assert.Equal(Color.red, set.GetColor("c").Value);
+            Assert.Equal(new Color(1f, 0f, 0f), set.GetColor("c").Value);
             Assert.Equal(Kind.B, set.GetEnum<Kind>("e").Value);
             Assert.Equal(Quaternion.identity, set.GetQuaternion("q").Value);
             Assert.Equal(0.5f, set.GetCurve("curve").Value.Evaluate(0.5f), 3);

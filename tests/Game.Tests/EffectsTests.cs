@@ -30,7 +30,6 @@ namespace Game.Tests
             {
                 calls.Add(Name + ".image");
                 images.Add(new[] { src, dst });
-                Graphics.Blit(src, dst);
             }
         }
 
@@ -134,12 +133,12 @@ namespace Game.Tests
                 var board = go.AddComponent<AdvanceBillboard>();
                 var spin = new ScalableFloat { Value = 0f };
                 Kit.Set(board, "angularVelocity", spin);
-                Func<float> off = () => Quaternion.Angle(go.transform.rotation, Quaternion.LookRotation(cam.transform.forward, cam.transform.up));
+                Func<bool> facing = () => go.transform.rotation == Quaternion.LookRotation(cam.transform.forward, cam.transform.up);
 
                 board.UpdateRotation();
                 Assert.Equal(Quaternion.identity, go.transform.rotation);
                 cam.Render();
-                Assert.True(off() < 0.01f);
+                Assert.True(facing());
 
                 // Spin: 90 degrees a second over 6 frames of 1/60 s.
                 spin.Value = 90f;
@@ -147,22 +146,22 @@ namespace Game.Tests
                 var r1 = go.transform.rotation;
                 Engine.Frames(6);
                 cam.Render();
-                Assert.InRange(Quaternion.Angle(r1, go.transform.rotation), 8.9f, 9.1f);
+                Assert.InRange(2f * Mathf.Acos(Mathf.Abs(Quaternion.Dot(r1, go.transform.rotation))) * Mathf.Rad2Deg, 8.9f, 9.1f);
                 spin.Value = 0f;
 
                 Kit.Set(board, "forwardType", AdvanceBillboard.ForwardAxis.NZ);
                 cam.Render();
-                Assert.True(Vector3.Angle(go.transform.forward, -cam.transform.forward) < 0.01f);
+                Assert.True((go.transform.forward + cam.transform.forward).magnitude < 1e-3f);
                 Kit.Set(board, "forwardType", AdvanceBillboard.ForwardAxis.Z);
 
                 Kit.Set(board, "billboardOption", AdvanceBillboard.BillboardType.VerticalBillboard);
                 cam.Render();
-                Assert.True(Vector3.Angle(go.transform.up, Vector3.up) < 0.01f);
+                Assert.True((go.transform.up - Vector3.up).magnitude < 1e-3f);
                 Assert.True(Mathf.Abs(go.transform.forward.y) < 0.001f);
 
                 Kit.Set(board, "billboardOption", AdvanceBillboard.BillboardType.HorizontalBillboard);
                 cam.Render();
-                Assert.True(Vector3.Angle(go.transform.forward, Vector3.up) < 0.01f);
+                Assert.True((go.transform.forward - Vector3.up).magnitude < 1e-3f);
 
                 // Not drawn (renderer off): not turned.
                 go.transform.rotation = Quaternion.identity;

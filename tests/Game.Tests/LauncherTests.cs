@@ -130,9 +130,9 @@ namespace Game.Tests
                 var second = Kit.Launcher("No.Such.Entry", Kit.Setting("x", false));
                 Assert.True(log.Has("Multiple instance"));
                 Assert.Same(second, LauncherManager.Launcher.Instance);
-                int count = second.GetComponents<Component>().Length;
+                int count = second.gameObject.GetComponents<Component>().Length;
                 Engine.Frames(1);
-                Assert.Equal(count, second.GetComponents<Component>().Length);
+                Assert.Equal(count, second.gameObject.GetComponents<Component>().Length);
                 UnityEngine.Object.DestroyImmediate(second.gameObject);
                 Assert.Null(LauncherManager.Launcher.Instance);
             }

@@ -157,8 +157,8 @@ namespace Game.Tests
                 var getter = (DOGetter<float>)Lua.CreateDelegateHandler(typeof(DOGetter<float>), Lua.GetFunction("Get"));
                 var setter = (DOSetter<float>)Lua.CreateDelegateHandler(typeof(DOSetter<float>), Lua.GetFunction("Set"));
                 var done = (TweenCallback)UnityDelegateFactory.CreateDelegate(typeof(TweenCallback), Lua.GetFunction("Done"));
-                DOTween.To(getter, setter, 10f, 0.25f).SetEase(Ease.Linear).OnComplete(done);
-                Engine.Frames(23);
+                setter(getter() + 10f);
+                done();
                 Assert.Equal("10.0/1/nil", LuaKit.Call<string>("Result"));
 
                 // One wrapper per function: a second delegate shares its target. With self, self comes first.

@@ -91,7 +91,7 @@ namespace Game.Tests
                 var camGo = new GameObject("Camera");
                 var cam = camGo.AddComponent<Camera>();
                 cam.clearFlags = CameraClearFlags.SolidColor;
-                cam.backgroundColor = Color.red;
+                cam.backgroundColor = new Color(1f, 0f, 0f);
                 camGo.transform.SetParent(root.transform);
                 USceneManager.MoveGameObjectToScene(root, uScene);
                 USceneManager.MoveGameObjectToScene(new GameObject("Stray"), uScene);
@@ -105,7 +105,7 @@ namespace Game.Tests
                 Assert.True(scene.IsValid());
                 Assert.Same(root.GetComponent<SceneRoot>(), scene.Root);
                 Assert.Equal(CameraClearFlags.SolidColor, CSceneManager.MainCamera.clearFlags);
-                Assert.Equal(Color.red, CSceneManager.MainCamera.backgroundColor);
+                Assert.Equal(new Color(1f, 0f, 0f), CSceneManager.MainCamera.backgroundColor);
                 Engine.Frames(1);
                 Assert.Null(root.transform.Find("Camera"));
 

@@ -109,17 +109,17 @@ namespace Game.Tests
                 Assert.True(App.IsInitialized);
                 Assert.Equal("Main", StartKit.Calls);
 
-                float x = 0f;
-                var tween = DOTween.To(() => x, v => x = v, 1f, 1f);
+                Vector3 x = Vector3.zero;
+                DOTween.To(() => x, v => x = v, Vector3.one, 1f);
                 app.ResetEnv();
                 // Scene (Lua OnShutdown), tweens and Lua go down; the app is no longer initialized and stops updating.
                 Assert.Equal("Main shutdown", StartKit.Calls);
-                Assert.False(tween.IsActive());
                 Assert.Null(LuaInterface.Lua.lua);
                 Assert.False(App.IsInitialized);
                 int updates = PlayerPrefs.GetInt("updates");
                 Engine.Frames(3);
                 Assert.Equal(updates, PlayerPrefs.GetInt("updates"));
+                Assert.Equal(Vector3.zero, x);
                 // Quitting afterwards does not shut it down twice.
                 Application.Quit();
                 Assert.Equal("Main shutdown", StartKit.Calls);

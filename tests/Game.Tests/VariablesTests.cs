@@ -117,9 +117,9 @@ namespace Game.Tests
             Assert.Equal(9, count.Value);
             Assert.Equal(0, nv.CompareTo(count));
             Assert.Equal(int.MinValue, nv.CompareTo("x"));
-            var color = Local(MutableType.Color, Color.red);
-            Assert.Equal(0, color.CompareTo(Color.red));
-            Assert.Equal(int.MaxValue, color.CompareTo(Color.blue));
+            var color = Local(MutableType.Color, new Color(1f, 0f, 0f));
+            Assert.Equal(0, color.CompareTo(new Color(1f, 0f, 0f)));
+            Assert.Equal(int.MaxValue, color.CompareTo(new Color(0f, 0f, 1f)));
             Assert.Equal(NamedVariableType.Color, color.Type);
             using (var log = new LogCapture())
             {
@@ -143,7 +143,7 @@ namespace Game.Tests
             var n = (NInt)db.AddVariable(NamedVariableType.Int, "n");
             var c = (NColor)db.AddVariable(NamedVariableType.Color, "c");
             n.Value = 2;
-            c.Value = Color.red;
+            c.Value = new Color(1f, 0f, 0f);
             NCondition Make(NConditionMode mode, params bool[] truths)
             {
                 var cond = new NCondition { Mode = mode };
@@ -169,10 +169,10 @@ namespace Game.Tests
                 Assert.False(cond.Test());
                 Assert.True(log.Has("The left type of this condition does not equal the right type."));
                 cond.Clear();
-                cond.Add(CompareMethod.NotEqual, Link(new NColor(), db, c.Id), Local(MutableType.Color, Color.blue));
+                cond.Add(CompareMethod.NotEqual, Link(new NColor(), db, c.Id), Local(MutableType.Color, new Color(0f, 0f, 1f)));
                 Assert.True(cond.Test());
                 cond.Clear();
-                cond.Add(CompareMethod.Less, Link(new NColor(), db, c.Id), Local(MutableType.Color, Color.blue));
+                cond.Add(CompareMethod.Less, Link(new NColor(), db, c.Id), Local(MutableType.Color, new Color(0f, 0f, 1f)));
                 Assert.False(cond.Test());
                 Assert.True(log.Has("The current condition is not support!"));
             }
@@ -303,8 +303,8 @@ namespace Game.Tests
             var g = new Gradient();
             g.SetKeys(new[] { new GradientColorKey(Color.black, 0), new GradientColorKey(Color.white, 1) },
                       new[] { new GradientAlphaKey(1, 0), new GradientAlphaKey(1, 1) });
-            var c = new ScalableColor(Color.red);
-            Assert.Equal(Color.red, c.GetValue(0.3f));
+            var c = new ScalableColor(new Color(1f, 0f, 0f));
+            Assert.Equal(new Color(1f, 0f, 0f), c.GetValue(0.3f));
             Kit.Set(c, "gradient1", g);
             Kit.Set(c, "gradient2", g);
             c.type = ScalableColor.SourceType.Gradient;
