@@ -2,7 +2,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using LauncherManager;
@@ -57,10 +56,10 @@ namespace Player
             go.SetActive(false);
             var launcher = go.AddComponent<Launcher>();
             var setting = new PlatformSetting();
-            SetField(setting, "loaderClass", loader);
-            SetField(launcher, "entryClass", EntryClass);
-            SetField(launcher, "defaultSetting", setting);
-            SetField(launcher, "failedEvent", new UnityEngine.Events.UnityEvent());
+            ReflectHelper.SetValueByPath(setting, "loaderClass", loader);
+            ReflectHelper.SetValueByPath(launcher, "entryClass", EntryClass);
+            ReflectHelper.SetValueByPath(launcher, "defaultSetting", setting);
+            ReflectHelper.SetValueByPath(launcher, "failedEvent", new UnityEngine.Events.UnityEvent());
             go.SetActive(true);
 
             var clock = Stopwatch.StartNew();
@@ -91,11 +90,6 @@ namespace Player
                 }
             }
             return null;
-        }
-
-        static void SetField(object target, string name, object value)
-        {
-            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
         }
     }
 }

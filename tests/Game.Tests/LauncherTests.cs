@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using LauncherManager;
+using LauncherManager.Helpers;
 using LauncherManager.LLog;
 using UnityEngine;
 using Xunit;
@@ -21,12 +21,8 @@ namespace Game.Tests
     {
         public static void Set(object target, string field, object value)
         {
-            for (var t = target.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) { f.SetValue(target, value); return; }
-            }
-            throw new MissingFieldException(target.GetType().Name, field);
+            if (!ReflectHelper.SetValueByPath(target, field, value))
+                throw new MissingFieldException(target.GetType().Name, field);
         }
 
         public static PlatformSetting Setting(string name, bool overridden, string loader = "")
