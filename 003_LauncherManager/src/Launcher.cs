@@ -189,6 +189,9 @@ namespace LauncherManager
                     platformSetting.SetAgent(setting);
                 }
             }
+
+            // 初始化平台设置
+            platformSetting.Initialize();
         }
 
         public void Start()
@@ -491,6 +494,7 @@ namespace LauncherManager
         /// <param name="key"></param>
         public static void LauncherStep(string key)
         {
+            if (LauncherStepEvent != null) LauncherStepEvent(key);
         }
         #endregion
     }

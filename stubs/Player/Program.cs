@@ -1,5 +1,6 @@
 // Stand-in for the engine player (the host): builds the first scene's Launcher object and runs the frame loop.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -23,6 +24,9 @@ namespace Player
             string data = null;
             string loader = DefaultLoader;
             int frames = DefaultFrames;
+            // Application arguments of the platform setting, e.g. BGDownLoadURL (the background download's address).
+            var argsKey = new List<string>();
+            var argsVal = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
                 string next = i + 1 < args.Length ? args[i + 1] : null;
@@ -31,8 +35,13 @@ namespace Player
                     case "--data": data = next; i++; break;
                     case "--frames": frames = int.Parse(next); i++; break;
                     case "--loader": loader = next == "bundle" ? BundleLoader : next == "default" ? DefaultLoader : next; i++; break;
+                    case "--arg" when next != null && next.Contains("="):
+                        argsKey.Add(next.Substring(0, next.IndexOf('=')));
+                        argsVal.Add(next.Substring(next.IndexOf('=') + 1));
+                        i++;
+                        break;
                     default:
-                        Console.WriteLine("usage: Player [--data <Assets folder>] [--frames N (0: until the game quits)] [--loader default|bundle|<class>]");
+                        Console.WriteLine("usage: Player [--data <Assets folder>] [--frames N (0: until the game quits)] [--loader default|bundle|<class>] [--arg key=value]...");
                         return 2;
                 }
             }
@@ -51,15 +60,23 @@ namespace Player
                 return 1;
             }
 
-            // The first scene: an inactive "Launcher" object whose serialized fields the scene sets.
+            // The first scene: an inactive "Launcher" object whose serialized fields the scene sets, with its camera.
             var go = new GameObject("Launcher");
             go.SetActive(false);
             var launcher = go.AddComponent<Launcher>();
             var setting = new PlatformSetting();
             ReflectHelper.SetValueByPath(setting, "loaderClass", loader);
+            ReflectHelper.SetValueByPath(setting, "argsKey", argsKey);
+            ReflectHelper.SetValueByPath(setting, "argsVal", argsVal);
             ReflectHelper.SetValueByPath(launcher, "entryClass", EntryClass);
             ReflectHelper.SetValueByPath(launcher, "defaultSetting", setting);
             ReflectHelper.SetValueByPath(launcher, "failedEvent", new UnityEngine.Events.UnityEvent());
+            // Its "Main Camera" child, the 2D game's orthographic camera, which SceneManager takes as MainCamera.
+            var cam = new GameObject("Main Camera");
+            cam.tag = "MainCamera";
+            cam.transform.SetParent(go.transform);
+            cam.transform.localPosition = new Vector3(0f, 0f, -10f);
+            cam.AddComponent<Camera>().orthographic = true;
             go.SetActive(true);
 
             var clock = Stopwatch.StartNew();

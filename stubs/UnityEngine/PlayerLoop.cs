@@ -97,6 +97,7 @@ namespace UnityEngine
             Application.ResetAll();
             Input.Reset();
             Handheld.Reset();
+            Profiling.Profiler.openSamples.Clear();
             s_Quitted = s_QuitRequested = false;
         }
 

@@ -18,6 +18,7 @@ namespace Game.Tests
         public static readonly List<string> Order = new List<string>();
         public static bool YieldTrueInInitializing;
         public int Updates, LateUpdates, FixedUpdates;
+        public string[] SamplesInUpdate;
 
         void Start()
         {
@@ -50,7 +51,7 @@ namespace Game.Tests
             Order.Add("OnInitializing:end");
         }
         protected override void OnInitialized() { Order.Add("OnInitialized"); }
-        protected override void OnUpdate() { Updates++; }
+        protected override void OnUpdate() { Updates++; SamplesInUpdate = UnityEngine.Profiling.Profiler.openSamples.ToArray(); }
         protected override void OnLateUpdate() { LateUpdates++; }
         protected override void OnFixedUpdate() { FixedUpdates++; }
         protected override void OnPause(bool paused) { Order.Add("OnPause:" + paused); }
@@ -68,18 +69,12 @@ namespace Game.Tests
     {
         public static readonly string DataPath = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../Data/Assets"));
 
-        public static TestApp Boot(bool mainCamera = false, int frames = 30)
+        public static TestApp Boot(int frames = 30)
         {
             End();
             Engine.Reset(DataPath);
             TestApp.Order.Clear();
             var launcher = Kit.Launcher(typeof(TestApp).FullName, Kit.Setting("default", false, typeof(AssetDefaultLoader).FullName));
-            if (mainCamera)
-            {
-                var cam = new GameObject("Main Camera");
-                cam.AddComponent<Camera>();
-                cam.transform.SetParent(launcher.transform);
-            }
             for (int i = 0; i < frames && !App.IsInitialized; i++) Engine.Frames(1);
             return launcher.GetComponent<TestApp>();
         }

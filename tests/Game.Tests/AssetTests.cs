@@ -63,11 +63,12 @@ namespace Game.Tests
                     // Not in Resources and no ExtendLoader: null and an error, sync and async.
                     Assert.Null(AssetManager.Load("Texts/none"));
                     Assert.True(log.Has("Load asset failed: Texts/none"));
-                    var handle = AssetManager.LoadAsync("Texts/hello");
+                    var handle = AssetManager.LoadAsync("Texts/nothing");
                     Engine.Frames(2);
                     Assert.True(handle.IsCompleted);
                     Assert.Null(handle.Asset);
-                    Assert.Equal(new[] { "Texts/hello" }, events);
+                    Assert.True(log.Has("Load asset failed: Texts/nothing"));
+                    Assert.Equal(new[] { "Texts/nothing" }, events);
                 }
 
                 // Resources comes first; ExtendLoader only fills what Resources lacks, with the type asked for.

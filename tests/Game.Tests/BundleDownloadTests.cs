@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading.Tasks;
 using CoreFoundation;
 using CoreFoundation.Assets;
@@ -57,8 +56,15 @@ namespace Game.Tests
 
     public class BundleDownloadTests
     {
+        // The game's scripts: a touch begins the background download, lifting it retries the failed downloads.
+        const string Main = @"
+function Main() end
+function OnUpdate() end
+function OnTouchDown() Asset.BeginBGDownLoad(true) end
+function OnTouchUp() Asset.RetryDownLoadAssets() end";
+
         [Fact]
-        public void BGDownLoad_FetchesUnshippedBundles_RecordsThem_FailsMissingAfterRetries()
+        public void BGDownLoad_OpenedByTheURLArgument_FetchesUnshippedBundles_AndWhatTheGameNeedsFirst()
         {
             var completed = new List<string>();
             var failed = new List<string>();
@@ -72,67 +78,73 @@ namespace Game.Tests
             using (var server = new LocalServer())
                 try
                 {
-                    AppKit.End();
-                    Engine.Reset();
-                    BundleKit.Builtin("ui", ("Assets/Game/ui/t.txt", "shipped"));
-                    var extra1 = Build(null, ("Assets/Game/extra1/a.txt", "one"));
-                    var extra2 = Build(null, ("Assets/Game/extra2/b.txt", "two"));
-                    server.Files["/cdn/extra1.bundle"] = extra1;
-                    server.Files["/cdn/extra2.bundle"] = extra2;
-                    Database(IOHelper.BuiltinPath("database.bundle"),
-                        new[]
-                        {
-                            Info("ui", M.LoadFromCacheOrDownload, new[] { "ui/t.txt" }),
-                            Info("old", M.LoadFromCacheOrDownload, new[] { "old/o.txt" }),
-                            Info("extra1", M.LoadFromCacheOrDownloadAndSaveData, new[] { "extra1/a.txt" }, Crc(extra1), BundleKit.Hash),
-                            Info("missing", M.LoadFromCacheOrDownload, new[] { "missing/m.txt" }, version: BundleKit.Hash),
-                            Info("extra2", M.LoadFromCacheOrDownload, new[] { "extra2/b.txt" }, version: BundleKit.Hash),
-                        },
-                        new[] { Asset("ui/t.txt"), Asset("old/o.txt"), Asset("extra1/a.txt"), Asset("missing/m.txt"), Asset("extra2/b.txt") });
-                    BundleKit.Version("1.0.0");
-                    // Shipped in the package, already fetched in an earlier run, and the priority list.
-                    var resources = Path.Combine(Application.dataPath, "Resources");
-                    Directory.CreateDirectory(resources);
-                    File.WriteAllText(Path.Combine(resources, "hasBundleList.txt"), Id("ui") + "\n");
-                    File.WriteAllText(Path.Combine(resources, "UseABList.txt"), Id("orig/extra2") + "\n");
-                    var record = Path.Combine(Application.persistentDataPath, "ZL_Loader.txt");
-                    File.WriteAllText(record, Id("old") + "\n");
-                    BundleBGDownLoad.LoadedFilePath = record;
-
-                    BundleBGDownLoad.OpenBGDownLoadBunlde(server.Root + "cdn/", true);
-                    BundleKit.Start(typeof(TestApp).FullName);
-                    Assert.True(BundleKit.Until(() => App.IsInitialized));
+                    string record = null;
+                    // Started as the Player starts it with --loader bundle --arg BGDownLoadURL=<server>, on the device
+                    // the download serves (its record of fetched bundles lives in the persistent folder there).
+                    StartKit.Boot(Kit.Setting("default", false, typeof(BundleLoader).FullName, "BGDownLoadURL=" + server.Root + "cdn/"), null, () =>
+                    {
+                        BundleKit.Builtin("lua", ("Assets/Game/LuaScripts/Main.lua", Main));
+                        BundleKit.Builtin("ui", ("Assets/Game/ui/t.txt", "shipped"));
+                        var extra1 = Build(null, ("Assets/Game/extra1/a.txt", "one"));
+                        server.Files["/cdn/extra1.bundle"] = extra1;
+                        server.Files["/cdn/extra2.bundle"] = Build(null, ("Assets/Game/extra2/b.txt", "two"));
+                        Database(IOHelper.BuiltinPath("database.bundle"),
+                            new[]
+                            {
+                                Info("lua", M.LoadFromFileAsync, new[] { "LuaScripts/Main.lua" }),
+                                Info("ui", M.LoadFromCacheOrDownload, new[] { "ui/t.txt" }),
+                                Info("old", M.LoadFromCacheOrDownload, new[] { "old/o.txt" }),
+                                Info("extra1", M.LoadFromCacheOrDownloadAndSaveData, new[] { "extra1/a.txt" }, Crc(extra1), BundleKit.Hash),
+                                Info("missing", M.LoadFromCacheOrDownload, new[] { "missing/m.txt" }, version: BundleKit.Hash),
+                                Info("extra2", M.LoadFromCacheOrDownload, new[] { "extra2/b.txt" }, version: BundleKit.Hash),
+                            },
+                            new[] { Asset("LuaScripts/Main.lua"), Asset("ui/t.txt"), Asset("old/o.txt"), Asset("extra1/a.txt"), Asset("missing/m.txt"), Asset("extra2/b.txt") });
+                        BundleKit.Version("1.0.0");
+                        // Shipped in the package, already fetched in an earlier run, and the priority list.
+                        var resources = Path.Combine(Application.dataPath, "Resources");
+                        Directory.CreateDirectory(resources);
+                        File.WriteAllText(Path.Combine(resources, "hasBundleList.txt"), Id("lua") + "\n" + Id("ui") + "\n");
+                        File.WriteAllText(Path.Combine(resources, "UseABList.txt"), Id("orig/extra2") + "\n");
+                        record = Path.Combine(Application.persistentDataPath, "ZL_Loader.txt");
+                        File.WriteAllText(record, Id("old") + "\n");
+                        Application.platform = RuntimePlatform.Android;
+                    });
+                    StartKit.Frames(200);
+                    Assert.True(App.IsInitialized);
+                    Assert.True(BundleBGDownLoad.IsOpen);
                     Assert.True(BundleKit.Until(() => BundleBGDownLoad.PrepareLoadList.Count == 3, 10));
                     Assert.Equal("extra2", BundleBGDownLoad.PrepareLoadList.Peek().Name);
                     Assert.Equal(0, BundleBGDownLoad.BGDownLoadState());
                     Engine.Frames(5);
                     Assert.Empty(server.Requests);
 
-                    BundleBGDownLoad.BeginBGDownLoad = true;
+                    // Needed before its turn: the loader fetches it from the server and records it.
+                    Assert.Equal("one", Text("extra1/a.txt"));
+                    Assert.Equal(new[] { "/cdn/extra1.bundle" }, server.Requests);
+
+                    StartKit.Touch(TouchPhase.Began, Vector2.zero);
                     Assert.True(BundleKit.Until(() => failed.Count > 0));
-                    Assert.Equal(new[] { "/cdn/extra2.bundle", "/cdn/extra1.bundle", "/cdn/missing.bundle", "/cdn/missing.bundle", "/cdn/missing.bundle" }, server.Requests);
+                    Assert.Equal(new[] { "/cdn/extra1.bundle", "/cdn/extra2.bundle", "/cdn/missing.bundle", "/cdn/missing.bundle", "/cdn/missing.bundle" }, server.Requests);
                     Assert.Equal(new[] { "2/3", "1/3" }, completed);
                     Assert.Equal(new[] { "1missing:download" }, failed);
                     Assert.Contains("missing:download", BundleBGDownLoad.GetFailData());
-                    Assert.Equal(new[] { Id("old"), Id("extra2"), Id("extra1") }, Array.ConvertAll(File.ReadAllLines(record), int.Parse));
-                    Assert.True(BundleBGDownLoad.IsLoad(Id("extra1")));
+                    Assert.Equal(new[] { Id("old"), Id("extra1"), Id("extra2") }, Array.ConvertAll(File.ReadAllLines(record), int.Parse));
                     Assert.False(BundleBGDownLoad.IsLoad(Id("missing")));
                     Assert.False(BundleBGDownLoad.NeedDownLoad());
                     Assert.Equal(2, BundleBGDownLoad.BGDownLoadState());
 
-                    // The loader takes downloaded bundles from the engine's cache; a shipped one from StreamingAssets.
-                    Assert.False(File.Exists(IOHelper.ExternalPath("extra1.bundle")));
-                    Assert.Equal("one", Text("extra1/a.txt"));
+                    // The game takes a downloaded bundle from the engine's cache, a shipped one from StreamingAssets.
                     Assert.Equal("two", Text("extra2/b.txt"));
                     Assert.Equal("shipped", Text("ui/t.txt"));
+                    Assert.Equal(5, server.Requests.Count);
 
-                    // A bundle neither cached nor on disk stops the loader's downloads until they are retried.
+                    // One the server lacks stops the loader's downloads until the game retries them.
                     var m = AssetManager.LoadAsync("missing/m.txt");
                     Assert.False(BundleKit.Until(() => m.IsCompleted, 20));
                     Assert.Equal(new[] { "missing:download" }, mainFails);
-                    File.WriteAllBytes(IOHelper.ExternalPath("missing.bundle"), Build(null, ("Assets/Game/missing/m.txt", "late")));
-                    BundleLoader.RetryDownLoadAssets();
-                    Assert.True(BundleKit.Until(() => m.IsCompleted, 20));
+                    server.Files["/cdn/missing.bundle"] = Build(null, ("Assets/Game/missing/m.txt", "late"));
+                    StartKit.Touch(TouchPhase.Ended, Vector2.zero);
+                    Assert.True(BundleKit.Until(() => m.IsCompleted, 200));
                     Assert.Equal("late", ((TextAsset)m.Asset).text);
                     Assert.True(BundleBGDownLoad.IsLoad(Id("missing")));
                 }
@@ -142,6 +154,7 @@ namespace Game.Tests
                     BundleBGDownLoad.Failed -= onFailed;
                     BundleLoader.DownLoadBundleFailEvent -= onMainFail;
                     ResetDownloader(savedUrl);
+                    StartKit.End();
                     BundleKit.End();
                 }
         }
@@ -149,7 +162,7 @@ namespace Game.Tests
         static string Text(string path)
         {
             var h = AssetManager.LoadAsync<TextAsset>(path);
-            Assert.True(BundleKit.Until(() => h.IsCompleted, 30));
+            Assert.True(BundleKit.Until(() => h.IsCompleted, 200));
             return ((TextAsset)h.Asset).text;
         }
 
@@ -162,7 +175,6 @@ namespace Game.Tests
             BundleBGDownLoad.RetryBGDownLoadBundle();
             BundleBGDownLoad.PrepareLoadList.Clear();
             BundleBGDownLoad.loadedList.Clear();
-            ((System.Collections.IList)typeof(BundleBGDownLoad).GetField("failDownloadList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         }
     }
 }

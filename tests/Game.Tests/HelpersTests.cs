@@ -145,6 +145,11 @@ namespace Game.Tests
             IOHelper.CreateDirectory(file);
             IOHelper.WriteAllBytes(file, new byte[] { 1, 2, 3 });
             Assert.Equal(new byte[] { 1, 2, 3 }, IOHelper.ReadAllBytes(file));
+            // Empty folders go, bottom up; a folder holding a file, or a kept folder, stays.
+            Directory.CreateDirectory(IOHelper.TempPath("io/empty/inner"));
+            IOHelper.DeleteEmptyDirectory(IOHelper.TempPath("io"));
+            Assert.False(Directory.Exists(IOHelper.TempPath("io/empty")));
+            Assert.True(File.Exists(file));
             IOHelper.DeleteDirectory(IOHelper.TempPath("io"));
             Assert.False(File.Exists(file));
             Assert.ThrowsAny<IOException>(() => IOHelper.ReadAllBytes(file));

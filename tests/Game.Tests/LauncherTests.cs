@@ -25,12 +25,15 @@ namespace Game.Tests
                 throw new MissingFieldException(target.GetType().Name, field);
         }
 
-        public static PlatformSetting Setting(string name, bool overridden, string loader = "")
+        // args: application arguments "key=value", as the Player's --arg sets them.
+        public static PlatformSetting Setting(string name, bool overridden, string loader = "", params string[] args)
         {
             var s = new PlatformSetting();
             Set(s, "platformName", name);
             Set(s, "overridden", overridden);
             Set(s, "loaderClass", loader);
+            Set(s, "argsKey", new List<string>(Array.ConvertAll(args, a => a.Substring(0, a.IndexOf('=')))));
+            Set(s, "argsVal", new List<string>(Array.ConvertAll(args, a => a.Substring(a.IndexOf('=') + 1))));
             return s;
         }
 
@@ -46,6 +49,11 @@ namespace Game.Tests
                 Set(launcher, "platformList", new List<RuntimePlatform> { platform });
                 Set(launcher, "settingList", new List<PlatformSetting> { entrySetting });
             }
+            var cam = new GameObject("Main Camera");
+            cam.tag = "MainCamera";
+            cam.transform.SetParent(go.transform);
+            cam.transform.localPosition = new Vector3(0f, 0f, -10f);
+            cam.AddComponent<Camera>().orthographic = true;
             go.SetActive(true);
             return launcher;
         }
@@ -178,16 +186,17 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AppArgs_SetIsGuarded_GetBeforeInitializeIsEmpty()
+        public void AppArgs_ReadFromTheChosenSetting_SetIsGuarded()
         {
             Engine.Reset();
-            Kit.Launcher();
+            Kit.Launcher(typeof(EntryProbe).FullName, Kit.Setting("default", false, "", "server=local", "mode=a=b"));
             using (var log = new LogCapture())
             {
-                LauncherManager.Launcher.SetAppArg("server", "127.0.0.1");
+                LauncherManager.Launcher.SetAppArg("server", "other");
                 Assert.True(log.Has("Set the application argument can only be used in IAppSetup.Prepare"));
-                Assert.Equal(string.Empty, LauncherManager.Launcher.Platform.GetAppArg("server"));
-                Assert.True(log.Has("Please initialize"));
+                Assert.Equal("local", LauncherManager.Launcher.Platform.GetAppArg("server"));
+                Assert.Equal("a=b", LauncherManager.Launcher.Platform.GetAppArg("mode"));
+                Assert.Null(LauncherManager.Launcher.Platform.GetAppArg("port"));
             }
         }
 

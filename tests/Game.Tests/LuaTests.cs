@@ -227,9 +227,10 @@ namespace Game.Tests
         {
             try
             {
-                AppKit.Boot(true);
-                var prefab = new GameObject("box");
-                AssetDefaultLoader.ExtendLoader = (name, type) => name == "Prefabs/box" ? prefab : null;
+                AppKit.Boot();
+                // Asset.Load loads a Resources file of the game asynchronously and hands its clones to Lua.
+                Directory.CreateDirectory(Path.Combine(Application.dataPath, "Resources", "Prefabs"));
+                File.WriteAllText(Path.Combine(Application.dataPath, "Resources", "Prefabs", "box.txt"), "box");
                 Directory.CreateDirectory(Path.Combine(Application.dataPath, "Resources", "LuaScripts", "cfg"));
                 File.WriteAllText(Path.Combine(Application.dataPath, "Resources", "LuaScripts", "cfg", "level.txt"), "size=3");
                 LuaKit.Start(null, state =>
@@ -265,12 +266,11 @@ namespace Game.Tests
                 Assert.Equal("Enemy", enemy.transform.parent.name);
                 Assert.Equal("Objects", enemy.transform.parent.parent.name);
                 Engine.Frames(5);
-                Assert.Equal("2GameObjecttwo", LuaKit.Call<string>("Loaded"));
+                Assert.Equal("2TextAssettwo", LuaKit.Call<string>("Loaded"));
             }
             finally
             {
                 LuaKit.End();
-                AssetDefaultLoader.ExtendLoader = null;
                 AppKit.End();
             }
         }

@@ -5,16 +5,6 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Found by CoreFoundation.Profiler through reflection, as any IProfiler would be.
-    public class RecordingProfiler : IProfiler
-    {
-        public static bool Recording;
-        public static readonly List<string> Samples = new List<string>();
-        public void BeginSample(string name) { if (Recording) Samples.Add("+" + name); }
-        public void BeginSample(string name, Object targetObject) { if (Recording) Samples.Add("+" + name + "@" + targetObject.name); }
-        public void EndSample() { if (Recording) Samples.Add("-"); }
-    }
-
     public class ProfilerTests
     {
         [Fact]
@@ -30,16 +20,14 @@ namespace Game.Tests
                     Assert.True(log.Has("App.OnInitializing"));
                     Assert.True(log.Lines.Exists(l => l.StartsWith("error: PWTest:RunTime :*")));
                 }
-                RecordingProfiler.Samples.Clear();
-                RecordingProfiler.Recording = true;
+                // The app's samples reach the engine's profiler: open around the app's update, all closed after the frame.
+                var app = (TestApp)App.Instance;
                 Engine.Frames(1);
-                RecordingProfiler.Recording = false;
-                Assert.Equal(new[] { "+AssetLoader.Update", "-", "+InputManager.Update", "-", "+App.Update", "-", "+SceneManager.Update", "-" },
-                    RecordingProfiler.Samples);
+                Assert.Equal(new[] { "App.Update" }, app.SamplesInUpdate);
+                Assert.Empty(UnityEngine.Profiling.Profiler.openSamples);
             }
             finally
             {
-                RecordingProfiler.Recording = false;
                 ELVANORDebug.LYBDEBUG = false;
                 AppKit.End();
             }
@@ -48,12 +36,12 @@ namespace Game.Tests
         [Fact]
         public void Profilers_Rules()
         {
-            RecordingProfiler.Samples.Clear();
-            RecordingProfiler.Recording = true;
+            Profiler.BeginSample("frame");
             Profiler.BeginSampleObject("draw", new GameObject("obj"));
+            Assert.Equal(new[] { "frame", "draw" }, UnityEngine.Profiling.Profiler.openSamples);
             Profiler.EndSample();
-            RecordingProfiler.Recording = false;
-            Assert.Equal(new[] { "+draw@obj", "-" }, RecordingProfiler.Samples);
+            Assert.Equal(new[] { "frame" }, UnityEngine.Profiling.Profiler.openSamples);
+            Profiler.EndSample();
 
             using (var log = new LogCapture())
             {

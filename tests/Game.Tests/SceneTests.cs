@@ -34,7 +34,7 @@ namespace Game.Tests
         {
             try
             {
-                var app = AppKit.Boot(mainCamera: true);
+                var app = AppKit.Boot();
                 // Startup moved the start scene's objects into "Persist", rooted at the Launcher, and unloaded it.
                 var persist = CSceneManager.PersistScene;
                 Assert.Equal("Persist", persist.Name);
@@ -73,7 +73,7 @@ namespace Game.Tests
         {
             try
             {
-                AppKit.Boot(mainCamera: true);
+                AppKit.Boot();
                 var loaded = new List<Scene>();
                 CSceneManager.Loaded += loaded.Add;
                 Assert.False(CSceneManager.Load("Scenes/Nope.unity"));

@@ -22,16 +22,14 @@ namespace Game.Tests
     {
         public static readonly string DataPath = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../Data/Start/Assets"));
 
-        public static App Boot(string loader, string data, Action write = null)
+        // The setting is the default one, or when overridden the entry of this platform (the default then stays unused).
+        public static App Boot(LauncherManager.PlatformSetting setting, string data, Action write = null)
         {
             End();
             Engine.Reset(data);
             if (write != null) write();
-            var cam = new GameObject("Main Camera");
-            cam.tag = "MainCamera";
-            cam.transform.position = new Vector3(0f, 0f, -10f);
-            cam.AddComponent<Camera>().orthographic = true;
-            Kit.Launcher("GameWorld.GameApp", Kit.Setting("default", false, loader));
+            if (setting.Overridden) Kit.Launcher("GameWorld.GameApp", Kit.Setting("default", false), Application.platform, setting);
+            else Kit.Launcher("GameWorld.GameApp", setting);
             Engine.Frames(1);
             return App.Instance;
         }
@@ -50,12 +48,9 @@ namespace Game.Tests
             Engine.Frames(1);
         }
 
-        // Clears what the game leaves in statics: app, Lua VM, GameScene's touch cache, input, settings it applied.
+        // Clears what the game leaves in statics: app, Lua VM, input, settings it applied.
         public static void End()
         {
-            foreach (var f in typeof(GameWorld.Scene.GameScene).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-                if (f.FieldType == typeof(LuaInterface.LuaFunction)) f.SetValue(null, null);
-                else ((IDictionary)f.GetValue(null)).Clear();
             AppKit.End();
             LuaInterface.Lua.Shutdown();
             GameWorld.IOManager.InputHandler.Shutdown();
@@ -71,16 +66,27 @@ namespace Game.Tests
         [Fact]
         public void Start_RunsMainUpdatesTouchPauseAndShutdown()
         {
+            var steps = new System.Collections.Generic.List<string>();
+            Action<string> onStep = steps.Add;
+            LauncherManager.Launcher.LauncherStepEvent += onStep;
             try
             {
-                var app = StartKit.Boot(typeof(AssetDefaultLoader).FullName, StartKit.DataPath);
+                // This platform's overridden setting is the one applied.
+                var setting = Kit.Setting("linux", true, typeof(AssetDefaultLoader).FullName);
+                Kit.Set(setting, "debugLevel", LauncherManager.LogType.Warning);
+                Kit.Set(setting, "loadConcurrency", 10);
+                Kit.Set(setting, "globalMaximumLOD", 200);
+                var app = StartKit.Boot(setting, StartKit.DataPath);
                 StartKit.Frames(30);
                 // GameApp wakes as App (App.Instance), applies the platform setting, runs Main then OnUpdate each frame.
                 Assert.True(App.IsInitialized);
                 Assert.Equal("GameWorld.GameApp", app.GetType().FullName);
-                Assert.Equal((int)LauncherManager.LogType.Error, Log.LogLevel);
-                Assert.Equal(25, AssetManager.LoadConcurrency);
+                Assert.Equal((int)LauncherManager.LogType.Warning, Log.LogLevel);
+                Assert.Equal(10, AssetManager.LoadConcurrency);
+                Assert.Equal(200, Shader.globalMaximumLOD);
                 Assert.Equal("Main", StartKit.Calls);
+                Assert.Equal("GameApp : PreparingAsyncImpl", steps[0]);
+                Assert.Equal("GameApp : PreparingAsyncImpl end", steps[steps.Count - 1]);
                 int updates = PlayerPrefs.GetInt("updates");
                 Engine.Frames(5);
                 Assert.Equal(updates + 5, PlayerPrefs.GetInt("updates"));
@@ -93,7 +99,11 @@ namespace Game.Tests
                 Assert.Equal("Main down:540,960>1.40625,2.5 up pause:true shutdown", StartKit.Calls);
                 Assert.Null(LuaInterface.Lua.lua);
             }
-            finally { StartKit.End(); }
+            finally
+            {
+                LauncherManager.Launcher.LauncherStepEvent -= onStep;
+                StartKit.End();
+            }
         }
 
         [Fact]
@@ -101,19 +111,20 @@ namespace Game.Tests
         {
             try
             {
-                var app = StartKit.Boot(typeof(AssetDefaultLoader).FullName, StartKit.DataPath);
+                var app = StartKit.Boot(Kit.Setting("default", false, typeof(AssetDefaultLoader).FullName), StartKit.DataPath);
                 // Before initialization it does nothing.
                 Assert.False(App.IsInitialized);
                 app.ResetEnv();
                 StartKit.Frames(30);
                 Assert.True(App.IsInitialized);
-                Assert.Equal("Main", StartKit.Calls);
+                StartKit.Touch(TouchPhase.Began, new Vector2(540f, 960f));
+                Assert.Equal("Main down:540,960>1.40625,2.5", StartKit.Calls);
 
                 Vector3 x = Vector3.zero;
                 DOTween.To(() => x, v => x = v, Vector3.one, 1f);
                 app.ResetEnv();
                 // Scene (Lua OnShutdown), tweens and Lua go down; the app is no longer initialized and stops updating.
-                Assert.Equal("Main shutdown", StartKit.Calls);
+                Assert.Equal("Main down:540,960>1.40625,2.5 shutdown", StartKit.Calls);
                 Assert.Null(LuaInterface.Lua.lua);
                 Assert.False(App.IsInitialized);
                 int updates = PlayerPrefs.GetInt("updates");
@@ -122,7 +133,13 @@ namespace Game.Tests
                 Assert.Equal(Vector3.zero, x);
                 // Quitting afterwards does not shut it down twice.
                 Application.Quit();
-                Assert.Equal("Main shutdown", StartKit.Calls);
+                Assert.Equal("Main down:540,960>1.40625,2.5 shutdown", StartKit.Calls);
+
+                // A new start takes touches into its own Lua state.
+                StartKit.Boot(Kit.Setting("default", false, typeof(AssetDefaultLoader).FullName), StartKit.DataPath);
+                StartKit.Frames(30);
+                StartKit.Touch(TouchPhase.Began, new Vector2(540f, 960f));
+                Assert.Equal("Main down:540,960>1.40625,2.5", StartKit.Calls);
             }
             finally { StartKit.End(); }
         }
@@ -134,7 +151,7 @@ namespace Game.Tests
             {
                 // No Resources: the scripts are in a bundle the database lists under LuaScripts/.
                 var names = new[] { "LuaScripts/Main.lua", "LuaScripts/Record.lua" };
-                StartKit.Boot(typeof(BundleLoader).FullName, null, () =>
+                StartKit.Boot(Kit.Setting("default", false, typeof(BundleLoader).FullName), null, () =>
                 {
                     BundleBuilder.Build(IOHelper.BuiltinPath("lua.bundle"), Array.ConvertAll(names,
                         n => ("Assets/Game/" + n, (object)File.ReadAllText(Path.Combine(StartKit.DataPath, "Resources", n)))));

@@ -81,6 +81,11 @@ namespace Game.Tests
             Assert.Equal(new[] { 1, 2 }, new[] { speed.Id, count.Id });
             Assert.Same(count, db.GetVariable("count"));
             Assert.Equal("count", db.GetVariableName(2));
+            // A renamed variable is found by its new name only.
+            db.SetVariableName(2, "total");
+            Assert.Same(count, db.GetVariable("total"));
+            Assert.Null(db.GetVariable("count"));
+            db.SetVariableName(2, "count");
             var all = new List<NamedVariable>();
             db.GetVariableList(all);
             Assert.Equal(new NamedVariable[] { speed, count }, all);

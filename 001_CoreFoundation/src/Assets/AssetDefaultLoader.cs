@@ -15,8 +15,7 @@ namespace CoreFoundation.Assets
     public class AssetDefaultLoader : AssetLoader
     {
         /// <summary>
-        /// Fallback loader used when Resources.Load finds nothing. The async path relies on it
-        /// entirely.
+        /// Fallback loader used when Resources.Load finds nothing, on the sync and async paths.
         /// </summary>
         public static ExtendLoaderCallback ExtendLoader { get; set; }
         public static event Action<string> LoadImplEvent;
@@ -90,8 +89,8 @@ namespace CoreFoundation.Assets
         }
 
         /// <summary>
-        /// Does not try Resources.Load. The asset comes only from ExtendLoader, which runs
-        /// synchronously. The one-frame yield keeps completion asynchronous for the caller.
+        /// Loads as LoadImpl does: Resources first, then ExtendLoader, both synchronously. The
+        /// one-frame yield keeps completion asynchronous for the caller.
         /// </summary>
         protected override IEnumerator LoadAsyncImpl(AssetHandle context)
         {
@@ -99,7 +98,7 @@ namespace CoreFoundation.Assets
             if (type == null) type = typeof(UnityEngine.Object);
             
             LoadImplEvent?.Invoke(context.Name);
-            UnityEngine.Object asset = null;
+            UnityEngine.Object asset = Resources.Load(context.Name, type);
             
             // 加载外部资源
             if (asset == null && ExtendLoader != null)

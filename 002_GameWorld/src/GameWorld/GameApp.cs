@@ -187,7 +187,7 @@ namespace GameWorld
 
         void InitPlatformSetting()
         {
-            var s = Launcher.Instance.DefaultSetting;
+            var s = Launcher.Platform;
             Application.backgroundLoadingPriority = ThreadPriority.High;
             Log.LogLevel = (int)s.DebugLevel;
             Shader.globalMaximumLOD = s.GlobalMaximumLOD;
@@ -199,7 +199,7 @@ namespace GameWorld
 
         void UpdatePlatformSetting()
         {
-            var s = Launcher.Instance.DefaultSetting;
+            var s = Launcher.Platform;
             Log.LogLevel = (int)s.DebugLevel;
             // A LoadConcurrency of zero or less leaves loading unbounded at int.MaxValue.
             AssetManager.LoadConcurrency = int.MaxValue;
@@ -216,6 +216,12 @@ namespace GameWorld
             var loader = ReflectHelper.Create(type) as AssetLoader;
             AssetManager.SetLoader(loader);
             AssetManager.LoadConcurrency = 30;
+            // The background download opens only when the platform setting gives its address.
+            string url = Launcher.Platform.GetAppArg("BGDownLoadURL");
+            if (!string.IsNullOrEmpty(url))
+            {
+                BundleBGDownLoad.OpenBGDownLoadBunlde(url, true);
+            }
         }
 
         protected override void OnUpdate()

@@ -485,8 +485,8 @@ namespace LauncherManager.Helpers
                 DeleteEmptyDirectory(dis[i]);
             }
             FileInfo[] fis = di.GetFiles();
-            // A folder is removed only when it holds no files.
-            if (fis.Length == 0)
+            // A folder is removed only when it holds neither files nor folders.
+            if (fis.Length == 0 && di.GetDirectories().Length == 0)
                 di.Delete();
         }
 

@@ -90,7 +90,10 @@ namespace LauncherManager.Variables
 		{
 			var info = GetNamedInfo(id);
 			if (info != null) {
+				// The name map is keyed by the name's hash, so it follows the new name.
+				nameMap.Remove(info.Name.GetHashCode());
 				info.Name = name;
+				nameMap.Add(name.GetHashCode(), info);
 			}
 		}
 

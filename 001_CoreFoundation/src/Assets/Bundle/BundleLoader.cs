@@ -691,11 +691,11 @@ namespace CoreFoundation.Assets.Bundle
                             www.Dispose();
                             www = null;
 
-                            // If the direct load fails, the bundle is fetched again through
-                            // DownLoadBundleByAB. The result is either an AssetBundle from the
+                            // If the direct load fails, the bundle is fetched from the download
+                            // server through DownLoadBundleByAB. The result is either an AssetBundle from the
                             // request or raw bytes loaded from memory.
                             var bundleDownloadInfo = new BundleDownloadInfo(bundleInfo);
-                            var iter2 = DownLoadBundleByAB(bundleDownloadInfo, handle, bundleURL);
+                            var iter2 = DownLoadBundleByAB(bundleDownloadInfo, handle, BundleBGDownLoad.RemoteUrl(bundleName));
                             while (iter2.MoveNext()) yield return iter2.Current;
 
                             assetBundle = bundleDownloadInfo.AB != null ? bundleDownloadInfo.AB : AssetBundle.LoadFromMemory(bundleDownloadInfo.Data);
@@ -726,7 +726,7 @@ namespace CoreFoundation.Assets.Bundle
                             cacheWww = null;
 
                             var bundleDownloadInfo = new BundleDownloadInfo(bundleInfo);
-                            var iter2 = DownLoadBundleByAB(bundleDownloadInfo, handle, bundleURL);
+                            var iter2 = DownLoadBundleByAB(bundleDownloadInfo, handle, BundleBGDownLoad.RemoteUrl(bundleName));
                             while (iter2.MoveNext()) yield return iter2.Current;
 
                             assetBundle = bundleDownloadInfo.AB != null ? bundleDownloadInfo.AB : AssetBundle.LoadFromMemory(bundleDownloadInfo.Data);

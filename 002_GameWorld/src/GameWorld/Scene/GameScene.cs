@@ -65,11 +65,20 @@ namespace GameWorld.Scene
 
         public static void Shutdown()
         {
+            // The touch functions belong to the Lua state that goes down with the scene.
+            foreach (var func in touchLuaFuncs.Values)
+            {
+                if (func != null) func.Dispose();
+            }
+            touchLuaFuncs.Clear();
             if (luaFuncShutdown == null) return;
 
 			luaFuncShutdown.BeginPCall();
 			luaFuncShutdown.PCall();
 			luaFuncShutdown.EndPCall();
+            // Called once per Init: a later Shutdown finds it gone with its Lua state.
+            luaFuncShutdown.Dispose();
+            luaFuncShutdown = null;
         }
 
 

@@ -3,6 +3,7 @@ using LuaInterface;
 using LauncherManager;
 using LauncherManager.Helpers;
 using CoreFoundation.Assets;
+using CoreFoundation.Assets.Bundle;
 using CoreFoundation.Helpers;
 using CoreFoundation.Managers;
 
@@ -146,14 +147,18 @@ namespace GameWorld.Luas.Proxies
 
         public static void RetryDownLoadAssets()
         {
+            BundleLoader.RetryDownLoadAssets();
+            BundleBGDownLoad.RetryBGDownLoadBundle();
         }
 
         public static void BeginBGDownLoad(bool value)
         {
+            BundleBGDownLoad.BeginBGDownLoad = value;
         }
 
         public static void AbortBGDownLoad(bool value)
         {
+            BundleBGDownLoad.Abort = value;
         }
     }
 
