@@ -157,6 +157,7 @@ public static class LuaAutoBinder
 			GameWorld_GameController_LanguagecontrollerWrap.Register(L);
 			GameWorld_GameController_OpenADcontrollerWrap.Register(L);
 			GameWorld_GameController_IOScontrollerWrap.Register(L);
+			GameWorld_GameController_UmengcontrollerWrap.Register(L);
 			FairyGUI_EventContextWrap.Register(L);
 			FairyGUI_EventDispatcherWrap.Register(L);
 			FairyGUI_EventListenerWrap.Register(L);

@@ -7,6 +7,8 @@ using FairyGUI;
 using GameWorld.Luas.Configs;
 using LuaInterface;
 using UnityEngine;
+using UnityEngine.Playables;
+using UnityEngine.Timeline;
 using Xunit;
 
 namespace Game.Tests
@@ -81,6 +83,35 @@ end";
             finally
             {
                 End();
+            }
+        }
+
+        [Fact]
+        public void Bindings_GameScriptReachesSceneControllersAndCollections()
+        {
+            try
+            {
+                Umeng.Analytics.Reset();
+                // The first scene also holds the analytics object and a timeline's director.
+                StartKit.Boot(Kit.Setting("default", false, typeof(AssetDefaultLoader).FullName), DataPath, () =>
+                {
+                    new GameObject("Analytics").AddComponent<GameWorld.GameController.Umengcontroller>();
+                    var timeline = ScriptableObject.CreateInstance<TimelineAsset>();
+                    timeline.CreateTrack<ScriptTrack>(null, "Lines");
+                    timeline.CreateTrack<TimeScaleTrack>(null, "Pace");
+                    new GameObject("Intro").AddComponent<PlayableDirector>().playableAsset = timeline;
+                });
+                StartKit.Frames(30);
+                Assert.Equal("Lines (CoreFoundation.ScriptTrack),Pace (CoreFoundation.TimeScaleTrack)|1Hud|25true5", PlayerPrefs.GetString("reach"));
+                Assert.Equal(new[] { "level_start", "level_end" }, Umeng.Analytics.Events.ConvertAll(e => e.Key));
+                Assert.Equal("1", Umeng.Analytics.Events[1].Value["val"]);
+                Assert.NotNull(UIPackage.GetByName("Hud"));
+            }
+            finally
+            {
+                StartKit.End();
+                UIPackage.RemoveAllPackages();
+                Umeng.Analytics.Reset();
             }
         }
 
