@@ -692,8 +692,8 @@ namespace CoreFoundation.Assets.Bundle
                             www = null;
 
                             // If the direct load fails, the bundle is fetched from the download
-                            // server through DownLoadBundleByAB. The result is either an AssetBundle from the
-                            // request or raw bytes loaded from memory.
+                            // server through DownLoadBundleByAB. The result is either an
+                            // AssetBundle from the request or raw bytes loaded from memory.
                             var bundleDownloadInfo = new BundleDownloadInfo(bundleInfo);
                             var iter2 = DownLoadBundleByAB(bundleDownloadInfo, handle, BundleBGDownLoad.RemoteUrl(bundleName));
                             while (iter2.MoveNext()) yield return iter2.Current;

@@ -76,7 +76,7 @@ namespace GameWorld.Scene
 			luaFuncShutdown.BeginPCall();
 			luaFuncShutdown.PCall();
 			luaFuncShutdown.EndPCall();
-            // Called once per Init: a later Shutdown finds it gone with its Lua state.
+            // Released with its Lua state, so a later Shutdown before the next Init calls nothing.
             luaFuncShutdown.Dispose();
             luaFuncShutdown = null;
         }
