@@ -77,8 +77,8 @@ namespace LauncherManager
         private static Func<IEnumerator, IEnumerator> coroutineWrapper = CoroutineWrapper;
 
         /// <summary>
-        /// Never set to true in the shown code, so SetAppArg logs an error and returns unless
-        /// something else enables this flag.
+        /// Open only while the setups' Prepare and Initialize run, so SetAppArg logs an error and
+        /// returns at any other time.
         /// </summary>
         private static bool canSetAppArg = false;
 
@@ -196,16 +196,9 @@ namespace LauncherManager
 
         public void Start()
         {
-            // The entry type is resolved by name at Start, after Awake has chosen the platform
-            // setting; a null type makes AddComponent fail. The bundle loader first has the basics
-            // bundles prepared, and the wrapper adds the entry component afterwards.
-            if (platformSetting.LoaderClass == "CoreFoundation.Assets.Bundle.BundleLoader")
-            {
-                StartCoroutine(LauncherPreparingAsyncWrapper());
-                return;
-            }
-            Type type = ReflectHelper.GetType(entryClass);
-            gameObject.AddComponent(type);
+            // The setups and the asset manager are prepared first, and the wrapper adds the entry
+            // component afterwards; a null entry type makes AddComponent fail.
+            StartCoroutine(LauncherPreparingAsyncWrapper());
         }
 
         /// <summary>
@@ -244,15 +237,41 @@ namespace LauncherManager
         /// </summary>
         private IEnumerator LauncherPreparingAsyncImpl()
         {
+            List<IAppSetup> setupList = platformSetting.AppSetupList;
+            IEnumerator iter = null;
+
+            //=========== 1.启动安装准备 ===========//
+            // Application arguments can be set from here until every setup is initialized.
+            canSetAppArg = true;
+            for (int i = 0; i < setupList.Count; i++)
+            {
+                iter = setupList[i].Prepare();
+                while (iter.MoveNext()) yield return iter.Current;
+            }
+
             //=========== 2.初始化资源管理器 ===========//
             // 开始解析文件路径
-            IEnumerator iter = PrepareAssetManager();
+            iter = PrepareAssetManager();
             while (iter.MoveNext())
             {
-                // A Skipped value ends preparation early without being passed to the caller.
+                // A Skipped value ends the asset manager's preparation early without being passed
+                // to the caller.
                 if (iter.Current.Is(CoroutineState.Skipped))
                     break;
                 yield return iter.Current;
+            }
+
+            //=========== 3.启动安装初始化 ===========//
+            for (int i = 0; i < setupList.Count; i++)
+            {
+                iter = setupList[i].Initialize();
+                while (iter.MoveNext()) yield return iter.Current;
+            }
+            canSetAppArg = false;
+
+            for (int i = 0; i < setupList.Count; i++)
+            {
+                setupList[i].OnInitialized();
             }
         }
 
@@ -397,6 +416,12 @@ namespace LauncherManager
         // 程序退出
         public void OnDestroy()
         {
+            List<IAppSetup> setupList = platformSetting.AppSetupList;
+            for (int i = 0; i < setupList.Count; i++)
+            {
+                setupList[i].OnShutdown();
+            }
+
             // Clears the singleton even if this object is not the current instance.
             instance = null;
         }

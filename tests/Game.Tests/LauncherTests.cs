@@ -100,6 +100,9 @@ namespace Game.Tests
             Assert.Same(def, LauncherManager.Launcher.Platform);
             Assert.Null(launcher.GetComponent<EntryProbe>());
 
+            // Added once the launcher's preparation ends, on its second frame.
+            Engine.Frames(1);
+            Assert.Null(launcher.GetComponent<EntryProbe>());
             Engine.Frames(1);
             Assert.NotNull(launcher.GetComponent<EntryProbe>());
             Assert.Equal(1, EntryProbe.Awakes);
@@ -186,18 +189,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AppArgs_ReadFromTheChosenSetting_SetIsGuarded()
+        public void AppArgs_ReadFromTheChosenSetting()
         {
             Engine.Reset();
             Kit.Launcher(typeof(EntryProbe).FullName, Kit.Setting("default", false, "", "server=local", "mode=a=b"));
-            using (var log = new LogCapture())
-            {
-                LauncherManager.Launcher.SetAppArg("server", "other");
-                Assert.True(log.Has("Set the application argument can only be used in IAppSetup.Prepare"));
-                Assert.Equal("local", LauncherManager.Launcher.Platform.GetAppArg("server"));
-                Assert.Equal("a=b", LauncherManager.Launcher.Platform.GetAppArg("mode"));
-                Assert.Null(LauncherManager.Launcher.Platform.GetAppArg("port"));
-            }
+            Assert.Equal("local", LauncherManager.Launcher.Platform.GetAppArg("server"));
+            Assert.Equal("a=b", LauncherManager.Launcher.Platform.GetAppArg("mode"));
+            Assert.Null(LauncherManager.Launcher.Platform.GetAppArg("port"));
         }
 
         [Fact]

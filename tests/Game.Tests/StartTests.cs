@@ -30,7 +30,8 @@ namespace Game.Tests
             if (write != null) write();
             if (setting.Overridden) Kit.Launcher("GameWorld.GameApp", Kit.Setting("default", false), Application.platform, setting);
             else Kit.Launcher("GameWorld.GameApp", setting);
-            Engine.Frames(1);
+            // The launcher prepares over its first two frames, then adds the entry.
+            Engine.Frames(2);
             return App.Instance;
         }
 
@@ -61,8 +62,47 @@ namespace Game.Tests
         }
     }
 
+    // A setup the setting names, as the first scene would: records its calls and sets an application argument.
+    public class RecordingSetup : LauncherManager.IAppSetup
+    {
+        public static readonly System.Collections.Generic.List<string> Calls = new System.Collections.Generic.List<string>();
+        public void init() { Calls.Add("init"); }
+        public IEnumerator Prepare() { Calls.Add("Prepare"); LauncherManager.Launcher.SetAppArg("mode", "setup"); yield return null; }
+        public IEnumerator Initialize() { Calls.Add("Initialize"); yield return null; }
+        public void OnInitialized() { Calls.Add("OnInitialized:" + StartKit.Calls); }
+        public void OnShutdown() { Calls.Add("OnShutdown"); }
+    }
+
     public class StartTests
     {
+        [Fact]
+        public void Start_RunsTheSettingsAppSetupsAroundThePreparation()
+        {
+            try
+            {
+                RecordingSetup.Calls.Clear();
+                var setting = Kit.Setting("default", false, typeof(AssetDefaultLoader).FullName);
+                var mapper = new LauncherManager.ObjectMapper();
+                Kit.Set(mapper, "className", typeof(RecordingSetup).FullName);
+                Kit.Set(setting, "appSetupList", new System.Collections.Generic.List<LauncherManager.ObjectMapper> { mapper });
+                StartKit.Boot(setting, StartKit.DataPath);
+                StartKit.Frames(30);
+                // All four run before the game's Main; the argument set in Prepare is the setting's.
+                Assert.Equal("init Prepare Initialize OnInitialized:", string.Join(" ", RecordingSetup.Calls));
+                Assert.Equal("Main", StartKit.Calls);
+                Assert.Equal("setup", LauncherManager.Launcher.Platform.GetAppArg("mode"));
+                using (var log = new LogCapture())
+                {
+                    LauncherManager.Launcher.SetAppArg("mode", "late");
+                    Assert.True(log.Has("Set the application argument can only be used in IAppSetup.Prepare"));
+                }
+                Assert.Equal("setup", LauncherManager.Launcher.Platform.GetAppArg("mode"));
+                Application.Quit();
+                Assert.Equal("OnShutdown", RecordingSetup.Calls[RecordingSetup.Calls.Count - 1]);
+            }
+            finally { StartKit.End(); }
+        }
+
         [Fact]
         public void Start_RunsMainUpdatesTouchPauseAndShutdown()
         {
