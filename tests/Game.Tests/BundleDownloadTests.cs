@@ -122,7 +122,13 @@ function OnTouchUp() Asset.RetryDownLoadAssets() end";
                     Assert.Equal("one", Text("extra1/a.txt"));
                     Assert.Equal(new[] { "/cdn/extra1.bundle" }, server.Requests);
 
+                    // Begun while offline, the download waits and takes nothing from its queue until the device is back.
+                    Application.internetReachability = NetworkReachability.NotReachable;
                     StartKit.Touch(TouchPhase.Began, Vector2.zero);
+                    Engine.Frames(200);
+                    Assert.Single(server.Requests);
+                    Assert.Equal(3, BundleBGDownLoad.PrepareLoadList.Count);
+                    Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
                     Assert.True(BundleKit.Until(() => failed.Count > 0));
                     Assert.Equal(new[] { "/cdn/extra1.bundle", "/cdn/extra2.bundle", "/cdn/missing.bundle", "/cdn/missing.bundle", "/cdn/missing.bundle" }, server.Requests);
                     Assert.Equal(new[] { "2/3", "1/3" }, completed);

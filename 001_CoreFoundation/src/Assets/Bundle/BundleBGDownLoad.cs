@@ -313,11 +313,12 @@ namespace CoreFoundation.Assets.Bundle
                     }
                     else
                     {
-                        // This wait does not skip the rest of the pass: after two seconds offline,
-                        // the carrier-data check below still runs in the same pass.
+                        // This wait skips the rest of the pass: after two seconds offline, the
+                        // loop checks again from the top.
                         if (Application.internetReachability == NetworkReachability.NotReachable)
                         {
                             yield return new WaitForSeconds(2.0f);
+                            continue;
                         }
                         // With carrier data disallowed, anything other than a local-area
                         // connection, offline included, keeps waiting, so downloads go ahead only
@@ -566,7 +567,7 @@ namespace CoreFoundation.Assets.Bundle
                 string name;
 
                 // Each line holds one bundle name hash written by WriteLoaderBundleID; a line that
-                // does not parse throws and is caught below, which leaves isWriteID set.
+                // does not parse throws and is caught below, which clears isWriteID.
                 while ((name = sr.ReadLine()) != null)
                 {
                     SetLoad(int.Parse(name),true);
@@ -582,6 +583,7 @@ namespace CoreFoundation.Assets.Bundle
             catch (Exception e)
             {
                 Debug.LogError(string.Format("can't Create file = {0},\n{1}", LoadedFilePath, e));
+                isWriteID = false;
             }
         }
 
@@ -668,14 +670,13 @@ namespace CoreFoundation.Assets.Bundle
                     {
                         loadedList[loaderBundleNameHash] = true;
                     }
-                    // If the file operations throw, this line is skipped and isWriteID stays set,
-                    // which blocks every later write and any later InitLoaderData.
                     isWriteID = false;
                 }
             }
             catch (Exception e)
             {
                 Debug.LogError(string.Format("PWTest:NoWrite:WriteLoaderBundleID file = {0},\n{1}", LoadedFilePath, e));
+                isWriteID = false;
             }
             
         }
