@@ -187,6 +187,17 @@ namespace CoreFoundation.Assets.Bundle
         /// </summary>
         public override void ReStart()
         {
+            for (int i = 0; i < standbyList.Count; ++i)
+            {
+                int bundleId = standbyList[i];
+                BundleProxy bundle = null;
+                if (bundleProxyDict.TryGetValue(bundleId, out bundle))
+                {
+                    if (bundle.Handle != null)
+                        bundle.Handle.Interrupt(true);
+                    bundleProxyDict.Remove(bundleId);
+                }
+            }
             standbyList.Clear();
             base.ReStart();
         }
@@ -472,6 +483,12 @@ namespace CoreFoundation.Assets.Bundle
                 {
                     DBBundle = DownloadHandlerAssetBundle.GetContent(request);
                 }
+            }
+
+            if (DBBundle == null)
+            {
+                Log.ErrorFormat("Failed to load database: {0}", databaseUrl);
+                yield return CoroutineState.Break;
             }
 
             AssetBundleRequest DBRequest = DBBundle.LoadAssetAsync<BundleDatabase>("database");
