@@ -3,12 +3,13 @@ using UnityEngine;
 namespace CoreFoundation.Helpers
 {
     /// <summary>
-    /// Single-bit masks resolved once, when the class first initialises. NameToLayer returns -1 for
-    /// an undefined name, which shifts into a mask other than the intended single bit.
+    /// Layer masks, a single bit each except Everything, resolved once, when the class first
+    /// initialises. NameToLayer returns -1 for an undefined name, which shifts into a mask other
+    /// than the intended single bit.
     /// </summary>
     public static class LayerHelper
     {
-        public static int Everything = 1 << LayerMask.NameToLayer("Everything");
+        public static int Everything = ~0;
         public static int Default = 1 << LayerMask.NameToLayer("Default");
         public static int Npc = 1 << LayerMask.NameToLayer("Npc");
         public static int Monster = 1 << LayerMask.NameToLayer("Monster");
