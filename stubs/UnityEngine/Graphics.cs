@@ -1,4 +1,4 @@
-// Stand-in for the engine's SystemInfo, RenderSettings, LightmapSettings, Light, Canvas and UnityEngine.Rendering types: values only, no GPU.
+// Stand-in for the engine's SystemInfo, Graphics, RenderSettings, LightmapSettings, Light, Canvas and UnityEngine.Rendering types: values only, no GPU.
 using System;
 using System.Runtime.InteropServices;
 
@@ -33,6 +33,12 @@ namespace UnityEngine
         public static Material skybox { get; set; }
         public static Rendering.AmbientMode ambientMode { get; set; }
         public static Rendering.DefaultReflectionMode defaultReflectionMode { get; set; }
+    }
+
+    // Textures hold no pixels, so a blit has nothing to copy.
+    public static class Graphics
+    {
+        public static void Blit(Texture source, RenderTexture dest) { }
     }
 
     public sealed class Light : Behaviour { }

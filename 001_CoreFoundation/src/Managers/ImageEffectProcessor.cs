@@ -144,7 +144,10 @@ namespace CoreFoundation.Managers
         void OnRenderImage(RenderTexture src, RenderTexture dst)
         {
             if (!App.IsInitialized)
+            {
+                Graphics.Blit(src, dst);
                 return;
+            }
             // Valid effects are collected first, so the last one in the chain is known before
             // rendering starts.
             validList.Clear();
@@ -154,6 +157,11 @@ namespace CoreFoundation.Managers
                 if (!effect.IsEnabled || !effect.CheckIsValid())
                     continue;
                 validList.Add(effect);
+            }
+            if (validList.Count == 0)
+            {
+                Graphics.Blit(src, dst);
+                return;
             }
             RenderTexture effectSrc = src;
             for (var i = 0; i < validList.Count; ++i)
