@@ -417,6 +417,19 @@ namespace CoreFoundation.Managers
                 // level.
                 yield return Unload(lastScene.Path);
             }
+            else
+            {
+                UnityEngine.SceneManagement.SceneManager.activeSceneChanged -= OnSceneSwitched;
+                UnityEngine.SceneManagement.SceneManager.activeSceneChanged += OnSceneSwitched;
+                if (persistScene.Root != null)
+                {
+                    Transform CameraTrans = persistScene.Root.transform.Find("Main Camera");
+                    if (CameraTrans != null)
+                    {
+                        MainCamera = CameraTrans.GetComponent<Camera>();
+                    }
+                }
+            }
         }
 
         internal static void Shutdown(bool unload = false)
