@@ -59,11 +59,11 @@
                         {    
                             // With offXYAdd, endLocation plus the offset is already a direction
                             // and is not measured from the start point.
-                            trackBinding.rotation = Quaternion.LookRotation(((behaviour.endOff * (behaviour.endOffV ? 1 : -1)) + behaviour.endLocation).normalized);
+                            trackBinding.rotation = Quaternion.LookRotation((new Vector3(behaviour.endOff.x * (behaviour.endOffV ? 1 : -1), behaviour.endOff.y, behaviour.endOff.z) + behaviour.endLocation).normalized);
                         }
                         else
                         {
-                            trackBinding.rotation = Quaternion.LookRotation(((behaviour.endOff * (behaviour.endOffV ? 1 : -1)) + behaviour.endLocation - behaviour.starPos).normalized);
+                            trackBinding.rotation = Quaternion.LookRotation((new Vector3(behaviour.endOff.x * (behaviour.endOffV ? 1 : -1), behaviour.endOff.y, behaviour.endOff.z) + behaviour.endLocation - behaviour.starPos).normalized);
                         }
                         
                     }
