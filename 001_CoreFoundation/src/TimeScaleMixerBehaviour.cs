@@ -36,6 +36,16 @@
                  var input = (ScriptPlayable<TimeScaleBehaviour>)playable.GetInput(i);
                  var behaviour = input.GetBehaviour ();
 
+                 // Looping or seeking back before a clip starts it over, from the base scale.
+                 if(lastSate[i] != 0 && time < behaviour.start)
+                 {
+                     lastSate[i] = 0;
+                     if(i == 0)
+                     {
+                         scale = old;
+                     }
+                 }
+
                  if(lastSate[i] == 0)
                  {
                      if(time >= behaviour.start)
