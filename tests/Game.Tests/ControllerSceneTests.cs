@@ -156,6 +156,11 @@ function Log() local s = table.concat(log, ';') log = {} return s end";
                 RopeKit.Step(120f, 500f, false);
                 Assert.Equal("down 100.00,500.00 -2.03,-1.09 false;move 1 100.00,500.00 0.00,0.00;move 2 200.00,500.00 200.00,500.00;move 0 0.00,0.00 0.00,0.00",
                     LuaKit.Call<string>("Log"));
+                // A slow swipe (30 px a frame) is reported once it is over 50 px from its first move.
+                foreach (var x in new[] { 300f, 330f, 360f, 390f }) RopeKit.Step(x, 500f, true);
+                RopeKit.Step(390f, 500f, false);
+                Assert.Equal("down 300.00,500.00 -0.47,-1.09 false;move 1 330.00,500.00 360.00,500.00;move 0 0.00,0.00 0.00,0.00",
+                    LuaKit.Call<string>("Log"));
 
                 // With no ropes left, the rope drawn is a copy of the no-rope object.
                 monkey._noJump = false;

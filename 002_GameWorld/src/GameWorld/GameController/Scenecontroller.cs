@@ -235,10 +235,10 @@ namespace GameWorld.GameController
 
             if (!b)
             {
+                _starpos = Vector3.zero;
+                _endpos = Vector3.zero;
                 if (_movedir != 0)
                 {
-                    _starpos = Vector3.zero;
-                    _endpos = Vector3.zero;
                     _movedir = 0;
                     doMouseMove(_movedir, _starpos, _endpos);
                 }
@@ -637,7 +637,7 @@ namespace GameWorld.GameController
                 }
                 // On a reversal, the anchor moves to the turning point so the 50-pixel distance is
                 // measured from there.
-                if (curdir > 0 && curdir != _movedir)
+                if (curdir > 0 && _movedir > 0 && curdir != _movedir)
                 {
                     _starpos = _endpos;
                 }
