@@ -273,7 +273,7 @@ namespace LauncherManager.Helpers
             // Destroy is not allowed outside play mode, so the immediate form is used there.
             if (!Application.isPlaying)
             {
-                UnityEngine.Object.DestroyImmediate(unityObject);
+                UnityEngine.Object.DestroyImmediate(unityObject is Transform ? ((Transform)unityObject).gameObject : unityObject);
                 return;
             }
 
