@@ -393,9 +393,6 @@ namespace LauncherManager
 
                             // 释放请求，不释放程序集包裹
                             request.Dispose();
-                            // Stops after the first bundle that loads without error, so later
-                            // BasicsLoadList entries are not loaded.
-                            break;
                         }
                     }
                 }

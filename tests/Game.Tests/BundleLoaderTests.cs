@@ -256,14 +256,15 @@ namespace Game.Tests
                 EntryProbe.Awakes = 0;
                 var basic = BundleKit.Builtin("basic", ("Assets/Game/base/hot.bytes", AssemblyImage("HotLaunch")), ("Assets/Game/base/note.txt", "not code"));
                 BundleKit.Builtin("later", ("Assets/Game/later/a.txt", "a"));
-                // The first listed bundle that loads is kept (a missing one is passed over, later ones are not loaded).
+                // Every listed bundle that loads is kept; a missing one is passed over.
                 BundleKit.Version("1.0.0\nnone#" + BundleKit.Hash + "#0\nbasic#" + BundleKit.Hash + "#" + Crc(basic) + "\nlater#" + BundleKit.Hash + "#0");
                 var launcher = BundleKit.Start(typeof(EntryProbe).FullName);
                 Engine.Frames(1);
                 Assert.Null(launcher.GetComponent<EntryProbe>());
                 Assert.True(BundleKit.Until(() => launcher.GetComponent<EntryProbe>() != null, 30));
-                Assert.Single(launcher.BasicsAssetBundleList);
+                Assert.Equal(2, launcher.BasicsAssetBundleList.Count);
                 Assert.NotNull(launcher.BasicsAssetBundleList[0].LoadAsset<TextAsset>("Assets/Game/base/hot.bytes"));
+                Assert.NotNull(launcher.BasicsAssetBundleList[1].LoadAsset<TextAsset>("Assets/Game/later/a.txt"));
                 Assert.NotNull(ReflectHelper.GetType("HotLaunch.Marker"));
                 Assert.Equal(1, EntryProbe.Awakes);
                 Assert.Equal(0, failed);
