@@ -56,6 +56,7 @@ namespace LauncherManager.Serializes
             MemoryStream memoryStream = new MemoryStream();
             binaryFormatter.Serialize(memoryStream, value);
             bytes = memoryStream.ToArray();
+            instance = null;
             memoryStream.Close();
         }
 
