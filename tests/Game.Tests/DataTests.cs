@@ -128,7 +128,7 @@ namespace Game.Tests
             }
             Assert.Equal(2, set.GetData("i", typeof(int)).Value);
             Assert.False(set.GetData("i", typeof(string)).Result);
-            Assert.Throws<InvalidCastException>(() => set.GetObject("i"));
+            Assert.False(set.GetObject("i").Result);
 
             // Engine objects are checked against the recorded type.
             Engine.Reset();

@@ -700,7 +700,7 @@ namespace LauncherManager.UData {
         }
 
         /// <summary>
-        /// T must match the element type of the stored list, or the cast throws. For example,
+        /// T must match the element type of the stored list, or the call fails. For example,
         /// GetObject must use ObjectValue, not Object. No check is made for a null or empty key.
         /// </summary>
         public bool TryGetValue<T>(string key, out T value) {
@@ -710,8 +710,11 @@ namespace LauncherManager.UData {
                 IList values = GetValueArrayByType(keyValue.Type);
                 // A generic key read here gives the USerializer itself, not its deserialized
                 // instance.
-                value = (T)values[keyValue.Index];
-                return true;
+                object obj = values[keyValue.Index];
+                if(obj is T || (obj == null && default(T) == null)) {
+                    value = (T)obj;
+                    return true;
+                }
             }
 
             value = default(T);
