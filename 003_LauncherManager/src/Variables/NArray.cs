@@ -33,9 +33,9 @@ namespace LauncherManager.Variables {
                 var variable = GetLinkedVariable();
                 var target = variable as NArray;
                 if (target != null) {
-                    // This returns the linked variable's cached field directly, which can still be
-                    // null if that variable has never built its cache.
-                    return target.value;
+                    // This reads through the linked variable's Value, which builds its cache on
+                    // first read.
+                    return target.Value;
                 }
                 return null;
             }
@@ -305,8 +305,8 @@ namespace LauncherManager.Variables {
             if (val == null) {
                 return int.MinValue;
             }
-            if (Value.Length != val.Value.Length) {
-                return Value.Length.CompareTo(val.Value.Length);
+            if (Length != val.Length) {
+                return Length.CompareTo(val.Length);
             }
             return int.MinValue;
         }
