@@ -98,7 +98,7 @@ namespace LauncherManager.Variables {
 
     /// <summary>
     /// For local values, reads come from the scalable colour and not from the base field. The
-    /// setter is inherited, so assigning Value when local writes a field this getter ignores.
+    /// setter also writes the scalable colour when local, so assignments are read back.
     /// </summary>
     [Serializable]
     public class NSColor : NColor, IScalableValue<Color> {
@@ -108,6 +108,13 @@ namespace LauncherManager.Variables {
                     return sValue.Value;
                 }
                 return base.Value;
+            }
+            set {
+                if (id < 0) {
+                    sValue.Value = value;
+                    return;
+                }
+                base.Value = value;
             }
         }
         public override NamedVariableType Type => NamedVariableType.Color;
