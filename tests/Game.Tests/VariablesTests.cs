@@ -161,6 +161,7 @@ namespace Game.Tests
             Assert.False(Make(NConditionMode.And, false, true).Test());
             Assert.True(Make(NConditionMode.Xor, true, false).Test());
             Assert.False(Make(NConditionMode.Xor, true, true).Test());
+            Assert.False(Make(NConditionMode.Xor, false, false).Test());
             Assert.True(Make(NConditionMode.Not, false, false).Test());
             Assert.True(Make(NConditionMode.And).Test());
             Assert.False(Make(NConditionMode.Or).Test());

@@ -132,15 +132,16 @@ namespace LauncherManager.Variables {
                 }
                 return false;
             }
-            // Xor here is true when any condition fails, which is the same as not-all rather than
-            // exclusive-or.
+            // Xor here is true when an odd number of conditions pass, which is exclusive-or
+            // chained over the list.
             if (mode == NConditionMode.Xor) {
+                bool result = false;
                 for (int i = 0; i < conditions.Count; i++) {
-                    if (!conditions[i].Test()) {
-                        return true;
+                    if (conditions[i].Test()) {
+                        result = !result;
                     }
                 }
-                return false;
+                return result;
             }
             if (mode == NConditionMode.Not) {
                 for (int i = 0; i < conditions.Count; i++) {
