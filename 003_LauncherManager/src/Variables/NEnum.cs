@@ -26,7 +26,7 @@ namespace LauncherManager.Variables {
                 var variable = GetLinkedVariable();
                 var target   = variable as NEnum;
                 if (target != null) {
-                    return target.value;
+                    return target.Value;
                 }
                 return null;
             }
@@ -47,6 +47,7 @@ namespace LauncherManager.Variables {
                 // larger than int.
                 if (this.value == null) {
                     InitEnum();
+                    enumValue = Convert.ToInt32(value);
                 } else {
                     // Once the cache exists, a new value updates enumValue here, but typeName and
                     // valueType keep their old values.
