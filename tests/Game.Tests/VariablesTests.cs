@@ -199,6 +199,15 @@ namespace Game.Tests
             got = 0;
             setter.Invoke();
             Assert.Equal(0, got);
+            // A plain delegate is called too, and a listener may remove itself while the setter runs.
+            Action<int> once = null;
+            once = x => { got++; setter.RemoveListener(once); };
+            setter.AddListener(once);
+            setter.AddListener((Action)(() => got += 10));
+            setter.Invoke();
+            Assert.Equal(11, got);
+            setter.Invoke();
+            Assert.Equal(21, got);
 
             // Listener parameters must fit a mutable value: at most one, of a supported type.
             Assert.Throws<Exception>(() => setter.AddListener((Action<int, int>)((a, b) => { })));

@@ -146,10 +146,11 @@ namespace LauncherManager.Variables
 
 		public void Invoke()
 		{
-			// The count is fixed before the loop, so removing entries during Invoke can go out of
-			// range.
-			for (int n = 0, last = list.Count; n < last; n++)
-				list[n].Invoke();
+			// The entries are copied before the loop, so listeners may add or remove entries during
+			// Invoke.
+			NSetterData[] snapshot = list.ToArray();
+			for (int n = 0, last = snapshot.Length; n < last; n++)
+				snapshot[n].Invoke();
 		}
 	}
 }
