@@ -106,14 +106,27 @@ namespace LauncherManager.Variables
 					{
 						throw new Exception( string.Format( "Not support type:{0}", paramType ) );
 					}
-					// paramType and methodParamType are set only in the editor; in a player
-					// methodParamType stays null and InvokeDelegate takes the void branch.
+					// paramType is set only in the editor; methodParamType is set everywhere so
+					// InvokeDelegate picks the matching typed action.
+                    this.methodParamType = paramType;
 					if (Application.isEditor)
 					{ 
 						this.paramType = paramType.FullName;
-                        this.methodParamType = paramType;
                     }
 				}
+
+                // Fill the typed actions so the one InvokeDelegate picks is assigned.
+                this.voidAction = listener as Action ?? (() => listener.DynamicInvoke());
+                this.intAction = WrapListener<int>( listener );
+                this.floatAction = WrapListener<float>( listener );
+                this.boolAction = WrapListener<bool>( listener );
+                this.stringAction = WrapListener<string>( listener );
+                this.vector2Action = WrapListener<UnityEngine.Vector2>( listener );
+                this.vector3Action = WrapListener<UnityEngine.Vector3>( listener );
+                this.vector4Action = WrapListener<UnityEngine.Vector4>( listener );
+                this.quaternionAction = WrapListener<UnityEngine.Quaternion>( listener );
+                this.rectAction = WrapListener<UnityEngine.Rect>( listener );
+                this.colorAction = WrapListener<UnityEngine.Color>( listener );
 
 
                 this.DynamicListener = listener;
@@ -463,6 +476,11 @@ namespace LauncherManager.Variables
         private Action<T> CreateAction<T>(MethodInfo methodInfo)
         {
             return (Action<T>)(Delegate.CreateDelegate(typeof(Action<T>), targetUObject, methodInfo));
+        }
+
+        private static Action<T> WrapListener<T>( Delegate listener )
+        {
+            return listener as Action<T> ?? (v => listener.DynamicInvoke( v ));
         }
 		
 		/// <summary>
