@@ -127,11 +127,11 @@ namespace LauncherManager.Variables
 			NString targetVar = target as NString;
 			if ( targetVar != null )
 			{
-				return Value.CompareTo( targetVar.Value );
+				return string.Compare( Value, targetVar.Value );
 			}
 			else if ( target.GetType() == typeof( string ) )
 			{
-				return Value.CompareTo( (string)target );
+				return string.Compare( Value, (string)target );
 			}
 			
 			return int.MinValue;
