@@ -699,6 +699,10 @@ namespace LauncherManager.Variables
 				v2_ = n_v2.Value;
 			}
 			
+			if ( v2_ == null )
+			{
+				return int.MaxValue;
+			}
 			Type objType = v2_.GetType();
 			if ( !Helpers.ReflectHelper.IsAssignableTo( objType, typeof( T ) ) )
 			{
