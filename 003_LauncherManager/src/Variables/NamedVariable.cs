@@ -17,7 +17,7 @@ namespace LauncherManager.Variables
 		/// </summary>
 		public int Id {
 			get {
-				return Mathf.Abs(id);
+				return id == int.MinValue ? id : Mathf.Abs(id);
 			}
 			internal set {
 				id = value;
