@@ -533,6 +533,19 @@ namespace LauncherManager
             }
         }
 
+        public override void Interrupt(bool fireCompletion)
+        {
+            var etor = handleMap.GetEnumerator();
+            while (etor.MoveNext())
+            {
+                if (!etor.Current.Key.IsCompleted)
+                {
+                    etor.Current.Key.Interrupt(fireCompletion);
+                }
+            }
+            base.Interrupt(fireCompletion);
+        }
+
         Dictionary<YieldHandle, float> handleMap = new Dictionary<YieldHandle, float>();
 
         public ParallelHandle(params YieldHandle[] handles)
