@@ -106,8 +106,8 @@ namespace LauncherManager.Variables {
     }
 
     /// <summary>
-    /// Local reads come from the scalable value. The inherited setter writes the unused base field,
-    /// so setting Value on a local instance has no visible effect.
+    /// Local reads come from the scalable value. The setter also writes the scalable value when
+    /// local, so assignments are read back.
     /// </summary>
     [Serializable]
     public class NSFloat : NFloat, IScalableValue<float> {
@@ -117,6 +117,13 @@ namespace LauncherManager.Variables {
                     return sValue.Value;
                 }
                 return base.Value;
+            }
+            set {
+                if (id < 0) {
+                    sValue.Value = value;
+                    return;
+                }
+                base.Value = value;
             }
         }
 
