@@ -1,4 +1,4 @@
-// Game controllers on the frame loop (jobs 27-29): rope drawing (Scenecontroller), the monkey, rope pieces; Lua receives the callbacks.
+// Game controllers on the frame loop: rope drawing (Scenecontroller), the monkey, rope pieces; Lua receives the callbacks.
 using GameWorld.GameController;
 using LuaInterface;
 using UnityEngine;

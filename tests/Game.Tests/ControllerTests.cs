@@ -1,4 +1,4 @@
-// The controllers written for GameWorld.GameController (jobs 30-34) and the controller wraps reached from Lua.
+// The controllers written for GameWorld.GameController and the controller wraps reached from Lua.
 using System;
 using System.Collections.Generic;
 using System.IO;

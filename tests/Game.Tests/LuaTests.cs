@@ -1,4 +1,4 @@
-// Lua VM (job 23): the facade, registration through the wraps, Lua functions as delegates, the custom libraries and the proxies.
+// Lua VM: the facade, registration through the wraps, Lua functions as delegates, the custom libraries and the proxies.
 using System;
 using System.Collections.Generic;
 using System.IO;
