@@ -159,22 +159,22 @@ namespace LauncherManager
             int count = appSetupList.Count;
             for (int i = 0; i < count; i++)
             {
-                var var = appSetupList[i];
+                var mapper = appSetupList[i];
                 // Mappers that fail to map are skipped without a warning. Only a mapped mapper
                 // with a null instance is logged.
-                if (!var.Map())
+                if (!mapper.Map())
                 {
                     continue;
                 }
 
-                if (var.Instance == null)
+                if (mapper.Instance == null)
                 {
-                    LLog.Log.Warning("App setup mapper instance failed: " + var.ClassName);
+                    LLog.Log.Warning("App setup mapper instance failed: " + mapper.ClassName);
                     continue;
                 }
 
                 // Instances that do not implement IAppSetup are dropped without a warning.
-                IAppSetup appSetup = var.Instance as IAppSetup;
+                IAppSetup appSetup = mapper.Instance as IAppSetup;
                 if (appSetup != null)
                 {
                     // init runs before the setup is added, so AppSetupList only ever holds setups
@@ -309,15 +309,15 @@ namespace LauncherManager
             public void Update(float lockFrameRate)
             {
                 // 先计算队列平均值
-                float frameAve = 0f;
+                float frameSum = 0f;
                 for (int i = 0; i < frameDelays.Count; i++)
                 {
-                    frameAve += frameDelays[i];
+                    frameSum += frameDelays[i];
                 }
                 float frameAverage = 0f;
                 if (frameDelays.Count != 0)
                 {
-                    frameAverage = frameAve / frameDelays.Count;
+                    frameAverage = frameSum / frameDelays.Count;
                 }
 
                 // filter
@@ -338,22 +338,22 @@ namespace LauncherManager
 
                 // 当前平均一帧时间已大于60fps了
                 // 目标时间 - 真实帧耗费时间 = 应睡眠时间
-                float sleepStart = frameTarget - frameAverage;
-                if (sleepStart < 0)
+                float sleepDuration = frameTarget - frameAverage;
+                if (sleepDuration < 0)
                 {
                     // 初始化睡眠时平均帧已大于，使用固定CPU比值，除非不锁磁，否则比值不要太大
-                    sleepStart = frameAverage * reduceCpuPercentage;
+                    sleepDuration = frameAverage * reduceCpuPercentage;
                 }
 
                 // This is measured before the wait and lastFrameTime is reset after it, so each
                 // recorded sample excludes the wait itself.
-                float currentLoopStart = Time.realtimeSinceStartup - lastFrameTime;
+                float frameDelay = Time.realtimeSinceStartup - lastFrameTime;
                 float upateLoopStart = Time.realtimeSinceStartup;
 
                 while (true)
                 {
                     float s = Time.realtimeSinceStartup - upateLoopStart;
-                    if (s >= sleepStart)
+                    if (s >= sleepDuration)
                     {
                         break;
                     }
@@ -371,7 +371,7 @@ namespace LauncherManager
                 {
                     frameDelays.RemoveAt(0);
                 }
-                frameDelays.Add(currentLoopStart);
+                frameDelays.Add(frameDelay);
                 lastFrameTime = Time.realtimeSinceStartup;
             }
         }

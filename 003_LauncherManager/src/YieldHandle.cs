@@ -62,7 +62,7 @@ namespace LauncherManager
         {
             // Every Listen, Depend and Undepend call is refused, with an error logged, once the
             // handle has completed.
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -87,7 +87,7 @@ namespace LauncherManager
         /// <param name="callback"></param>
         public void Listen<T>(Action<T> callback) where T : YieldHandle
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -110,7 +110,7 @@ namespace LauncherManager
         /// <param name="userDatas"></param>
         public void Listen(Action<YieldHandle, object[]> callback, params object[] userDatas)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -138,7 +138,7 @@ namespace LauncherManager
         /// <param name="userDatas"></param>
         public void Listen<T>(Action<T, object[]> callback, params object[] userDatas) where T : YieldHandle
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -165,7 +165,7 @@ namespace LauncherManager
         /// <param name="handle"></param>
         public void Listen(YieldHandle handle)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -189,7 +189,7 @@ namespace LauncherManager
         /// <param name="coroutine"></param>
         public void Depend(Coroutine coroutine)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -211,7 +211,7 @@ namespace LauncherManager
         /// <param name="handle"></param>
         public void Depend(YieldHandle handle)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -235,7 +235,7 @@ namespace LauncherManager
         /// <param name="coroutine"></param>
         public bool Undepend(Coroutine coroutine)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return false;
             }
@@ -253,7 +253,7 @@ namespace LauncherManager
         /// <param name="handle"></param>
         public bool Undepend(YieldHandle handle)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return false;
             }
@@ -316,7 +316,7 @@ namespace LauncherManager
         {
             // Interrupt stops the dependent coroutines through Launcher.Instance. Callbacks fire
             // only when fireCompletion is true, and listening handles are not completed.
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -371,7 +371,7 @@ namespace LauncherManager
         /// Returns true while the handle is still open. After completion it logs an error and
         /// returns false.
         /// </summary>
-        protected bool CheckCompleted()
+        protected bool CheckNotCompleted()
         {
             if (IsCompleted)
             {
@@ -488,7 +488,7 @@ namespace LauncherManager
 
         public void SetProgress(float progress)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -571,7 +571,7 @@ namespace LauncherManager
         /// <param name="length"></param>
         public void Add(YieldHandle handle, float length)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }
@@ -643,7 +643,7 @@ namespace LauncherManager
         /// <param name="length"></param>
         public void NextStep(YieldHandle handle, float length)
         {
-            if (!CheckCompleted())
+            if (!CheckNotCompleted())
             {
                 return;
             }

@@ -303,18 +303,18 @@ namespace LauncherManager.Helpers
                         path = string.Empty;
                     }
                     FieldInfo fieldInfo = null;
-                    Type bT = t;
-                    while (bT != null)
+                    Type baseType = t;
+                    while (baseType != null)
                     {
                         // Without DeclaredOnly, public and protected inherited fields are found on
                         // the first pass. The base walk is still needed to reach private fields of
                         // base classes.
-                        fieldInfo = bT.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                        fieldInfo = baseType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                         if (fieldInfo != null)
                         {
                             break;
                         }
-                        bT = bT.BaseType;
+                        baseType = baseType.BaseType;
                     }
                     if (fieldInfo == null)
                     {
@@ -721,9 +721,9 @@ namespace LauncherManager.Helpers
             {
                 // Structs are filled through a boxed instance, so the values set in the nested
                 // call stay on the returned box.
-                var field = Create(memeberType);
-                CreateByMapImpl(field, memberData);
-                v = field;
+                var boxedStruct = Create(memeberType);
+                CreateByMapImpl(boxedStruct, memberData);
+                v = boxedStruct;
             }
             else if (memeberType.IsValueType)
             {
@@ -812,9 +812,9 @@ namespace LauncherManager.Helpers
             }
 
             const char separator = '.';
-            const string s_str = ".Array.data[";
-            const char arrayDataS_chr = '[';
-            const char arrayDataE_chr = ']';
+            const string arrayDataToken = ".Array.data[";
+            const char indexOpenChar = '[';
+            const char indexCloseChar = ']';
 
             segments.Clear();
             if (string.IsNullOrEmpty(path))
@@ -824,7 +824,7 @@ namespace LauncherManager.Helpers
 
             if (unitySerializePath)
             {
-                path = path.Replace(s_str, arrayDataS_chr.ToString());
+                path = path.Replace(arrayDataToken, indexOpenChar.ToString());
             }
 
             int index = 0;
@@ -879,8 +879,8 @@ namespace LauncherManager.Helpers
                 {
                     // This is the length between "[" and the final "]". For example, "items[12]"
                     // gives index 5, length 9-5-2 = 2, and so "12".
-                    var cachLength = name.Length - index - 2;
-                    var dataIndexStr = name.Substring(index + 1, cachLength);
+                    var indexTextLength = name.Length - index - 2;
+                    var dataIndexStr = name.Substring(index + 1, indexTextLength);
                     if (string.IsNullOrEmpty(dataIndexStr))
                     {
                         return false;

@@ -16,7 +16,7 @@ namespace LauncherManager.UData {
         #region VALUES
         /// <summary>
         /// Flag values are packed into the low 8 bits of KeyValue data, so every flag must stay
-        /// within 0..255. ErrorFlag is never returned by TypeToValue here, so the negative check in
+        /// within 0..255. ErrorFlag is never returned by TypeToFlag here, so the negative check in
         /// SetValue never fires.
         /// </summary>
         public const int ErrorFlag = -1;
@@ -342,7 +342,7 @@ namespace LauncherManager.UData {
 
             EnumValue val = new EnumValue();
             val.Value = value;
-            // The runtime enum type is passed so that TypeToValue sees IsEnum and picks
+            // The runtime enum type is passed so that TypeToFlag sees IsEnum and picks
             // EnumValFlag instead of the generic fallback.
             SetValue(key, enumVals, val, val.Value.GetType());
         }
@@ -582,7 +582,7 @@ namespace LauncherManager.UData {
         /// Checks run in a fixed order, and only exact type matches count until the Object and enum
         /// tests. A subclass of a listed class therefore falls through to the later checks.
         /// </summary>
-        protected virtual int TypeToValue(Type type) {
+        protected virtual int TypeToFlag(Type type) {
             if(type == typeof(int)) {
                 return IntValFlag;
             }
@@ -673,14 +673,14 @@ namespace LauncherManager.UData {
             // Keys match by exact ordinal string equality, with a linear scan on every set and
             // get.
             int index = keysList.FindIndex(k => k.Key == key);
-            int valueTypeI = TypeToValue(valueType == null ? typeof(T) : valueType);
-            if(valueTypeI < 0) {
+            int typeFlag = TypeToFlag(valueType == null ? typeof(T) : valueType);
+            if(typeFlag < 0) {
                 return;
             }
 
             if(index >= 0) {
                 KeyValue keyValue = keysList[index];
-                if(keyValue.Type != valueTypeI) {
+                if(keyValue.Type != typeFlag) {
                     LLog.Log.ErrorFormat("key:{0} corresponding to the type mismatch", key);
                     return;
                 }
@@ -694,7 +694,7 @@ namespace LauncherManager.UData {
             vals.Add(val);
             keysList.Add(new KeyValue() {
                 Key = key,
-                Type = valueTypeI,
+                Type = typeFlag,
                 Index = vals.Count - 1,
             });
         }

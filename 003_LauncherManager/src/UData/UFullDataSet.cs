@@ -452,7 +452,7 @@ namespace LauncherManager.UData
 
         /// <summary>
         /// Flags below 100 belong to the base class. 101 to 115 select one of the lists here, and
-        /// the mapping must match TypeToValue. An unknown flag above 100 returns null.
+        /// the mapping must match TypeToFlag. An unknown flag above 100 returns null.
         /// </summary>
         protected override IList GetValueArrayByType(int type)
         {
@@ -494,10 +494,10 @@ namespace LauncherManager.UData
             return null;
         }
 
-        protected override int TypeToValue(Type type)
+        protected override int TypeToFlag(Type type)
         {
             if (!ReflectHelper.IsArrayOrList(type)) {
-                return base.TypeToValue(type);
+                return base.TypeToFlag(type);
             }
             // Arrays and lists share a flag. Only the element type decides, so int[] and List<int>
             // both give IntsValFlag.
@@ -546,8 +546,8 @@ namespace LauncherManager.UData
             // in step with vals, so entries are only ever appended here, never removed or
             // reordered.
             int idx = keysList.FindIndex(kv => kv.Key == key);
-            int typeFlag = TypeToValue(typeof(List<TValue>));
-            // A negative flag means TypeToValue could not map List<TValue>, and nothing is stored.
+            int typeFlag = TypeToFlag(typeof(List<TValue>));
+            // A negative flag means TypeToFlag could not map List<TValue>, and nothing is stored.
             if (typeFlag < 0) {
                 return;
             }
@@ -579,9 +579,9 @@ namespace LauncherManager.UData
                 return;
             }
             int idx = keysList.FindIndex(kv => kv.Key == key);
-            // The flag is taken from List<UnityEngine.Object>, which TypeToValue maps to
+            // The flag is taken from List<UnityEngine.Object>, which TypeToFlag maps to
             // UObjectsValFlag. Any subclass list maps to the same flag.
-            int typeFlag = TypeToValue(typeof(List<UnityEngine.Object>));
+            int typeFlag = TypeToFlag(typeof(List<UnityEngine.Object>));
             ObjectList vs;
             if (idx >= 0) {
                 KeyValue kv = keysList[idx];
@@ -623,7 +623,7 @@ namespace LauncherManager.UData
             int idx = keysList.FindIndex(kv => kv.Key == key);
             // The flag recorded here must equal the one SetEnums<T> records through SetValues, or
             // a key written by one path reports a type mismatch on the other.
-            int typeFlag = TypeToValue(typeof(List<None>));
+            int typeFlag = TypeToFlag(typeof(List<None>));
             EnumList vs;
             if (idx >= 0) {
                 KeyValue kv = keysList[idx];

@@ -87,7 +87,7 @@ namespace LauncherManager.Variables
 				methodName = method.Name;
 
 				// Generate method parameter info
-                Type paramType = null;
+                Type parameterType = null;
 				ParameterInfo[] parameters = method.GetParameters();
 				int parameterCount = parameters.Length;
 				// Only zero or one parameter can be fed from the single stored value.
@@ -97,21 +97,21 @@ namespace LauncherManager.Variables
 				}
 				else if ( parameterCount == 1 )
 				{
-				    paramType = parameters[0].ParameterType;
+				    parameterType = parameters[0].ParameterType;
 
-					MutableType mutableType = MutableValue.GetType( paramType );
+					MutableType mutableType = MutableValue.GetType( parameterType );
 					// A negative MutableType means MutableValue cannot hold this parameter type,
 					// so the value could never be passed.
 					if ( (int)mutableType < 0 )
 					{
-						throw new Exception( string.Format( "Not support type:{0}", paramType ) );
+						throw new Exception( string.Format( "Not support type:{0}", parameterType ) );
 					}
 					// paramType is set only in the editor; methodParamType is set everywhere so
 					// InvokeDelegate picks the matching typed action.
-                    this.methodParamType = paramType;
+                    this.methodParamType = parameterType;
 					if (Application.isEditor)
 					{ 
-						this.paramType = paramType.FullName;
+						this.paramType = parameterType.FullName;
                     }
 				}
 

@@ -246,13 +246,13 @@ namespace LauncherManager.Assets.Bundle
         /// Stays -1 until Prepare computes it from name.
         /// </summary>
         private int id = -1;
-        private UnityEngine.Hash128 hash128;
+        private UnityEngine.Hash128 versionHash;
         private IBundleProcessor bundleProcessor = null;
 
         public int Id { get { return id; } }
         public string Name { get { return name; } }
         public int OriginalNameHash { get { return originalNameHash; } }
-        public Hash128 Version { get { return hash128; } }
+        public Hash128 Version { get { return versionHash; } }
         public bool Persistent { get { return persistent; } }
         public uint CRC { get { return crc; } }
         public IBundleProcessor Processor { get { return bundleProcessor; } }
@@ -277,7 +277,7 @@ namespace LauncherManager.Assets.Bundle
         {
             this.id = IOHelper.PathHashCode(name);
             // Hash128.Parse does not throw on malformed text; it yields a zeroed hash.
-            hash128 = Hash128.Parse(version);
+            versionHash = Hash128.Parse(version);
         }
 
         internal void Initialize(Dictionary<int, BundleInfo> assetMap, List<IBundleProcessor> processorList)

@@ -98,12 +98,12 @@ namespace LauncherManager.Assets.Bundle
             packageMask = external ? externalPackage : builtinPackage;
 
             if (external)
-                GetbasicsList(externalVerContent);
+                FillBasicsLoadList(externalVerContent);
             else
-                GetbasicsList(builtInVerContent);
+                FillBasicsLoadList(builtInVerContent);
         }
 
-        private void GetbasicsList(string content)
+        private void FillBasicsLoadList(string content)
         {
             // The first line holds the version, and each later non-empty line is one entry of the
             // load list.
