@@ -121,13 +121,13 @@ namespace CoreFoundation {
             // each object receives the message once.
             var roots = FindObjectsOfType( typeof( GameObject ) ) as GameObject[];
             for ( int i = 0; i < roots.Length; ++i ) {
-                GameObject trans = roots[i];
+                GameObject root = roots[i];
 
-                if ( trans.transform.parent != null ) {
+                if ( root.transform.parent != null ) {
                     continue;
                 }
 
-                trans.BroadcastMessage( "OnWillDestroy", SendMessageOptions.DontRequireReceiver );
+                root.BroadcastMessage( "OnWillDestroy", SendMessageOptions.DontRequireReceiver );
             }
         
             // isShuttingdown is true only while OnShutdown runs, so a Shutdown or Reset called
@@ -137,13 +137,13 @@ namespace CoreFoundation {
             isShuttingdown = false;
 
             for ( int i = 0; i < roots.Length; ++i ) {
-                GameObject trans = roots[i];
+                GameObject root = roots[i];
 
-                if ( trans.transform.parent != null ) {
+                if ( root.transform.parent != null ) {
                     continue;
                 }
 
-                trans.BroadcastMessage( "OnDidDestroy", SendMessageOptions.DontRequireReceiver );
+                root.BroadcastMessage( "OnDidDestroy", SendMessageOptions.DontRequireReceiver );
             }
 
             // The order is OnWillDestroy, OnShutdown, OnDidDestroy, the Shuttingdown event, then

@@ -43,7 +43,7 @@
             {
                 var input = (ScriptPlayable<PositionTweenBehaviour>)playable.GetInput(i);
                 var behaviour = input.GetBehaviour ();
-                float inputConn = playable.GetInputWeight(i);    
+                float inputWeight = playable.GetInputWeight(i);    
 
                 if(!lastSate[i] && time >= behaviour.start)
                 {   
@@ -71,7 +71,7 @@
 
                 // Position moves only while this input has full weight, so nothing moves while
                 // clips blend.
-                if(inputConn == 1 && behaviour.currentCurve != null)
+                if(inputWeight == 1 && behaviour.currentCurve != null)
                 {
                     float t;
                     // The last frame snaps to t = 1 so the move ends on the curve's end value and
@@ -85,7 +85,7 @@
                         t = (float)(input.GetTime()/input.GetDuration());
                     }
 
-                    var dt = behaviour.currentCurve.Evaluate(t);
+                    var curveValue = behaviour.currentCurve.Evaluate(t);
 
                     // endOffV flips only x. Example: endOff (1,2,0) with endOffV false and
                     // endLocation (10,0,0) gives (9,2,0).
@@ -104,11 +104,11 @@
                     
                     if((Space)behaviour.space.Value == Space.Self)
                     {        
-                        trackBinding.localPosition = behaviour.starPos + (d * dt);
+                        trackBinding.localPosition = behaviour.starPos + (d * curveValue);
                     }
                     else
                     {
-                        trackBinding.position = behaviour.starPos + (d * dt);
+                        trackBinding.position = behaviour.starPos + (d * curveValue);
                     }
 
                 }

@@ -34,10 +34,10 @@
             {
                 var input = (ScriptPlayable<TransformTweenBehaviour>)playable.GetInput(i);
                 var behaviour = input.GetBehaviour ();
-                float inputConn = playable.GetInputWeight(i);
+                float inputWeight = playable.GetInputWeight(i);
 
                 // The track copies no clip starts, so a clip starts on its first frame with weight.
-                if(!lastSate[i] && inputConn > 0)
+                if(!lastSate[i] && inputWeight > 0)
                 {
                     endReset = behaviour.endReset;
                     lastSate[i] = true;
@@ -53,7 +53,7 @@
                     }
                 }
 
-                if(inputConn == 1 && behaviour.endLocation != null)
+                if(inputWeight == 1 && behaviour.endLocation != null)
                 {
                     float t;
                     if(input.GetTime() + info.deltaTime >= input.GetDuration())
@@ -65,18 +65,18 @@
                         t = (float)(input.GetTime() * behaviour.inverseDuration);
                     }
 
-                    var dt = behaviour.currentCurve != null ? behaviour.currentCurve.Evaluate(t) : t;
+                    var curveValue = behaviour.currentCurve != null ? behaviour.currentCurve.Evaluate(t) : t;
 
                     if(behaviour.tweenPosition)
                     {
                         var from = StartPosition(behaviour);
-                        trackBinding.position = from + (EndPosition(behaviour) - from) * dt;
+                        trackBinding.position = from + (EndPosition(behaviour) - from) * curveValue;
                     }
 
                     if(behaviour.tweenRotation && !behaviour.LookAt)
                     {
                         var fromRot = behaviour.startLocation != null ? behaviour.startLocation.rotation : behaviour.startingRotation;
-                        trackBinding.rotation = Quaternion.Lerp(fromRot, behaviour.endLocation.rotation, dt);
+                        trackBinding.rotation = Quaternion.Lerp(fromRot, behaviour.endLocation.rotation, curveValue);
                     }
                 }
             }

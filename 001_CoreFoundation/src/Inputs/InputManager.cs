@@ -384,7 +384,7 @@ namespace CoreFoundation.Inputs
         /// are ignored outside ValidRect. Click and double-click also require that the picked
         /// object under the pointer has not changed.
         /// </summary>
-        private static void ProcessInputTouch(int buttonId, TouchPhase touchState, Vector3 mousePosition)
+        private static void ProcessInputTouch(int buttonId, TouchPhase touchState, Vector3 position)
         {
             var stateInfo = GetStateInfo(buttonId);
             if (stateInfo == null)
@@ -401,9 +401,9 @@ namespace CoreFoundation.Inputs
             if (touchState == TouchPhase.Ended)
             {
                 // 弹起事件
-                upEvents.Add(new InputData(buttonId, mousePosition));
+                upEvents.Add(new InputData(buttonId, position));
 
-                if (PickObject(stateInfo, mousePosition))
+                if (PickObject(stateInfo, position))
                 {
                     // Double-click is checked first and takes precedence over a single click. It
                     // requires the same picked object as the previous press and a click within
@@ -412,13 +412,13 @@ namespace CoreFoundation.Inputs
                     {
                         // 双击
                         stateInfo.clickTime = Time.realtimeSinceStartup;
-                        doubleClickEvents.Add(new InputData(buttonId, mousePosition, stateInfo.downPos));
+                        doubleClickEvents.Add(new InputData(buttonId, position, stateInfo.downPos));
                     }
                     else if (IsTouchClick(stateInfo))
                     {
                         // 点击
                         stateInfo.clickTime = Time.realtimeSinceStartup;
-                        clickEvents.Add(new InputData(buttonId, mousePosition, stateInfo.downPos));
+                        clickEvents.Add(new InputData(buttonId, position, stateInfo.downPos));
                     }
                 }
 
@@ -429,7 +429,7 @@ namespace CoreFoundation.Inputs
             else
             {
                 // 处理落下和移动时
-                if (!ValidScreenPos(mousePosition))
+                if (!ValidScreenPos(position))
                     return;
 
                 // The old downPos and pickObject are shifted into the "last" fields before being
@@ -440,16 +440,16 @@ namespace CoreFoundation.Inputs
                     stateInfo.holdingQueue.Clear();
                     stateInfo.downTime = Time.realtimeSinceStartup;
                     stateInfo.lastDownPos = stateInfo.downPos;
-                    stateInfo.downPos = mousePosition;
+                    stateInfo.downPos = position;
                     stateInfo.lastPickObject = stateInfo.pickObject;
-                    stateInfo.pickObject = pickSelectorCallback == null ? null : pickSelectorCallback(mousePosition);
+                    stateInfo.pickObject = pickSelectorCallback == null ? null : pickSelectorCallback(position);
                 
-                    downEvents.Add(new InputData(buttonId, mousePosition));
+                    downEvents.Add(new InputData(buttonId, position));
                 }
                 else if (touchState == TouchPhase.Moved || touchState == TouchPhase.Stationary)
                 {
                     // 保存长按队列
-                    stateInfo.holdingQueue.Enqueue(new HoldInfo(Time.realtimeSinceStartup, mousePosition));
+                    stateInfo.holdingQueue.Enqueue(new HoldInfo(Time.realtimeSinceStartup, position));
                     {
                         // Drops samples older than SlidingMinTime. The sample just enqueued is
                         // never older, so the loop ends before the queue can empty and Peek cannot
@@ -468,30 +468,30 @@ namespace CoreFoundation.Inputs
                     if (stateInfo.slidingState)
                     {
                         // 滑动中
-                        slidingEvents.Add(new InputData(buttonId, mousePosition, stateInfo.downPos, true));
+                        slidingEvents.Add(new InputData(buttonId, position, stateInfo.downPos, true));
                     }
                     else if (stateInfo.holdingState)
                     {
                         // 长按中
-                        holdingEvents.Add(new InputData(buttonId, mousePosition, stateInfo.downPos, true));
+                        holdingEvents.Add(new InputData(buttonId, position, stateInfo.downPos, true));
                     }
 
                     // Sliding takes precedence over holding. A hold can still become a slide,
                     // because IsTouchSliding ignores holdingState.
-                    if (PickObject(stateInfo, mousePosition))
+                    if (PickObject(stateInfo, position))
                     {
                         // 移动触发
-                        if (IsTouchSliding(stateInfo, mousePosition))
+                        if (IsTouchSliding(stateInfo, position))
                         {
                             // 滑动开始
                             stateInfo.slidingState = true;
-                            slidingEvents.Add(new InputData(buttonId, mousePosition, stateInfo.downPos, false));
+                            slidingEvents.Add(new InputData(buttonId, position, stateInfo.downPos, false));
                         }
                         else if (IsTouchHolding(stateInfo))
                         {
                             // 长按
                             stateInfo.holdingState = true;
-                            holdingEvents.Add(new InputData(buttonId, mousePosition, stateInfo.downPos, false));
+                            holdingEvents.Add(new InputData(buttonId, position, stateInfo.downPos, false));
                         }
                     }
                 }

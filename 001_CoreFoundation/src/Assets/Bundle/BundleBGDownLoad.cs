@@ -47,9 +47,9 @@ namespace CoreFoundation.Assets.Bundle
             errCode = BundleDownLoadError.def;
             Info = info;
             InfoName = info.Name;
-            string remoteUrl = string.Format("{0}{1}", info.Name, ".bundle");
-            Name = remoteUrl;
-            string path = IOHelper.ExternalPath(remoteUrl);
+            string fileName = string.Format("{0}{1}", info.Name, ".bundle");
+            Name = fileName;
+            string path = IOHelper.ExternalPath(fileName);
             DestPath = path;
             TotalLength = 0;
             DataLength = 0;
@@ -174,7 +174,7 @@ namespace CoreFoundation.Assets.Bundle
             {
                 if (loadedFilePath == string.Empty)
                 {
-                    GetLoaderPath(loadedFileName);
+                    InitLoaderPath(loadedFileName);
                 }
                 return loadedFilePath;
             }
@@ -591,7 +591,7 @@ namespace CoreFoundation.Assets.Bundle
         /// On editor and console cases that assign nothing the path stays empty, and LoadedFilePath
         /// will call this again on every read.
         /// </summary>
-        private static void GetLoaderPath(string loaderName)
+        private static void InitLoaderPath(string loaderName)
         {
             switch (Application.platform)
             {
@@ -647,10 +647,10 @@ namespace CoreFoundation.Assets.Bundle
                             writer.Close();
                         }
                     }
-                    FileStream reader = File.Open(BundleBGDownLoad.LoadedFilePath, FileMode.Append);
-                    if (null !=reader)
+                    FileStream appendStream = File.Open(BundleBGDownLoad.LoadedFilePath, FileMode.Append);
+                    if (null !=appendStream)
                     {
-                        using (StreamWriter writer = new StreamWriter(reader))
+                        using (StreamWriter writer = new StreamWriter(appendStream))
                         {
                             if (null != writer)
                             {
@@ -661,8 +661,8 @@ namespace CoreFoundation.Assets.Bundle
                             }
 
                         }
-                        reader.Dispose();
-                        reader.Close();
+                        appendStream.Dispose();
+                        appendStream.Close();
                     }
                     // loadedList is set only after the line is on disk, so the memory state never
                     // claims a bundle the file does not hold.

@@ -651,10 +651,10 @@ namespace CoreFoundation.Assets.Bundle
                 }
                 string bundleFilename = string.Format("{0}{1}", bundleInfo.Name, ".bundle");
                 //复制用到的ab到temp/first
-                string textPath = IOHelper.Combine(Application.dataPath, "../Temp/first/" + bundleFilename);
-                IOHelper.CreateDirectory(textPath);
+                string copyPath = IOHelper.Combine(Application.dataPath, "../Temp/first/" + bundleFilename);
+                IOHelper.CreateDirectory(copyPath);
                 if(File.Exists(bundlePath))
-                    File.Copy(bundlePath, textPath, true);
+                    File.Copy(bundlePath, copyPath, true);
                 else
                     Log.Error("LoadBundleAsyncImpl ==> not found : " + bundlePath);
             }
@@ -1164,16 +1164,16 @@ namespace CoreFoundation.Assets.Bundle
             }
             else if (bundleInfo.LoadMethod == BundleLoadMethod.LoadFromMemoryDirectory)
             {
-                byte[] stream = IOHelper.ReadAllBytes(bundlePath);
+                byte[] bytes = IOHelper.ReadAllBytes(bundlePath);
                 // A missing or empty file still calls OnBundleLoaded(null), so any handle waiting
                 // on this bundle completes with a failed result.
-                if (stream == null || stream.Length == 0)
+                if (bytes == null || bytes.Length == 0)
                 {
                     bundle.OnBundleLoaded(null);
                     return null;
                 }
 
-                AssetBundle _assetBundle = AssetBundle.LoadFromMemory(stream, bundleInfo.CRC);
+                AssetBundle _assetBundle = AssetBundle.LoadFromMemory(bytes, bundleInfo.CRC);
                 if (_assetBundle != null)
                 {
                     if (bundleInfo.Processor != null)
@@ -1187,16 +1187,16 @@ namespace CoreFoundation.Assets.Bundle
 
             else if (bundleInfo.LoadMethod == BundleLoadMethod.LoadFromMemoryDirectoryEncrypt)
             {
-                byte[] stream = IOHelper.ReadAllBytes(bundlePath);
-                if (stream == null || stream.Length == 0)
+                byte[] bytes = IOHelper.ReadAllBytes(bundlePath);
+                if (bytes == null || bytes.Length == 0)
                 {
                     bundle.OnBundleLoaded(null);
                     return null;
                 }
                 Log.Error("bundlePath =======1=========" + bundlePath);
-                Stream _stream = DesEncryptBundle(stream);
+                Stream stream = DecryptBundle(bytes);
 
-                AssetBundle _assetBundle = AssetBundle.LoadFromStream(_stream, bundleInfo.CRC);
+                AssetBundle _assetBundle = AssetBundle.LoadFromStream(stream, bundleInfo.CRC);
 
                 if (_assetBundle != null)
                 {
@@ -1221,7 +1221,7 @@ namespace CoreFoundation.Assets.Bundle
         /// </summary>
         /// <param name="array"></param>
         /// <returns></returns>
-        static Stream DesEncryptBundle(byte[] array)
+        static Stream DecryptBundle(byte[] array)
         {
             for (int i = 0; i < array.Length; ++i)
             {
