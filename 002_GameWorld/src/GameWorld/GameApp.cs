@@ -309,13 +309,13 @@ namespace GameWorld
             {
                 path = path + ".lua";
             }
-            TextAsset go = AssetManager.Load<TextAsset>(path);
-            if (go == null)
+            TextAsset luaAsset = AssetManager.Load<TextAsset>(path);
+            if (luaAsset == null)
             {
                 Log.Error("Lua file was not found: " + path);
                 return null;
             }
-            return go.bytes;
+            return luaAsset.bytes;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace ExtraFoundation.Components
         private const string TXT_FPS_AVG = "AVG: ";
         private const string TXT_FPS_MIN = "MIN: ";
         private const string TXT_FPS_MAX = "MAX: ";
-        private const string TXT_MEM_UNITY = "MONO: ";
+        private const string TXT_MEM_MONO = "MONO: ";
         private const string TXT_MEM_ALLOC = "ALLOC: ";
         private const string TXT_MEM_TOTAL = "TOTAL: ";
         private const string TXT_MEM_END = " MB";
@@ -302,39 +302,39 @@ namespace ExtraFoundation.Components
             bool dirty = false;
             // TOTAL is memory reserved by Unity, ALLOC is memory Unity has allocated, and MONO is
             // the managed heap. GC.GetTotalMemory(false) reads it without forcing a collection.
-            long totalMemory = Profiler.GetTotalReservedMemoryLong();
-            long uintTotalMemory = 0;
+            long bytes = Profiler.GetTotalReservedMemoryLong();
+            long megabytes = 0;
 
             // Precise mode compares raw bytes. Otherwise the value is whole megabytes (1048576 =
             // 1024 × 1024), so a change under 1 MB does not mark the text dirty, and the stored
             // value is in MB.
-            if ((precise ? this.lastTotalValue != totalMemory : (uintTotalMemory = totalMemory/1048576) != this.lastTotalValue) || force)
+            if ((precise ? this.lastTotalValue != bytes : (megabytes = bytes/1048576) != this.lastTotalValue) || force)
             {
-                this.lastTotalValue = precise ? totalMemory : uintTotalMemory;
+                this.lastTotalValue = precise ? bytes : megabytes;
                 dirty = true;
             }
 
-            totalMemory = Profiler.GetTotalAllocatedMemoryLong();
-            uintTotalMemory = 0;
+            bytes = Profiler.GetTotalAllocatedMemoryLong();
+            megabytes = 0;
 
-            if ((precise ? this.lastAllocatedValue != totalMemory : (uintTotalMemory = totalMemory/1048576) != this.lastAllocatedValue) || force)
+            if ((precise ? this.lastAllocatedValue != bytes : (megabytes = bytes/1048576) != this.lastAllocatedValue) || force)
             {
-                this.lastAllocatedValue = precise ? totalMemory : uintTotalMemory;
+                this.lastAllocatedValue = precise ? bytes : megabytes;
                 dirty = true;
             }
 
-            totalMemory = GC.GetTotalMemory(false);
-            uintTotalMemory = 0;
+            bytes = GC.GetTotalMemory(false);
+            megabytes = 0;
 
-            if ((precise ? this.lastMonoValue != totalMemory : (uintTotalMemory = totalMemory/1048576) != this.lastMonoValue) || force)
+            if ((precise ? this.lastMonoValue != bytes : (megabytes = bytes/1048576) != this.lastMonoValue) || force)
             {
-                this.lastMonoValue = precise ? totalMemory : uintTotalMemory;
+                this.lastMonoValue = precise ? bytes : megabytes;
                 dirty = true;
             }
 
             if (!dirty) return false;
 
-            text.Append(TXT_MEM_UNITY);
+            text.Append(TXT_MEM_MONO);
             if (precise)
             {
                 // Bytes to MB; for example, 52428800 becomes 50.00.

@@ -5,8 +5,8 @@ namespace FenvaDex.Union
     /// </summary>
     public interface IBannerAdInteractionListener
     {
-        void OnAdClicked(int var2);
+        void OnAdClicked(int adType);
 
-        void OnAdShow(int var2);
+        void OnAdShow(int adType);
     }
 }

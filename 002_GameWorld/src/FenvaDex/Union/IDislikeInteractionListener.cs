@@ -5,7 +5,7 @@ namespace FenvaDex.Union
     /// </summary>
     public interface IDislikeInteractionListener
     {
-        void OnSelected(int var1, string var2);
+        void OnSelected(int index, string reason);
 
         void OnCancel();
     }

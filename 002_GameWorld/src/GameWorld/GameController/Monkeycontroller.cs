@@ -36,7 +36,7 @@ namespace GameWorld.GameController
         public float _bgBlockBottomHeight = 0;     //底部屏幕block地板开启的高度，如果玩家当前高度超过这个值，则屏幕的地板出现。游戏刚开始的时候，底部屏幕block地板关闭。
         public float _cameraFollowY = 3;
 
-        private LuaFunction tigerfunc;
+        private LuaFunction collisionTriggerFunc;
         private LuaFunction updatefunc;
         private LuaFunction forcefunc;
         private LuaFunction jumpEndfunc;
@@ -123,34 +123,34 @@ namespace GameWorld.GameController
 				// During a scripted jump, Jump drives the position. The camera, walls, height and
 				// status are all left frozen until the jump ends.
 				if(jumpInit)return;
-                Vector2 m_ball_pos = this.gameObject.transform.position;
+                Vector2 monkeyPos = this.gameObject.transform.position;
                 Vector3 m_camera_pos = _camera.transform.position;
 
                 //-------------------------------
                 // 处理屏幕跟随-------------
                 if (initpos != 0)
                 {
-                    initpos = m_ball_pos.y;
+                    initpos = monkeyPos.y;
                 }
                 
-                oldpos = m_ball_pos;
+                oldpos = monkeyPos;
                 // Every new best height is passed to changeCurHight, which notifies the scripts
                 // through OnUpdateMonkey.
-                if (_curHight < m_ball_pos.y)
+                if (_curHight < monkeyPos.y)
                 {
                     // endpos trails the best height by _DeadFallHeight. With the best height at 40
                     // and the value 15, endpos is 25. Below that point the camera stops rolling
                     // back, unless the bottom floor is still shown.
-                    endpos = m_ball_pos.y - _DeadFallHeight;
+                    endpos = monkeyPos.y - _DeadFallHeight;
                     if(endpos < initpos) endpos = initpos;
-                    changeCurHight(m_ball_pos.y);
+                    changeCurHight(monkeyPos.y);
                 }
 
-                if (m_ball_pos.y > m_camera_pos.y + _cameraFollowY)
+                if (monkeyPos.y > m_camera_pos.y + _cameraFollowY)
                 {
                     // 猴子冲了常规屏幕外执行屏幕跟踪
                     if(!noCameraMove){
-                        m_camera_pos.y = m_ball_pos.y - _cameraFollowY;
+                        m_camera_pos.y = monkeyPos.y - _cameraFollowY;
                         // Time.time is used as the lerp factor. Once it passes 1 the lerp clamps,
                         // so the camera snaps to the target.
                         _camera.transform.position = Vector3.Lerp(_camera.transform.position, m_camera_pos, Time.time);
@@ -169,13 +169,13 @@ namespace GameWorld.GameController
                             // The camera rolls back only when it sits more than 3 units above the
                             // character. It then goes to 3 above the character and is clamped at 0
                             // while the bottom floor is shown.
-                            if (m_camera_pos.y-m_ball_pos.y > 3) {
+                            if (m_camera_pos.y-monkeyPos.y > 3) {
                                 if(bgBlockBottomIsShow()){
-                                    m_camera_pos.y = m_ball_pos.y + 3;
+                                    m_camera_pos.y = monkeyPos.y + 3;
                                     if(m_camera_pos.y < 0) m_camera_pos.y = 0;
                                     _camera.transform.position = Vector3.Lerp(_camera.transform.position, m_camera_pos, Time.time);
-                                }else if(m_ball_pos.y>endpos){
-                                    m_camera_pos.y = m_ball_pos.y + 3;
+                                }else if(monkeyPos.y>endpos){
+                                    m_camera_pos.y = monkeyPos.y + 3;
                                     _camera.transform.position = Vector3.Lerp(_camera.transform.position, m_camera_pos, Time.time);
                                 }
                             }
@@ -209,16 +209,16 @@ namespace GameWorld.GameController
                 //处理当前角色的状态
                 if (_oldy != 0)
                 {
-                    if (_oldy < m_ball_pos.y)
+                    if (_oldy < monkeyPos.y)
                     {
                         _jumpStatus = 1;
                     }
-                    else if (_oldy > m_ball_pos.y)
+                    else if (_oldy > monkeyPos.y)
                     {
                         _jumpStatus = 2;
                     }
                 }
-                _oldy = m_ball_pos.y;
+                _oldy = monkeyPos.y;
             }
         }
 
@@ -317,14 +317,14 @@ namespace GameWorld.GameController
                 {
                     // Each Lua function is looked up once and cached. If the lookup returns null
                     // it is tried again on the next call.
-                    if (tigerfunc == null) tigerfunc = Lua.lua.GetFunction("OnCollisionTrigger", true);
-                    if (tigerfunc != null)
+                    if (collisionTriggerFunc == null) collisionTriggerFunc = Lua.lua.GetFunction("OnCollisionTrigger", true);
+                    if (collisionTriggerFunc != null)
                     {
-                        tigerfunc.BeginPCall();
-                        tigerfunc.Push(controller);
-                        tigerfunc.Push(this.gameObject.transform.position);
-                        tigerfunc.PCall();
-                        tigerfunc.EndPCall();
+                        collisionTriggerFunc.BeginPCall();
+                        collisionTriggerFunc.Push(controller);
+                        collisionTriggerFunc.Push(this.gameObject.transform.position);
+                        collisionTriggerFunc.PCall();
+                        collisionTriggerFunc.EndPCall();
                     }
                 }
             }
@@ -397,11 +397,11 @@ namespace GameWorld.GameController
         /// A call made while a scripted jump is running is ignored. The rigidbody is made kinematic
         /// here, and only Reset turns it back, so physics stays off after the jump ends.
         /// </summary>
-        public void JumpStar(Vector3 star,Vector3 end,float jumpT)
+        public void JumpStar(Vector3 start,Vector3 end,float jumpT)
         {
             if(!jumpInit){
                 _rigid.isKinematic = true;
-                posStart = star;
+                posStart = start;
                 posEnd = end;
                 jumpTime = jumpT;
                 jumpInit = true;

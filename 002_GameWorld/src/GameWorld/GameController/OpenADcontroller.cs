@@ -572,9 +572,9 @@ namespace GameWorld.GameController
             /// When the user picks a dislike reason, the matching express ad is destroyed natively
             /// and its field is cleared, so the next LoadAd can fetch a new one.
             /// </summary>
-            public void OnSelected(int var1, string var2)
+            public void OnSelected(int index, string reason)
             {
-                Debug.Log("express dislike OnSelected:" + var2);
+                Debug.Log("express dislike OnSelected:" + reason);
                 switch (type)
                 {
                     case 0:

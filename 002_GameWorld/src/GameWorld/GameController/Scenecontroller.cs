@@ -27,7 +27,7 @@ namespace GameWorld.GameController
         //鼠标点下转向
         private float _oldRotateZ = 0;
         // 鼠标点下开始位置
-        private bool _statusPos;
+        private bool _hasRopeStart;
 
         private LuaInterface.LuaFunction clickfunc;
         private LuaInterface.LuaFunction movefunc;
@@ -201,7 +201,7 @@ namespace GameWorld.GameController
 
         public void Reset()
         {
-            _statusPos = false;
+            _hasRopeStart = false;
             _startPos = Vector3.zero;
             _endPos = Vector3.zero;
         }
@@ -324,14 +324,14 @@ namespace GameWorld.GameController
                                     if (distanceX > 2 || distanceY > 5)
                                     {
                                         set_down_status(false);
-                                        _statusPos = false;
+                                        _hasRopeStart = false;
                                         isupdte = false;
                                         return;
                                     }
 
                                     _startPos = _fingerPos;
                                     _endPos = Vector3.zero;
-                                    _statusPos = true;
+                                    _hasRopeStart = true;
                                 }
                                 else
                                 {
@@ -342,14 +342,14 @@ namespace GameWorld.GameController
                                     _startPos = pos;
                                     _endPos = Vector3.zero;
                                     _startPos = Camera.main.ScreenToWorldPoint(_startPos);
-                                    _statusPos = true;
+                                    _hasRopeStart = true;
                                 }
                                 doMouseDown(mousePos, Camera.main.ScreenToWorldPoint(mousePos), true);
                             }
                             else if (Input.GetMouseButtonUp(0))
                             {
                                 set_down_status(false);
-                                if (_statusPos)
+                                if (_hasRopeStart)
                                 {
                                     // A release with no drag recorded counts as a tap, so it
                                     // cancels the rope.
@@ -437,12 +437,12 @@ namespace GameWorld.GameController
                                     }
                                     else
                                     {
-                                        _statusPos = false;
+                                        _hasRopeStart = false;
                                     }
                                 }
 
                             }
-                            else if (_statusPos)
+                            else if (_hasRopeStart)
                             {
                                 pos = checkPos(mousePos);
                                 if (pos == Vector3.zero) { isupdte = false; return; }
@@ -551,12 +551,12 @@ namespace GameWorld.GameController
                                 _startPos = pos;
                                 _endPos = Vector3.zero;
                                 _startPos = Camera.main.ScreenToWorldPoint(_startPos);
-                                _statusPos = true;
+                                _hasRopeStart = true;
                             }
                             else if (Input.GetMouseButtonUp(0))
                             {
                                 set_down_status(false);
-                                if (_statusPos)
+                                if (_hasRopeStart)
                                 {
                                     pos = checkPos(mousePos);
                                     if (pos != Vector3.zero)
@@ -569,11 +569,11 @@ namespace GameWorld.GameController
                                     }
                                     else
                                     {
-                                        _statusPos = false;
+                                        _hasRopeStart = false;
                                     }
                                 }
                             }
-                            else if (_statusPos)
+                            else if (_hasRopeStart)
                             {
                                 pos = checkPos(mousePos);
                                 if (pos == Vector3.zero) { isupdte = false; return; }
@@ -719,7 +719,7 @@ namespace GameWorld.GameController
             // Prevents re-entry; each return path must clear isProc.
             if (isProc) return;
             isProc = true;
-            if (_statusPos)
+            if (_hasRopeStart)
             {
 
                 Vector3 startPos = _startPos;
@@ -730,7 +730,7 @@ namespace GameWorld.GameController
                 if (startPos == endPos)
                 {
                     if (isup)
-                        _statusPos = false;
+                        _hasRopeStart = false;
                     isProc = false;
                     return;
                 }
@@ -768,7 +768,7 @@ namespace GameWorld.GameController
                     }
                     else if (tmpLen < 1f & isup)
                     {
-                        _statusPos = false;
+                        _hasRopeStart = false;
                         isProc = false;
                         return;
                     }
@@ -832,15 +832,15 @@ namespace GameWorld.GameController
                     if (tmpConScale > 1) tmpConScale = 1;
                     else if (tmpConScale < 0.3f) tmpConScale = 0.3f;
 
-                    Vector3 ropepos = ropecon._ropeObj.transform.localScale;
+                    Vector3 scale = ropecon._ropeObj.transform.localScale;
                     // A negative x scale mirrors the sprite to match the rotation from getAngle.
-                    ropepos.x = -tmpScale * ropeScaleX;
-                    ropepos.y = ropeScaleY * tmpConScale;
-                    ropecon._ropeObj.transform.localScale = ropepos;
-                    ropepos = ropecon._ropeSpritObj.transform.localScale;
-                    ropepos.x = -tmpScale * ropeSprScaleX;
-                    ropepos.y = ropecon.isNoRope ? 0.5f : ropeSprScaleY * tmpConScale;
-                    ropecon._ropeSpritObj.transform.localScale = ropepos;
+                    scale.x = -tmpScale * ropeScaleX;
+                    scale.y = ropeScaleY * tmpConScale;
+                    ropecon._ropeObj.transform.localScale = scale;
+                    scale = ropecon._ropeSpritObj.transform.localScale;
+                    scale.x = -tmpScale * ropeSprScaleX;
+                    scale.y = ropecon.isNoRope ? 0.5f : ropeSprScaleY * tmpConScale;
+                    ropecon._ropeSpritObj.transform.localScale = scale;
 
                     float tmpRotateZ = getAngle(startPos, endPos);
                     _oldRotateZ = tmpRotateZ;
@@ -901,7 +901,7 @@ namespace GameWorld.GameController
 
                     ropeStartPos = startPos;
                     ropeEndPos = endPos;
-                    _statusPos = false;
+                    _hasRopeStart = false;
                     // The first committed rope turns on the monkey's physics and hides the guide.
                     if (_monkeyObjController._jumpStatus != 1)
                     {

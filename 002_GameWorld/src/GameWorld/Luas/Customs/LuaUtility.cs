@@ -11,14 +11,14 @@ namespace GameWorld.Luas.Customs {
                 LauncherManager.LLog.Log.Exception(new Exception("lua state not correct!"));
             }
             // Registration always targets Lua.lua; a different state passed in is only logged.
-            luaopen_Lua(Lua.lua.GetL());
+            luaopen_Util(Lua.lua.GetL());
         }
         private static int LUA_GLOBALSINDEX = -10002;
         /// <summary>
         /// Adds the helpers to the global Util table, creating it if absent. An existing table is
         /// reused: its other fields stay and same-named keys are overwritten.
         /// </summary>
-        private static int luaopen_Lua(IntPtr L)
+        private static int luaopen_Util(IntPtr L)
         {
             LuaDLL.lua_getglobal(L, "Util");   //第一个参数为：lua文件导出的类名
             //判断是否存在，不存在则在注册新的模块,然后再次获取
@@ -172,8 +172,8 @@ namespace GameWorld.Luas.Customs {
                 // checked. Every chain ends at System.Object, so "Object" gives 1 for any value
                 // not exactly an object.
                 int result = -1;
-                string name1 = obj.GetType().Name;
-                if (name1 == name)
+                string typeName = obj.GetType().Name;
+                if (typeName == name)
                 {
                     result = 0;
                 }
@@ -216,9 +216,9 @@ namespace GameWorld.Luas.Customs {
                     {
                         return null;
                     }
-                    Type type1 = ((object)ret).GetType();
+                    Type objType = ((object)ret).GetType();
                     // Matches class only, exact or subclass; an interface type never matches.
-                    if (type == type1 || type1.IsSubclassOf(type))
+                    if (type == objType || objType.IsSubclassOf(type))
                     {
                         return ret;
                     }
