@@ -364,10 +364,9 @@ namespace LauncherManager
                                 try
                                 {
                                     // 加载程序集
-                                    var appDomain = AppDomain.CurrentDomain;
                                     // An assembly loaded into the current domain cannot be
                                     // unloaded for the rest of the session.
-                                    var assembly = appDomain.Load(assembliesAsset.bytes);
+                                    var assembly = AppDomain.CurrentDomain.Load(assembliesAsset.bytes);
 
                                     if (assembly == null)
                                     {

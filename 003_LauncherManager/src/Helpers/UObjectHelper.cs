@@ -281,8 +281,7 @@ namespace LauncherManager.Helpers
             // In play mode the removal happens at the end of the frame, not at this call.
             if (unityObject is Transform)
             {
-                Transform trans = (Transform)unityObject;
-                unityObject = trans.gameObject;
+                unityObject = ((Transform)unityObject).gameObject;
             }
 
             UnityEngine.Object.Destroy(unityObject);
@@ -300,8 +299,7 @@ namespace LauncherManager.Helpers
             // Same Transform-to-GameObject mapping as in Destroy.
             if (unityObject is Transform)
             {
-                Transform trans = (Transform)unityObject;
-                unityObject = trans.gameObject;
+                unityObject = ((Transform)unityObject).gameObject;
             }
 
             // Objects whose name contains "Prefab" are left untouched.

@@ -31,7 +31,7 @@ namespace LauncherManager.LLog
         /// <summary>
         /// Levels above this value are dropped; a negative value disables level filtering entirely.
         /// </summary>
-        private static int logLevel = 3;
+        private static int logLevel = (int)LogType.Info;
 
         private static bool enable = true;
         private static ILogHandler logHandler = new DefaultLogHandler();

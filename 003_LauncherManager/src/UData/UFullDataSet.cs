@@ -533,7 +533,7 @@ namespace LauncherManager.UData
             } else if (type.IsEnum) {
                 return EnumsValFlag;
             }
-            return 16;
+            return ObjectValFlag;
         }
 
         private void SetValues<TList, TValue>(string key, List<TList> vals, List<TValue> val)

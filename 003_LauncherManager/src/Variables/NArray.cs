@@ -30,8 +30,7 @@ namespace LauncherManager.Variables {
                 if (id == 0) {
                     return null;
                 }
-                var variable = GetLinkedVariable();
-                var target = variable as NArray;
+                var target = GetLinkedVariable() as NArray;
                 if (target != null) {
                     // This reads through the linked variable's Value, which builds its cache on
                     // first read.
@@ -42,8 +41,7 @@ namespace LauncherManager.Variables {
             set {
                 if (id > 0) {
                     // Linked
-                    var variable = GetLinkedVariable();
-                    var target   = variable as NArray;
+                    var target = GetLinkedVariable() as NArray;
                     if (target != null) {
                         // Only the linked variable's boxed cache changes here. Its backing arrays
                         // stay stale until SaveChanges is called on it.

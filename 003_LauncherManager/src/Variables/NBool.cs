@@ -16,8 +16,7 @@ namespace LauncherManager.Variables {
                 if (id == 0) {
                     return false;
                 }
-                var variable = GetLinkedVariable();
-                var target   = variable as NBool;
+                var target = GetLinkedVariable() as NBool;
                 if (target != null) {
                     return target.value;
                 }
@@ -26,8 +25,7 @@ namespace LauncherManager.Variables {
             set {
                 if (id > 0) {
                     // Linked
-                    var variable = GetLinkedVariable();
-                    var target   = variable as NBool;
+                    var target = GetLinkedVariable() as NBool;
                     if (target != null) {
                         target.value = value;
                     }

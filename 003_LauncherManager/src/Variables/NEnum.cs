@@ -23,8 +23,7 @@ namespace LauncherManager.Variables {
                 if (id == 0) {
                     return null;
                 }
-                var variable = GetLinkedVariable();
-                var target   = variable as NEnum;
+                var target = GetLinkedVariable() as NEnum;
                 if (target != null) {
                     return target.Value;
                 }
@@ -33,8 +32,7 @@ namespace LauncherManager.Variables {
             set {
                 if (id > 0) {
                     // Linked
-                    var variable = GetLinkedVariable();
-                    var target   = variable as NEnum;
+                    var target = GetLinkedVariable() as NEnum;
                     if (target != null) {
                         target.value = value;
                     }

@@ -20,8 +20,7 @@ namespace LauncherManager.Variables {
                 {
                     return 0;
                 }
-                var variable = GetLinkedVariable();
-                var target   = variable as NFloat;
+                var target = GetLinkedVariable() as NFloat;
                 if (target != null)
                 {
                     return target.value;
@@ -33,8 +32,7 @@ namespace LauncherManager.Variables {
                 if (id > 0)
                 {
                     // Linked
-                    var variable = GetLinkedVariable();
-                    var target   = variable as NFloat;
+                    var target = GetLinkedVariable() as NFloat;
                     if (target != null)
                     {
                         target.value = value;

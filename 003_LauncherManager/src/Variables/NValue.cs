@@ -600,7 +600,7 @@ namespace LauncherManager.Variables
 				case NamedVariableType.Enum: return MutableType.Enum;
 			}
             Log.Error(string.Format("Unsupported type: {0}", type.ToString()));
-			return (MutableType)(-1);
+			return MutableType.Null;
 		}
 
         #region Link

@@ -349,7 +349,7 @@ namespace LauncherManager.Variables
 		private bool RemoveVariable<T>(List<T> list, int id) where T : NamedVariable
 		{
 			for (int i = 0; i < list.Count; i++) {
-				var variable = (NamedVariable)list[i];
+				var variable = list[i];
 				if (variable.Id == id) {
 					list.RemoveAt(i);
 					return true;
@@ -361,7 +361,7 @@ namespace LauncherManager.Variables
 		private static NamedVariable GetVariableImpl<T>(List<T> variables, int id) where T : NamedVariable
 		{
 			for (int i = 0; i < variables.Count; i++) {
-				var variable = (NamedVariable)variables[i];
+				var variable = variables[i];
 				if (variable.Id == id) { return variable; }
 			}
 			return null;
@@ -370,7 +370,7 @@ namespace LauncherManager.Variables
 		private static void CopyList<T>(List<T> src, List<NamedVariable> dst) where T : NamedVariable
 		{
 			for (int i = 0; i < src.Count; i++) {
-				dst.Add((NamedVariable)src[i]);
+				dst.Add(src[i]);
 			}
 		}
 	}
