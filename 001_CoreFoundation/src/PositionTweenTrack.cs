@@ -16,7 +16,6 @@
          public override Playable CreateTrackMixer(PlayableGraph graph, GameObject go, int inputCount)
          {
              var mixer = ScriptPlayable<PositionTweenMixerBehaviour>.Create(graph, inputCount);
-             var behaviour = mixer.GetBehaviour ();
 
              foreach (var clip in GetClips ())
              {

@@ -80,8 +80,7 @@
                     float t = (float)((time - behaviour.start)/ input.GetDuration());
                     t = behaviour.currentCurve.Evaluate(t);
 
-                    var orignal = curScale;
-                    scale = orignal + ((behaviour.value * old - curScale) * t);
+                    scale = curScale + ((behaviour.value * old - curScale) * t);
 
                     // The first running clip wins and later inputs are not looked at. Finished
                     // clips earlier in the loop are overwritten by it.
@@ -90,10 +89,9 @@
                  }
                  else if(lastSate[i] == 2)
                  {
-                    var orignal = behaviour.value;
                     // While the base scale is still null this result is null and Time.timeScale
                     // stays as it is.
-                    scale =  orignal * old;
+                    scale =  behaviour.value * old;
                  }
 
              }

@@ -12,7 +12,6 @@
          public override Playable CreateTrackMixer(PlayableGraph graph, GameObject go, int inputCount)
          {
              var mixer = ScriptPlayable<TimeScaleMixerBehaviour>.Create(graph, inputCount);
-             var curBehaviour = mixer.GetBehaviour ();
 
             foreach (var clip in GetClips ())
             {

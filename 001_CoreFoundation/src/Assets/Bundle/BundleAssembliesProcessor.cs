@@ -44,8 +44,7 @@ namespace CoreFoundation.Assets.Bundle
                 // still load; any other exception leaves the loop.
                 try
                 {
-                    var currentAppDomain = System.AppDomain.CurrentDomain;
-                    var assembly = currentAppDomain.Load(textAsset.bytes);
+                    var assembly = System.AppDomain.CurrentDomain.Load(textAsset.bytes);
 
                     if (assembly == null)
                     {

@@ -49,8 +49,7 @@ namespace CoreFoundation.Assets.Bundle
             InfoName = info.Name;
             string fileName = string.Format("{0}{1}", info.Name, ".bundle");
             Name = fileName;
-            string path = IOHelper.ExternalPath(fileName);
-            DestPath = path;
+            DestPath = IOHelper.ExternalPath(fileName);
             TotalLength = 0;
             DataLength = 0;
 
@@ -212,7 +211,7 @@ namespace CoreFoundation.Assets.Bundle
 
         public  void StarUpdate()
         {
-            Coroutine downLoadEntry = Launcher.StartCoroutineE(DownLoadBundleFiles);
+            Launcher.StartCoroutineE(DownLoadBundleFiles);
         }
 
         public static string RemoteUrl(string assetPath)
@@ -285,7 +284,7 @@ namespace CoreFoundation.Assets.Bundle
             IEnumerator iterInitDatabase = InitDatabase();
             while (iterInitDatabase.MoveNext())
             {
-                if (CoreUtility.Is<CoroutineState>(iterInitDatabase.Current, default(CoroutineState)))
+                if (CoreUtility.Is<CoroutineState>(iterInitDatabase.Current, CoroutineState.Break))
                     break;
                 yield return iterInitDatabase.Current;
             };
@@ -364,7 +363,7 @@ namespace CoreFoundation.Assets.Bundle
                                 {
                                     // A CoroutineState value from the download ends the forwarding
                                     // early, without passing that value on to the caller.
-                                    if (CoreUtility.Is<CoroutineState>(iter.Current, default(CoroutineState)))
+                                    if (CoreUtility.Is<CoroutineState>(iter.Current, CoroutineState.Break))
                                         break;
                                     yield return iter.Current;
                                 }
@@ -409,7 +408,7 @@ namespace CoreFoundation.Assets.Bundle
                     request.SetRequestHeader("Range", "bytes=" + bundleDownloadInfo.DataLength + "-");
                 }
                 
-                AsyncOperation downloadOperation = request.Send();
+                request.Send();
                 while (!request.isDone)
                 {
                     if (Abort)

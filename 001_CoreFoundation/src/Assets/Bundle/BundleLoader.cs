@@ -1226,11 +1226,10 @@ namespace CoreFoundation.Assets.Bundle
             for (int i = 0; i < array.Length; ++i)
             {
                 byte b = array[i];
-                array[i] = (byte)(b ^ (byte)EncryptKey);
+                array[i] = (byte)(b ^ EncryptKey);
             }
 
-            Stream destorolStream = new MemoryStream(array);
-            return destorolStream;
+            return new MemoryStream(array);
         }
         /// <summary>
         /// 读取资源依赖关系

@@ -174,9 +174,7 @@ namespace ExtraFoundation.Components
            else {
                 tempAngle += angle * deltaTime;
 
-                Quaternion temQua = Quaternion.AngleAxis( tempAngle, forward );
-
-                this.transform.rotation = temQua * this.transform.rotation;
+                this.transform.rotation = Quaternion.AngleAxis( tempAngle, forward ) * this.transform.rotation;
             }
         }
 
@@ -192,9 +190,7 @@ namespace ExtraFoundation.Components
             else{
                 tempAngle += angle * deltaTime;
 
-                Quaternion temQua = Quaternion.AngleAxis(tempAngle,Vector3.up);
-
-                this.transform.rotation = temQua * this.transform.rotation;
+                this.transform.rotation = Quaternion.AngleAxis(tempAngle,Vector3.up) * this.transform.rotation;
             }
         }
 
