@@ -13,7 +13,6 @@ using LauncherManager.Helpers;
 using LauncherManager.LLog;
 using LuaInterface;
 using LuaFileUtils = LuaInterface.LuaFileUtils;
-using LuaState = LuaInterface.LuaState;
 using Profiler = CoreFoundation.Profiler;
 using UnityEngine;
 
@@ -26,7 +25,7 @@ namespace GameWorld
         protected void Awake()
         {
             base.Awake();
-            Log.LogLevel = 3;
+            Log.LogLevel = (int)LauncherManager.LogType.Info;
             Application.targetFrameRate = 30;
             InitAssetManager();
             // The default canvas texture stays null unless InitPlatformSetting supplies
@@ -177,7 +176,7 @@ namespace GameWorld
             // Main must be loaded and run before GameScene.Init. The function reference is
             // disposed straight after the call.
             LuaInterface.Lua.Load("Main");
-            LuaFunction main = ((LuaState)LuaInterface.Lua.lua).GetFunction("Main", true);
+            LuaFunction main = LuaInterface.Lua.lua.GetFunction("Main", true);
             main.Call();
             main.Dispose();
             main = null;

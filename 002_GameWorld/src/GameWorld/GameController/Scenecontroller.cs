@@ -285,7 +285,7 @@ namespace GameWorld.GameController
                         
                         Vector3 pos;
                         // With ropes left, a press starts a rope, drags resize it, and release
-                        // commits it. With none left, the branch at line 474 draws a rope without
+                        // commits it. With none left, the else branch below draws a rope without
                         // the guide checks.
                         if (_monkeyObjController._ropeNum > 0)
                         {
@@ -760,9 +760,7 @@ namespace GameWorld.GameController
                     // committed immediately, as if released.
                     if (tmpLen >= 6f)
                     {
-                        Vector3 resultPos = endPos - startPos;
-                        Vector3 normalizedPos = resultPos.normalized;
-                        endPos = startPos + (normalizedPos * 6f);
+                        endPos = startPos + ((endPos - startPos).normalized * 6f);
                         tmpLen = Vector2.Distance(new Vector2(startPos.x, startPos.y), new Vector2(endPos.x, endPos.y));
                         isup = true;
                     }
@@ -807,8 +805,7 @@ namespace GameWorld.GameController
                         
                     }
 
-                    // Parked off-screen while it is being resized, then moved into place at line
-                    // 745.
+                    // Parked off-screen while it is being resized, then moved into place below.
                     ropeObj.transform.position = new Vector2(-10000, -10000);
                     ropeObj.transform.SetParent(this.gameObject.transform);
                     _monkeyObjController._ropeObj = ropeObj;

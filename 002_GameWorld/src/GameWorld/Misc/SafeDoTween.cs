@@ -10,8 +10,7 @@ namespace GameWorld.Misc
         public static Tweener DOScale(Transform target, float endValue, float duration)
         {
             Vector3 end = new Vector3(endValue, endValue, endValue);
-            Tweener result = DOScale(target, end, duration);
-            return result;
+            return DOScale(target, end, duration);
         }
         public static Tweener DOScale(Transform target, Vector3 endValue, float duration)
         {
@@ -33,9 +32,7 @@ namespace GameWorld.Misc
                     target.localScale = s;
                 }
             };
-            Tweener result;
-            result = DOTween.To(getter, setter, endValue, duration);
-            return result;
+            return DOTween.To(getter, setter, endValue, duration);
         }
     }
 }

@@ -76,7 +76,7 @@ namespace GameWorld.Luas.Customs {
                 ToLua.CheckArgsCount(L, 1);
                 // Nil, values that are not ToLua objects, and destroyed objects all come back as
                 // null. A live non-Unity object fails the cast and becomes a Lua error.
-                UnityEngine.Object obj = (UnityEngine.Object)CheckUnityObject(L, 1, typeof(UnityEngine.Object));
+                UnityEngine.Object obj = CheckUnityObject(L, 1, typeof(UnityEngine.Object));
                 bool ret = false;
                 if (obj != null)
                 {
@@ -141,8 +141,7 @@ namespace GameWorld.Luas.Customs {
                 }
                 // Short name only: List<string> yields "List`1", and types from different
                 // namespaces can share a name.
-                string name = obj.GetType().Name;
-                LuaDLL.lua_pushstring(L, name);
+                LuaDLL.lua_pushstring(L, obj.GetType().Name);
                 return 1;
             }
             catch (Exception e)

@@ -80,8 +80,7 @@ namespace GameWorld.Luas.Proxies
         {
             // The path is relative to LuaScripts/, for example "cfg/item" loads
             // "LuaScripts/cfg/item".
-            TextAsset txt = AssetManager.Load<TextAsset>("LuaScripts/" + path);
-            return txt.text;
+            return AssetManager.Load<TextAsset>("LuaScripts/" + path).text;
         }
 
         public static bool Unload(string name)

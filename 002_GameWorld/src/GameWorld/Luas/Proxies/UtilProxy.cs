@@ -43,8 +43,7 @@ namespace GameWorld.Luas.Proxies
         public static ArrayList timeLineOutPuts(PlayableDirector obj)
         {
             list.Clear();
-            var v = obj.playableAsset.outputs;
-            foreach (var n in v)
+            foreach (var n in obj.playableAsset.outputs)
             {
                 list.Add(n);
             }
@@ -59,8 +58,7 @@ namespace GameWorld.Luas.Proxies
             // The asset must be a TimelineAsset. Any other asset gives null from the as cast and
             // then fails on the next line.
             TimelineAsset timelineAsset = obj.playableAsset as TimelineAsset;
-            var v = timelineAsset.GetRootTracks();
-            foreach (var n in v)
+            foreach (var n in timelineAsset.GetRootTracks())
             {
                 list.Add(n);
             }
@@ -75,8 +73,7 @@ namespace GameWorld.Luas.Proxies
         public static ArrayList timeLineClip(TrackAsset obj)
         {
             list2.Clear();
-            var v = obj.GetClips();
-            foreach (var n in v)
+            foreach (var n in obj.GetClips())
             {
                 list2.Add(n);
             }
