@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace LauncherManager.Variables
 {
     /// <summary>
-    /// A DatabaseAsset behaves like a <see cref="NamedRuntimeVariable"/> database and can be used
-    /// to store <see cref="NamedRuntimeVariable"/> asset values to be used later. All the variables are
+    /// A DatabaseAsset behaves like a <see cref="NamedVariable"/> database and can be used
+    /// to store <see cref="NamedVariable"/> asset values to be used later. All the variables are
     /// indexed by name.
     /// </summary>
     [AddComponentMenu("MelvaLio/Named Database Asset")]
