@@ -406,13 +406,7 @@ namespace CoreFoundation.Managers
                 LightmapSettings.lightmapsMode = LightmapsMode.NonDirectional;
                 LightmapSettings.lightProbes = null;
                 UnityEngine.SceneManagement.SceneManager.activeSceneChanged += OnSceneSwitched;
-                // MainCamera comes from a child named "Main Camera" under the persist root, when
-                // one exists.
-                Transform CameraTrans = persistScene.Root.transform.Find("Main Camera");
-                if (CameraTrans != null)
-                {
-                    MainCamera = CameraTrans.GetComponent<Camera>();
-                }
+                FindMainCamera();
                 // Unloads the original startup level after its objects have moved into the persist
                 // level.
                 yield return Unload(lastScene.Path);
@@ -423,12 +417,21 @@ namespace CoreFoundation.Managers
                 UnityEngine.SceneManagement.SceneManager.activeSceneChanged += OnSceneSwitched;
                 if (persistScene.Root != null)
                 {
-                    Transform CameraTrans = persistScene.Root.transform.Find("Main Camera");
-                    if (CameraTrans != null)
-                    {
-                        MainCamera = CameraTrans.GetComponent<Camera>();
-                    }
+                    FindMainCamera();
                 }
+            }
+        }
+
+        /// <summary>
+        /// MainCamera comes from a child named "Main Camera" under the persist root, when one
+        /// exists.
+        /// </summary>
+        static void FindMainCamera()
+        {
+            Transform CameraTrans = persistScene.Root.transform.Find("Main Camera");
+            if (CameraTrans != null)
+            {
+                MainCamera = CameraTrans.GetComponent<Camera>();
             }
         }
 
