@@ -137,7 +137,7 @@ function OnTouchUp() Asset.RetryDownLoadAssets() end";
                     Assert.Equal(new[] { Id("old"), Id("extra1"), Id("extra2") }, Array.ConvertAll(File.ReadAllLines(record), int.Parse));
                     Assert.False(BundleBGDownLoad.IsLoad(Id("missing")));
                     Assert.False(BundleBGDownLoad.NeedDownLoad());
-                    Assert.Equal(2, BundleBGDownLoad.BGDownLoadState());
+                    Assert.Equal(1, BundleBGDownLoad.BGDownLoadState());
 
                     // The game takes a downloaded bundle from the engine's cache, a shipped one from StreamingAssets.
                     Assert.Equal("two", Text("extra2/b.txt"));
@@ -150,6 +150,7 @@ function OnTouchUp() Asset.RetryDownLoadAssets() end";
                     Assert.Equal(new[] { "missing:download" }, mainFails);
                     server.Files["/cdn/missing.bundle"] = Build(null, ("Assets/Game/missing/m.txt", "late"));
                     StartKit.Touch(TouchPhase.Ended, Vector2.zero);
+                    Assert.Equal(2, BundleBGDownLoad.BGDownLoadState());
                     Assert.True(BundleKit.Until(() => m.IsCompleted, 200));
                     Assert.Equal("late", ((TextAsset)m.Asset).text);
                     Assert.True(BundleBGDownLoad.IsLoad(Id("missing")));

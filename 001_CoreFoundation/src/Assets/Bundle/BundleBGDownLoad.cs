@@ -305,9 +305,8 @@ namespace CoreFoundation.Assets.Bundle
                     }
                     else if (failMark)
                     {
-                        // While failMark is set the loop only waits, and nothing shown here ever
-                        // sets it, so in this class the branch stays idle; RetryBGDownLoadBundle
-                        // clears it.
+                        // A bundle that failed all its attempts sets failMark, and the loop then
+                        // only waits until RetryBGDownLoadBundle clears it.
                         yield return new WaitForSeconds(2.0f);
                     }
                     else
@@ -468,7 +467,7 @@ namespace CoreFoundation.Assets.Bundle
 
             }
             // After three failures the bundle is reported once through Failed and the coroutine
-            // ends; the caller moves on to the next queued bundle.
+            // ends; the caller waits on failMark before the next queued bundle.
             if (_failCount >= maxFail)
             {
                 bundleDownloadInfo.errCode = BundleDownLoadError.download;
@@ -688,6 +687,7 @@ namespace CoreFoundation.Assets.Bundle
         {
             failDownloadList.Add(bundleDownloadInfo);
             failCount++;
+            failMark = true;
             string str = "";
             for (int i = 0; i < failDownloadList.Count; i++)
             {
