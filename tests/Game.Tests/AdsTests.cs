@@ -68,10 +68,11 @@ function Loaded(i) return ad:CheckAdLoaded(i) end";
                 Assert.Equal("5000", codes.Invoke<string>());
                 Assert.True(loaded.Invoke<int, bool>(5));
 
+                // A video that stops before its end reports the error, then closes without the reward.
                 SDK.VideoError = true;
                 show.Call(5);
                 Engine.Frames(3);
-                Assert.Equal("5000,5002,5000", codes.Invoke<string>());
+                Assert.Equal("5000,5002,5001", codes.Invoke<string>());
 
                 // A load error only clears the in-flight flag: nothing is loaded and Lua hears nothing.
                 SDK.LoadErrorCode = 40001;
@@ -82,7 +83,7 @@ function Loaded(i) return ad:CheckAdLoaded(i) end";
                 Engine.Frames(1);
                 Assert.False(ads.loadingList[5] || ads.loadingList[0]);
                 Assert.False(loaded.Invoke<int, bool>(5) || loaded.Invoke<int, bool>(0));
-                Assert.Equal("5000,5002,5000", codes.Invoke<string>());
+                Assert.Equal("5000,5002,5001", codes.Invoke<string>());
             }
             finally
             {

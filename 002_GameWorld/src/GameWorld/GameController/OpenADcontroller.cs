@@ -72,7 +72,12 @@ namespace GameWorld.GameController
             {
                 while (admobQueue.Count > 0)
                 {
-                    admobQueue.Dequeue()();
+                    Action action;
+                    lock (admobQueue)
+                    {
+                        action = admobQueue.Dequeue();
+                    }
+                    action();
                 }
             }
         }
@@ -645,6 +650,8 @@ namespace GameWorld.GameController
         {
 
             private OpenADcontroller adcrl;
+            // Set once the video has played to its end; closing it before then sends the closed code.
+            private bool completed;
             public RewardAdInteractionListener(OpenADcontroller crl)
             {
                 adcrl = crl;
@@ -670,24 +677,32 @@ namespace GameWorld.GameController
                 //关闭后预先开启下一个广告块
                 adcrl.LoadAd(-1, AdSlotType.RewardVideo);
                 //视频关闭“感谢”
-                adcrl.admobQueue.Enqueue(() => {
+                int code = completed ? adcrl.Msg_Rewarded_Video_Rewarded : adcrl.Msg_Rewarded_Video_Closed;
+                lock (adcrl.admobQueue)
+                {
+                    adcrl.admobQueue.Enqueue(() => {
 
-                    adcrl.OnAdsBack(adcrl.Msg_Rewarded_Video_Rewarded);
-                });
+                        adcrl.OnAdsBack(code);
+                    });
+                }
             }
 
             public void OnVideoComplete()
             {
                 Debug.Log("穿山甲激励视频 complete ============================");
+                completed = true;
             }
 
             public void OnVideoError()
             {
                 Debug.LogError("穿山甲激励视频 error ==========================");
                 // Queued so that the Lua call runs on the main thread in Update.
-                adcrl.admobQueue.Enqueue(() => {
-                    adcrl.OnAdsBack(adcrl.Msg_Rewarded_Video_Error);
-                });
+                lock (adcrl.admobQueue)
+                {
+                    adcrl.admobQueue.Enqueue(() => {
+                        adcrl.OnAdsBack(adcrl.Msg_Rewarded_Video_Error);
+                    });
+                }
             }
 
             public void OnRewardVerify(bool rewardVerify, int rewardAmount, string rewardName)
