@@ -18,6 +18,8 @@ namespace Game.Tests
         class Fields { public int a; [SerializeField] private int b; private int c; [NonSerialized] public int d; }
         class Marker : MonoBehaviour { }
         class SubMap : Dictionary<string, object> { }
+        class Based { private int hidden; public int Hidden { get { return hidden; } set { hidden = value; } } }
+        class Filled : Based { public ConsoleColor color; public DayOfWeek day; public int? limit; public List<int> numbers; public List<string> words; public Dictionary<string, int> counts; public int Total { get { return 1; } } }
 
         [Fact]
         public void CloneAsync_MakesBatchesOverFramesThroughLauncher()
@@ -97,6 +99,7 @@ namespace Game.Tests
             Assert.False(ReflectHelper.SetValueByPath(h, "items[2]", new Item()));
             Assert.Same(typeof(int), ReflectHelper.GetTypeByPath(typeof(Holder), "items[0].x"));
             Assert.Equal("x", ReflectHelper.GetFieldInfoByPath(typeof(Holder), "array.Array.data[0].x").Name);
+            Assert.Equal("x", ReflectHelper.GetFieldInfoByPath(typeof(Holder), "array[0].x").Name);
 
             var fields = new List<FieldInfo>();
             ReflectHelper.GetSerializedFields(typeof(Fields), fields);
@@ -108,6 +111,18 @@ namespace Game.Tests
             Assert.Equal("mapped", h.name_);
             Assert.Equal(4, h.Count);
             Assert.False(ReflectHelper.CreateByMap(h, new SubMap()));
+            // Enums by number or name, nullable numbers, lists and maps of plain values; a read-only property is passed over.
+            var filled = new Filled { Hidden = 5 };
+            Assert.True(ReflectHelper.CreateByMap(filled, new Dictionary<string, object> { { "color", 12 }, { "day", "Friday" }, { "limit", 3 }, { "Total", 9 },
+                { "numbers", new Dictionary<string, object> { { "0", 1 }, { "1", 2 } } }, { "words", new Dictionary<string, object> { { "0", "a" } } },
+                { "counts", new Dictionary<string, object> { { "a", 4 } } } }));
+            Assert.Equal(ConsoleColor.Red, filled.color);
+            Assert.Equal(DayOfWeek.Friday, filled.day);
+            Assert.Equal(3, filled.limit);
+            Assert.Equal(new[] { 1, 2 }, filled.numbers);
+            Assert.Equal(new[] { "a" }, filled.words);
+            Assert.Equal(4, filled.counts["a"]);
+            Assert.Equal(5, ((Filled)ReflectHelper.Clone(filled)).Hidden);
 
             // Creation: ScriptableObjects through the engine, other engine objects refused; clones are shallow.
             Assert.IsType<NamedDatabaseAsset>(ReflectHelper.Create(typeof(NamedDatabaseAsset)));

@@ -292,7 +292,7 @@ namespace LauncherManager.Helpers
                 else
                 {
                     var name = path;
-                    var index = path.IndexOf('.');
+                    var index = path.IndexOfAny(new[] { '.', '[' });
                     if (index >= 0)
                     {
                         name = path.Substring(0, index);
@@ -561,10 +561,14 @@ namespace LauncherManager.Helpers
                 return null;
             }
 
-            // Only fields declared on the runtime type and public inherited fields are listed.
-            // Private fields of base classes are not copied.
-            var fieldInfos = type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            for (int i = 0; i < fieldInfos.Length; i ++)
+            // Each class of the chain lists its own fields, so private fields of base classes are
+            // copied as well.
+            var fieldInfos = new List<FieldInfo>();
+            for (var declaringType = type; declaringType != null; declaringType = declaringType.BaseType)
+            {
+                fieldInfos.AddRange(declaringType.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            }
+            for (int i = 0; i < fieldInfos.Count; i ++)
             {
                 var fieldInfo = fieldInfos[i];
                 if (fieldInfo.IsNotSerialized)
@@ -661,8 +665,8 @@ namespace LauncherManager.Helpers
         /// <summary>
         /// Fills public fields and properties of obj from a string-keyed map. Keys are matched
         /// after trimming trailing underscores from member names, so a field "id_" matches key
-        /// "id". A field wins over a property with the same key. Keys that match no member are
-        /// ignored.
+        /// "id". A field wins over a property with the same key. Keys that match no member, or
+        /// only a read-only property, are ignored.
         /// </summary>
         private static bool CreateByMapImpl(object obj, object datas)
         {
@@ -705,7 +709,7 @@ namespace LauncherManager.Helpers
                     var value = GetMemberValue(fieldInfo.FieldType, enumerator.Current.Value);
                     fieldInfo.SetValue(obj, value);
                 }
-                else if (propInfoDict.TryGetValue(enumerator.Current.Key, out propInfo))
+                else if (propInfoDict.TryGetValue(enumerator.Current.Key, out propInfo) && propInfo.CanWrite)
                 {
                     var value = GetMemberValue(propInfo.PropertyType, enumerator.Current.Value);
                     propInfo.SetValue(obj, value, null);
@@ -717,6 +721,11 @@ namespace LauncherManager.Helpers
         private static object GetMemberValue(Type memeberType, object memberData)
         {
             object v = memberData;
+            // A nullable member takes a plain value as its underlying type.
+            if (memberData != null && Nullable.GetUnderlyingType(memeberType) != null)
+            {
+                memeberType = Nullable.GetUnderlyingType(memeberType);
+            }
             if (IsStruct(memeberType))
             {
                 // Structs are filled through a boxed instance, so the values set in the nested
@@ -724,6 +733,11 @@ namespace LauncherManager.Helpers
                 var boxedStruct = Create(memeberType);
                 CreateByMapImpl(boxedStruct, memberData);
                 v = boxedStruct;
+            }
+            else if (memeberType.IsEnum)
+            {
+                // An enum takes its name or its number.
+                v = memberData is string ? Enum.Parse(memeberType, (string)memberData) : Enum.ToObject(memeberType, Convert.ChangeType(memberData, Enum.GetUnderlyingType(memeberType)));
             }
             else if (memeberType.IsValueType)
             {
@@ -749,10 +763,9 @@ namespace LauncherManager.Helpers
                             }
                             else
                             {
-                                // Elements are always built with Create plus a nested fill, so a
-                                // list of primitives or strings is not supported by this branch.
-                                var value = Create(memeberType.GetGenericArguments()[0]);
-                                CreateByMapImpl(value, data);
+                                // Elements are converted as members are: numbers are converted,
+                                // strings kept and objects filled from their maps.
+                                var value = GetMemberValue(memeberType.GetGenericArguments()[0], data);
                                 list.Add(value);
                             }
                         }
@@ -775,8 +788,7 @@ namespace LauncherManager.Helpers
                         while (dictEnum.MoveNext())
                         {
                             var key = Convert.ChangeType(dictEnum.Current.Key, keyType);
-                            var value = Create(valueType);
-                            CreateByMapImpl(value, dictEnum.Current.Value);
+                            var value = GetMemberValue(valueType, dictEnum.Current.Value);
                             dict.Add(key, value);
                         }
                         v = dict;
