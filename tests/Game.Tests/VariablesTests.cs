@@ -94,6 +94,17 @@ namespace Game.Tests
             Assert.False(db.RemoveVariable(1));
             Assert.Null(db.GetVariable(1));
             Assert.Equal(3, db.AddVariable(NamedVariableType.Bool, "flag").Id);
+            // Two names whose hashes match are two variables.
+            var hashes = new Dictionary<int, string>();
+            string first = null, second = null;
+            for (int i = 0; first == null; i++)
+            {
+                second = "v" + i;
+                if (!hashes.TryGetValue(second.GetHashCode(), out first)) hashes.Add(second.GetHashCode(), second);
+            }
+            var one = db.AddVariable(NamedVariableType.Int, first);
+            Assert.NotSame(one, db.AddVariable(NamedVariableType.Int, second));
+            Assert.Same(one, db.GetVariable(first));
 
             // Local (negative id), nothing (0) and linked (positive id) variables.
             count.Value = 4;

@@ -75,10 +75,9 @@ namespace LauncherManager.Variables
 		/// </summary>
 		private Dictionary<int, NamedInfo> idMap = new Dictionary<int, NamedInfo>();
 		/// <summary>
-		/// Keyed by the hash of the name, so two names with the same hash cannot both be stored
-		/// here.
+		/// Keyed by the name itself, so two names with the same hash are both stored here.
 		/// </summary>
-		private Dictionary<int, NamedInfo> nameMap = new Dictionary<int, NamedInfo>();
+		private Dictionary<string, NamedInfo> nameMap = new Dictionary<string, NamedInfo>();
 
 		public string GetVariableName(int id)
 		{
@@ -90,10 +89,10 @@ namespace LauncherManager.Variables
 		{
 			var info = GetNamedInfo(id);
 			if (info != null) {
-				// The name map is keyed by the name's hash, so it follows the new name.
-				nameMap.Remove(info.Name.GetHashCode());
+				// The name map is keyed by the name, so it follows the new name.
+				nameMap.Remove(info.Name);
 				info.Name = name;
-				nameMap.Add(name.GetHashCode(), info);
+				nameMap.Add(name, info);
 			}
 		}
 
@@ -155,10 +154,8 @@ namespace LauncherManager.Variables
 			info.Name = name;
 			info.Variable = variable;
 			namedInfoList.Add(info);
-			// Add throws if the key is already present, which can happen with a name whose hash
-			// matches another name.
 			idMap.Add(id, info);
-			nameMap.Add(name.GetHashCode(), info);
+			nameMap.Add(name, info);
 			return variable;
 		}
 
@@ -170,7 +167,7 @@ namespace LauncherManager.Variables
 			// The maps are updated before the list, so the next lookup sees equal counts and does
 			// not rebuild them.
 			idMap.Remove(id);
-			nameMap.Remove(info.Name.GetHashCode());
+			nameMap.Remove(info.Name);
 			namedInfoList.Remove(info);
 
 			// Each variable is in one list only, so the search stops at the first list that holds
@@ -246,7 +243,7 @@ namespace LauncherManager.Variables
 				for (int i = 0; i < namedInfoList.Count; i++) {
 					var info = namedInfoList[i];
 					idMap.Add(info.Id, info);
-					nameMap.Add(info.Name.GetHashCode(), info);
+					nameMap.Add(info.Name, info);
 				}
 			}
 			NamedInfo namedInfo = null;
@@ -271,13 +268,13 @@ namespace LauncherManager.Variables
 				for (int i = 0; i < namedInfoList.Count; i++) {
 					var info = namedInfoList[i];
 					idMap.Add(info.Id, info);
-					nameMap.Add(info.Name.GetHashCode(), info);
+					nameMap.Add(info.Name, info);
 				}
 			}
 			NamedInfo namedInfo = null;
-			nameMap.TryGetValue(name.GetHashCode(), out namedInfo);
-			// A different name under the same hash also clears and rebuilds, and if the rebuild
-			// gives the same record the call keeps recursing.
+			nameMap.TryGetValue(name, out namedInfo);
+			// A record whose own name differs from its key means the map is stale, so both maps
+			// are cleared and the lookup starts again.
 			if (namedInfo != null && namedInfo.Name != name) {
 				nameMap.Clear();
 				idMap.Clear();
