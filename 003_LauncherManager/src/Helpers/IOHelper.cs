@@ -90,7 +90,8 @@ namespace LauncherManager.Helpers
 
         public static void WriteAllBytes(string path, byte[] bytes)
         {
-            using (Stream stream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.None, bytes.Length))
+            // The engine's runtime refuses a zero buffer size, so the buffer is at least one byte.
+            using (Stream stream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.None, Math.Max(bytes.Length, 1)))
             {
                 stream.Write(bytes, 0, bytes.Length);
             }
