@@ -19,7 +19,7 @@ namespace Game.Tests
         class Marker : MonoBehaviour { }
         class SubMap : Dictionary<string, object> { }
         class Based { private int hidden; public int Hidden { get { return hidden; } set { hidden = value; } } }
-        class Filled : Based { public ConsoleColor color; public DayOfWeek day; public int? limit; public List<int> numbers; public List<string> words; public Dictionary<string, int> counts; public int Total { get { return 1; } } }
+        class Filled : Based { public ConsoleColor color; public DayOfWeek day; public int? limit; public List<int> numbers; public List<string> words; public Dictionary<DayOfWeek, int> counts; public int Total { get { return 1; } } }
 
         [Fact]
         public void CloneAsync_MakesBatchesOverFramesThroughLauncher()
@@ -115,13 +115,13 @@ namespace Game.Tests
             var filled = new Filled { Hidden = 5 };
             Assert.True(ReflectHelper.CreateByMap(filled, new Dictionary<string, object> { { "color", 12 }, { "day", "Friday" }, { "limit", 3 }, { "Total", 9 },
                 { "numbers", new Dictionary<string, object> { { "0", 1 }, { "1", 2 } } }, { "words", new Dictionary<string, object> { { "0", "a" } } },
-                { "counts", new Dictionary<string, object> { { "a", 4 } } } }));
+                { "counts", new Dictionary<string, object> { { "Monday", 4 } } } }));
             Assert.Equal(ConsoleColor.Red, filled.color);
             Assert.Equal(DayOfWeek.Friday, filled.day);
             Assert.Equal(3, filled.limit);
             Assert.Equal(new[] { 1, 2 }, filled.numbers);
             Assert.Equal(new[] { "a" }, filled.words);
-            Assert.Equal(4, filled.counts["a"]);
+            Assert.Equal(4, filled.counts[DayOfWeek.Monday]);
             Assert.Equal(5, ((Filled)ReflectHelper.Clone(filled)).Hidden);
 
             // Creation: ScriptableObjects through the engine, other engine objects refused; clones are shallow.

@@ -787,7 +787,7 @@ namespace LauncherManager.Helpers
                         var dictEnum = dictDatas.GetEnumerator();
                         while (dictEnum.MoveNext())
                         {
-                            var key = Convert.ChangeType(dictEnum.Current.Key, keyType);
+                            var key = keyType.IsEnum ? Enum.Parse(keyType, dictEnum.Current.Key) : Convert.ChangeType(dictEnum.Current.Key, keyType);
                             var value = GetMemberValue(valueType, dictEnum.Current.Value);
                             dict.Add(key, value);
                         }
